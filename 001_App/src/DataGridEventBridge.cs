@@ -1,0 +1,786 @@
+/*
+ * Wraps a DataGridView in a user control that turns off the grid's own scroll bars and places two
+ * themed scroll bar controls beside it. Positions flow both ways: bar changes set the grid's first
+ * row or pixel offset, and grid scrolls copy those offsets back into the bars. LayoutControls runs
+ * again on every resize to decide which bars show and how big their ranges are. Row drag and drop
+ * shares the dropRowIndex field across the hover, paint and drop handlers. Ctrl+V spreads
+ * tab-separated text out from the selection's top-left cell, and cell formatting goes through a
+ * host hook before a contrast selection fore color is set.
+ */
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+public sealed partial class DataGridEventBridge : UserControl, ISupportInitialize
+{
+	public DataGridEventBridge()
+	{
+		// Child controls are created first because the style, event and layout setup below all
+		// work on them.
+		this.grid = new DataGridView();
+		this.verticalScroll = new ScrollBarControl
+		{
+			Orientation = ScrollOrientation.Vertical
+		};
+		this.horizontalScroll = new ScrollBarControl
+		{
+			Orientation = ScrollOrientation.Horizontal
+		};
+		// Both bars may appear; LayoutControls still shows each one only when the content
+		// overflows.
+		this.scrollBarMode = ScrollBars.Both;
+		// -1 means no drop indicator is drawn.
+		this.dropRowIndex = -1;
+		this.allowDrop = true;
+		this.allowSelection = true;
+		base.Name = "DataGridView";
+		this.ControlBackColor = ThemeManager.GetTheme().GetListColors().GetControlBackColor();
+		this.grid.Name = "DataGridView";
+		this.grid.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
+		this.grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+		this.grid.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
+		this.grid.RowHeadersVisible = false;
+		this.grid.AllowUserToResizeRows = false;
+		this.grid.BorderStyle = BorderStyle.None;
+		this.grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+		// The grid draws no scroll bars of its own, so all scrolling goes through verticalScroll
+		// and horizontalScroll.
+		this.grid.ScrollBars = ScrollBars.None;
+		this.grid.EnableHeadersVisualStyles = false;
+		this.grid.AllowDrop = true;
+		// DoubleBuffered is not public on DataGridView, so it is switched on through reflection to
+		// cut flicker while cells and the drop line repaint.
+		DataGridEventBridge.doubleBufferProperty.SetValue(this.grid, true, null);
+		this.grid.BackgroundColor = ThemeManager.GetTheme().GetListColors().GetBackgroundColor();
+		this.grid.BackColor = this.grid.BackgroundColor;
+		this.grid.GridColor = ThemeManager.GetTheme().GetListColors().GetGridLineColor();
+		this.grid.DefaultCellStyle = DataGridEventBridge.defaultCellStyle;
+		this.grid.AlternatingRowsDefaultCellStyle = DataGridEventBridge.alternatingCellStyle;
+		this.grid.ColumnHeadersDefaultCellStyle = DataGridEventBridge.headerCellStyle;
+		this.grid.RowHeadersDefaultCellStyle = DataGridEventBridge.headerCellStyle;
+		this.grid.CellFormatting += new DataGridViewCellFormattingEventHandler(this.FormatCellValue);
+		this.grid.CellValueChanged += new DataGridViewCellEventHandler(this.CommitBoundItem);
+		this.grid.MouseWheel += new MouseEventHandler(this.ScrollVerticalByWheel);
+		this.grid.KeyDown += new KeyEventHandler(this.PasteClipboardText);
+		this.grid.MouseMove += new MouseEventHandler(this.BeginRowDrag);
+		this.grid.DragEnter += new DragEventHandler(this.AllowDragEffect);
+		this.grid.DragOver += new DragEventHandler(this.UpdateDropIndicator);
+		this.grid.DragLeave += new EventHandler(this.ClearDropIndicator);
+		this.grid.DragDrop += new DragEventHandler(this.DropRows);
+		this.grid.Paint += new PaintEventHandler(this.PaintDropIndicator);
+		this.grid.GotFocus += new EventHandler(this.ApplyAlternateCellStyles);
+		this.grid.LostFocus += new EventHandler(this.ApplyNormalCellStyles);
+		this.grid.MouseDown += new MouseEventHandler(this.ShowContextMenu);
+		this.grid.RowsAdded += new DataGridViewRowsAddedEventHandler(this.HandleRowsAdded);
+		this.grid.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.HandleRowsRemoved);
+		this.grid.ColumnStateChanged += new DataGridViewColumnStateChangedEventHandler(this.HandleColumnStateChanged);
+		this.grid.ColumnWidthChanged += new DataGridViewColumnEventHandler(this.HandleColumnAdded);
+		this.grid.ColumnAdded += new DataGridViewColumnEventHandler(this.HandleColumnRemoved);
+		this.grid.ColumnRemoved += new DataGridViewColumnEventHandler(this.HandleColumnDisplayChanged);
+		this.grid.Click += new EventHandler(this.HandleGridClick);
+		this.grid.DoubleClick += new EventHandler(this.HandleGridDoubleClick);
+		this.grid.Scroll += new ScrollEventHandler(this.SyncScrollOffsets);
+		this.verticalScroll.BackColor = ThemeManager.GetTheme().GetListColors().GetHeaderColor();
+		this.verticalScroll.Minimum = 0;
+		// Both bars start with an empty range; LayoutControls sets Maximum and LargeChange once
+		// rows and columns exist.
+		this.verticalScroll.Maximum = 0;
+		this.verticalScroll.AddValueChanged(new EventHandler<ScrollPositionEventArgs>(this.VerticalScrollChanged));
+		this.horizontalScroll.BackColor = ThemeManager.GetTheme().GetListColors().GetHeaderColor();
+		this.horizontalScroll.Minimum = 0;
+		this.horizontalScroll.Maximum = 0;
+		this.horizontalScroll.AddValueChanged(new EventHandler<ScrollPositionEventArgs>(this.HorizontalScrollChanged));
+		this.grid.CellPainting += new DataGridViewCellPaintingEventHandler(this.PaintColumnHeader);
+		// Multicast handlers run in the order they were added, so this runs after FormatCellValue
+		// and picks the selection fore color from the back color the host hook left in place.
+		this.grid.CellFormatting += new DataGridViewCellFormattingEventHandler(this.ApplySelectionForeColor);
+		// initializing is still false here, so the first layout runs before the children are
+		// added.
+		this.LayoutControls();
+		base.Controls.Add(this.grid);
+		base.Controls.Add(this.verticalScroll);
+		base.Controls.Add(this.horizontalScroll);
+		ThemeManager.AddThemeChangedHandler(new ThemeManager.ThemeChangedHandler(this.ApplyTheme));
+	}
+
+	/// <summary>
+	/// bm picks the active or inactive selection color, bn picks the background color over the row
+	/// color, and bo swaps both for the header color. For example, (true, true, true) gives
+	/// header-colored cells with the active selection color.
+	/// </summary>
+	private static DataGridViewCellStyle CreateCellStyle(bool bm, bool bn, bool bo)
+	{
+		return new DataGridViewCellStyle
+		{
+			BackColor = (bo ? ThemeManager.GetTheme().GetListColors().GetHeaderColor() : (bn ? ThemeManager.GetTheme().GetListColors().GetBackgroundColor() : ThemeManager.GetTheme().GetListColors().GetRowColor())),
+			ForeColor = ThemeManager.GetTheme().GetListColors().GetTextColor(),
+			SelectionBackColor = (bm ? ThemeManager.GetTheme().GetListColors().GetActiveSelectionColor() : ThemeManager.GetTheme().GetListColors().GetInactiveSelectionColor()),
+			SelectionForeColor = ThemeManager.GetTheme().GetListColors().GetTextColor()
+		};
+	}
+
+	private int GetScrollBarWidth()
+	{
+		return ThemeManager.GetTheme().GetListColors().GetScrollBarSize();
+	}
+
+	/// <summary>
+	/// Sets the selection text color from the selection back color on every format pass, so the
+	/// text stays readable whatever back color is in use.
+	/// </summary>
+	private void ApplySelectionForeColor(object bm, DataGridViewCellFormattingEventArgs bn)
+	{
+		bn.CellStyle.SelectionForeColor = ContrastColors.GetContrastColor(bn.CellStyle.SelectionBackColor);
+	}
+
+	/// <summary>
+	/// Custom-paints only column header cells (RowIndex -1, ColumnIndex above -1); every other cell
+	/// keeps default painting. The header text uses the contrast color when its column holds the
+	/// current cell, and column 0 counts as current when there is no current cell. The sorted
+	/// column also gets an arrow drawn at its right edge, chosen by SortOrder. Handled = true stops
+	/// the grid from painting the header over this.
+	/// </summary>
+	private void PaintColumnHeader(object bm, DataGridViewCellPaintingEventArgs bn)
+	{
+		DataGridView dataGridView = (DataGridView)bm;
+		bool flag = bn.RowIndex != -1;
+		if (!flag)
+		{
+			bool flag2 = bn.ColumnIndex > -1;
+			if (flag2)
+			{
+				SolidBrush solidBrush = new SolidBrush(this.GridBackColor);
+				try
+				{
+					bn.PaintBackground(bn.CellBounds, false);
+					Color color = (bn.ColumnIndex == ((dataGridView.CurrentCell != null) ? dataGridView.CurrentCell.ColumnIndex : 0)) ? ContrastColors.GetContrastColor(bn.CellStyle.SelectionBackColor) : bn.CellStyle.ForeColor;
+					TextRenderer.DrawText(bn.Graphics, string.Format("{0}", bn.FormattedValue), bn.CellStyle.Font, bn.CellBounds, color, TextFormatFlags.VerticalCenter);
+					DataGridViewColumn sortedColumn = dataGridView.SortedColumn;
+					int? num = (sortedColumn != null) ? new int?(sortedColumn.Index) : null;
+					int num2 = bn.ColumnIndex;
+					bool flag3 = num.GetValueOrDefault() == num2 & num != null;
+					if (flag3)
+					{
+						string text = (dataGridView.SortOrder == SortOrder.Ascending) ? "▼" : "▲";
+						TextRenderer.DrawText(bn.Graphics, text, bn.CellStyle.Font, bn.CellBounds, color, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+					}
+					bn.Handled = true;
+				}
+				finally
+				{
+					solidBrush.Dispose();
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// bm arrives in screen coordinates and is converted to this control's client coordinates
+	/// before the hit test. On a row hit, the selection is reduced to that row, its hit cell
+	/// becomes current, and the grid takes focus; otherwise nothing changes and false is returned.
+	/// </summary>
+	public bool SelectRowAtPoint(Point bm)
+	{
+		bm = base.PointToClient(bm);
+		DataGridView.HitTestInfo hitTestInfo = this.HitTest(bm.X, bm.Y);
+		bool flag = hitTestInfo != null;
+		if (flag)
+		{
+			bool flag2 = hitTestInfo.RowIndex != -1;
+			if (flag2)
+			{
+				this.grid.ClearSelection();
+				this.grid.Rows[hitTestInfo.RowIndex].Selected = true;
+				this.grid.CurrentCell = this.grid.Rows[hitTestInfo.RowIndex].Cells[hitTestInfo.ColumnIndex];
+				this.grid.Select();
+				return true;
+			}
+		}
+		return false;
+	}
+
+	protected override void Dispose(bool bm)
+	{
+		bool flag = bm;
+		if (flag)
+		{
+			IDisposable grid = this.grid;
+			if (grid != null)
+			{
+				grid.Dispose();
+			}
+			IDisposable horizontalScroll = this.horizontalScroll;
+			if (horizontalScroll != null)
+			{
+				horizontalScroll.Dispose();
+			}
+			IDisposable verticalScroll = this.verticalScroll;
+			if (verticalScroll != null)
+			{
+				verticalScroll.Dispose();
+			}
+		}
+		base.Dispose(bm);
+	}
+
+	/// <summary>
+	/// Writing an item that raises no property notifications back to its own index makes a list
+	/// such as BindingList&lt;T&gt; raise an item-changed notification, so bound views see the cell
+	/// edit. Items that implement INotifyPropertyChanged are left alone. Rows below 0 are ignored.
+	/// </summary>
+	private void CommitBoundItem(object bm, DataGridViewCellEventArgs bn)
+	{
+		IBindingList bindingList = this.DataSource as IBindingList;
+		bool flag = bindingList != null && bn.RowIndex >= 0;
+		if (flag)
+		{
+			object obj = bindingList[bn.RowIndex];
+			bool flag2 = !(obj is INotifyPropertyChanged);
+			if (flag2)
+			{
+				bindingList[bn.RowIndex] = obj;
+			}
+		}
+	}
+
+	private void ScrollVerticalByWheel(object bm, MouseEventArgs bn)
+	{
+		// Only the sign of Delta counts: passes -1 when Delta is 0 or more and 1 otherwise,
+		// whatever the wheel distance.
+		this.verticalScroll.ScrollBy((bn.Delta >= 0) ? (-1) : 1);
+	}
+
+	/// <summary>
+	/// Runs only for Ctrl+V with EditingEnabled set and with text on the clipboard. Paste starts at
+	/// the smallest visible-column position and smallest row index among the selected cells. For
+	/// example, with start row 3 and column position 1, "a\tb\nc" writes a and b into row 3 and c
+	/// into row 4, all starting at position 1.
+	/// </summary>
+	private void PasteClipboardText(object p, KeyEventArgs ep)
+	{
+		bool flag = ep.KeyCode == Keys.V && ep.Modifiers == Keys.Control && this.EditingEnabled;
+		if (flag)
+		{
+			string text = Clipboard.GetDataObject()?.GetData(DataFormats.UnicodeText) as string;
+			bool flag2 = text == null;
+			if (!flag2)
+			{
+				List<DataGridViewColumn> list = (from x in this.Columns.Cast<DataGridViewColumn>()
+												where x.Visible
+												select x).OrderBy((DataGridViewColumn x) => x.DisplayIndex).ToList<DataGridViewColumn>();
+				// Both values stay at int.MaxValue when nothing is selected, and that case skips
+				// the paste.
+				int num = int.MaxValue;
+				int num2 = int.MaxValue;
+				foreach (DataGridViewCell dataGridViewCell in this.GetSelectedCells())
+				{
+					num = Math.Min(num, list.IndexOf(dataGridViewCell.OwningColumn));
+					num2 = Math.Min(num2, dataGridViewCell.RowIndex);
+				}
+				bool flag3 = num == 2147483647 || num2 == 2147483647;
+				if (!flag3)
+				{
+					string[] array = new string[]
+					{
+						"\r\n",
+						"\n"
+					};
+					string[] separators = new string[]
+					{
+						"\t"
+					};
+					// Empty lines are dropped, but empty tab fields are kept below so later values
+					// stay in their columns.
+					string[] array2 = text.Split(array, StringSplitOptions.RemoveEmptyEntries);
+					for (int i = 0; i < array2.GetLength(0); i++)
+					{
+						// Lines past the last row and fields past the last visible column are
+						// discarded, not added.
+						bool flag4 = num2 + i >= this.GetRows().Count;
+						if (flag4)
+						{
+							break;
+						}
+						DataGridViewRow dataGridViewRow = this.GetRows()[num2 + i];
+						string[] array3 = array2[i].Split(separators, StringSplitOptions.None);
+						for (int j = 0; j < array3.GetLength(0); j++)
+						{
+							bool flag5 = num + j >= list.Count;
+							if (flag5)
+							{
+								break;
+							}
+							DataGridViewCell dataGridViewCell2 = dataGridViewRow.Cells[list[num + j].Name];
+							// Read-only cells and button-column cells are skipped, but they still
+							// use up a field, so the following values keep their columns. Written
+							// cells are added to the selection.
+							bool flag6 = dataGridViewCell2.ReadOnly || dataGridViewCell2.OwningColumn is DataGridViewButtonColumn;
+							if (!flag6)
+							{
+								dataGridViewCell2.Value = array3[j];
+								dataGridViewCell2.Selected = true;
+							}
+						}
+					}
+				}
+			}
+		}
+	}
+
+	private int GetDropRowIndex()
+	{
+		return this.dropRowIndex;
+	}
+
+	/// <summary>
+	/// Repaints only when the index really changes, so repeated DragOver events over the same row
+	/// do not invalidate the grid each time.
+	/// </summary>
+	private void SetDropRowIndex(int bm)
+	{
+		bool flag = bm == this.GetDropRowIndex();
+		if (!flag)
+		{
+			this.dropRowIndex = bm;
+			this.grid.Invalidate();
+		}
+	}
+
+	/// <summary>
+	/// Returns the y position of the line above row bm. An index at or past Rows.Count is clamped
+	/// to the last row, and that row's Bottom is used instead, so with 5 rows an index of 5 gives
+	/// the line under row 4.
+	/// </summary>
+	private int GetRowBoundary(int bm)
+	{
+		Rectangle rectangle = this.GetCellDisplayRectangle(0, Math.Max(0, Math.Min(this.GetRows().Count - 1, bm)), false);
+		bool flag = bm >= this.GetRows().Count;
+		int result;
+		if (flag)
+		{
+			result = rectangle.Bottom;
+		}
+		else
+		{
+			result = rectangle.Y;
+		}
+		return result;
+	}
+
+	private void BeginRowDrag(object p, MouseEventArgs m)
+	{
+		// A drag starts only with the left button, no modifier keys, no cell in edit mode and
+		// AutoSizeEnabled true, and only over a cell or row header that is already selected.
+		// Clicking an unselected row therefore selects it before any drag can begin.
+		bool flag = this.AutoSizeEnabled && !this.IsCurrentCellEditing() && m.Button == MouseButtons.Left && ModifierKeys == Keys.None;
+		if (flag)
+		{
+			DataGridView.HitTestInfo hitTestInfo = this.HitTest(m.Location);
+			DataGridViewHitTestType type = hitTestInfo.Type;
+			if (type == DataGridViewHitTestType.Cell || type == DataGridViewHitTestType.RowHeader)
+			{
+				bool selected = this.GetRows()[hitTestInfo.RowIndex].Cells[hitTestInfo.ColumnIndex].Selected;
+				if (selected)
+				{
+					base.DoDragDrop(new RowDragData(), DragDropEffects.Move);
+				}
+			}
+		}
+	}
+
+	private void AllowDragEffect(object p, DragEventArgs m)
+	{
+		// Any data is accepted on enter; UpdateDropIndicator and DropRows decide whether it is a
+		// row drag.
+		m.Effect = DragDropEffects.All;
+	}
+
+	/// <summary>
+	/// Maps the pointer to a drop index: the hovered row, Rows.Count over empty space below the
+	/// rows, or -1 for headers and for data that isn't RowDragData.
+	/// </summary>
+	private void UpdateDropIndicator(object p, DragEventArgs m)
+	{
+		bool flag = m.Data.GetData(typeof(RowDragData)) == null;
+		if (flag)
+		{
+			this.SetDropRowIndex(-1);
+		}
+		else
+		{
+			Point point = base.PointToClient(new Point(m.X, m.Y));
+			DataGridView.HitTestInfo hitTestInfo = this.HitTest(point);
+			DataGridViewHitTestType type = hitTestInfo.Type;
+			if (type == DataGridViewHitTestType.Cell || type == DataGridViewHitTestType.RowHeader)
+			{
+				this.SetDropRowIndex(hitTestInfo.RowIndex);
+			}
+			else if (type == DataGridViewHitTestType.None)
+			{
+				this.SetDropRowIndex(this.GetRows().Count);
+			}
+			else
+			{
+				this.SetDropRowIndex(-1);
+			}
+		}
+	}
+
+	private void ClearDropIndicator(object p, EventArgs m)
+	{
+		this.SetDropRowIndex(-1);
+	}
+
+	/// <summary>
+	/// Does nothing unless the data is RowDragData and a drop index is set. Unselected rows are
+	/// split into two groups by the filter's two predicates, and each group's items are taken from
+	/// the list. The first group is then put back at the front in its old order, and the second is
+	/// appended at the end.
+	/// </summary>
+	private void DropRows(object p, DragEventArgs m)
+	{
+		RowScrollFilter filter = new RowScrollFilter();
+		filter.Owner = this;
+		if (!(m.Data.GetData(typeof(RowDragData)) is RowDragData) || this.GetDropRowIndex() < 0)
+		{
+			return;
+		}
+		filter.Rows = this.GetRowsList();
+		object[] array = (from x in this.GetRows().Cast<DataGridViewRow>()
+						  where filter.IsBeforeDisplayedRow(x)
+						  select x).Except(this.GetSelectedRows().Cast<DataGridViewRow>()).Select((DataGridViewRow x) => filter.GetRowItem(x)).ToArray<object>();
+		object[] array2 = (from x in this.GetRows().Cast<DataGridViewRow>()
+						   where filter.IsAtOrAfterDisplayedRow(x)
+						   select x).Except(this.GetSelectedRows().Cast<DataGridViewRow>()).Select((DataGridViewRow x) => filter.GetRowItemValue(x)).ToArray<object>();
+		foreach (object item in array)
+		{
+			filter.Rows.Remove(item);
+		}
+		foreach (object item2 in array2)
+		{
+			filter.Rows.Remove(item2);
+		}
+		for (int j = 0; j < array.GetLength(0); j++)
+		{
+			filter.Rows.Insert(j, array[j]);
+		}
+		for (int k = 0; k < array2.GetLength(0); k++)
+		{
+			filter.Rows.Add(array2[k]);
+		}
+		this.SetDropRowIndex(-1);
+	}
+
+	private void PaintDropIndicator(object p, PaintEventArgs m)
+	{
+		this.OnPaint(m);
+		// Valid indices run from 0 to Rows.Count inclusive, where Rows.Count means below the last
+		// row.
+		bool flag = this.GetDropRowIndex() < 0 || this.GetDropRowIndex() > this.GetRows().Count;
+		if (!flag)
+		{
+			int num = this.GetRowBoundary(this.GetDropRowIndex());
+			// Draws a 2-pixel hatched band centred on the row boundary, 3 pixels in from each side
+			// of the control.
+			m.Graphics.FillRectangle(DataGridEventBridge.dropIndicatorBrush, 3, num - 1, base.Width - 6, 2);
+		}
+	}
+
+	protected override void OnSizeChanged(EventArgs e)
+	{
+		base.OnSizeChanged(e);
+		this.LayoutControls();
+	}
+
+	/// <summary>
+	/// Builds fresh styles on each focus change so the current theme colors are read. This one uses
+	/// the inactive selection color while the grid has no focus.
+	/// </summary>
+	private void ApplyNormalCellStyles(object p, EventArgs m)
+	{
+		this.grid.DefaultCellStyle = DataGridEventBridge.CreateCellStyle(false, false, false);
+		this.grid.AlternatingRowsDefaultCellStyle = DataGridEventBridge.CreateCellStyle(false, true, false);
+	}
+
+	/// <summary>
+	/// Uses the active selection color while the grid has focus.
+	/// </summary>
+	private void ApplyAlternateCellStyles(object p, EventArgs m)
+	{
+		this.grid.DefaultCellStyle = DataGridEventBridge.CreateCellStyle(true, false, false);
+		this.grid.AlternatingRowsDefaultCellStyle = DataGridEventBridge.CreateCellStyle(true, true, false);
+	}
+
+	private void ShowContextMenu(object p, MouseEventArgs m)
+	{
+		bool flag = this.GetCurrentRow() != null && this.ContextMenuStrip != null && m.Button == MouseButtons.Right;
+		if (flag)
+		{
+			// The menu opens at the cursor's screen position, and only for a right click when
+			// there is a current row.
+			this.ContextMenuStrip.Show(Cursor.Position);
+		}
+	}
+
+	private void HorizontalScrollChanged(object p, ScrollPositionEventArgs m)
+	{
+		// Clamps the bar position to the range 0 to total column width minus one. For example,
+		// with width 800 and position 900, the offset becomes 799.
+		this.grid.HorizontalScrollingOffset = Math.Max(0, Math.Min(Math.Max(this.GetTotalColumnWidth() - 1, 0), m.GetPosition()));
+	}
+
+	private void VerticalScrollChanged(object p, ScrollPositionEventArgs m)
+	{
+		// With no rows there is no valid first-row index to assign, so the call returns early.
+		bool flag = this.grid.Rows.Count == 0;
+		if (!flag)
+		{
+			this.grid.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(Math.Max(this.grid.Rows.Count - 1, 0), m.GetPosition()));
+		}
+	}
+
+	/// <summary>
+	/// Copies the grid's own scrolling, such as from keyboard navigation, back into the bars,
+	/// writing only a value that differs.
+	/// </summary>
+	private void SyncScrollOffsets(object p, ScrollEventArgs m)
+	{
+		bool flag = this.horizontalScroll.Value != this.grid.HorizontalScrollingOffset;
+		if (flag)
+		{
+			this.horizontalScroll.Value = this.grid.HorizontalScrollingOffset;
+		}
+		bool flag2 = this.verticalScroll.Value != this.grid.FirstDisplayedScrollingRowIndex;
+		if (flag2)
+		{
+			this.verticalScroll.Value = this.grid.FirstDisplayedScrollingRowIndex;
+		}
+	}
+
+	/// <summary>
+	/// p is the first scrolling row and m is the height available. Counts only rows that fit
+	/// completely after the header height is taken off. Visible frozen rows are counted first, then
+	/// visible rows from index p on. For example, with m = 100, a 20-pixel header and 22-pixel
+	/// rows, the remaining space goes 80, 58, 36, 14, then -8, so the result is 3.
+	/// </summary>
+	public int GetVisibleRowCount(int p, int m)
+	{
+		int num = m - this.grid.ColumnHeadersHeight;
+		bool flag = num <= 0;
+		int result;
+		if (flag)
+		{
+			result = 0;
+		}
+		else
+		{
+			int num2 = 0;
+			foreach (object obj in this.grid.Rows)
+			{
+				DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;
+				bool flag2 = (dataGridViewRow.State & DataGridViewElementStates.Visible) == DataGridViewElementStates.Visible;
+				if (flag2)
+				{
+					bool flag3 = (dataGridViewRow.State & DataGridViewElementStates.Frozen) != DataGridViewElementStates.Frozen;
+					if (flag3)
+					{
+						break;
+					}
+					num -= dataGridViewRow.Height;
+					bool flag4 = num <= 0;
+					if (flag4)
+					{
+						return num2;
+					}
+					num2++;
+				}
+			}
+			foreach (DataGridViewRow dataGridViewRow2 in this.grid.Rows.Cast<DataGridViewRow>().Skip(p))
+			{
+				bool flag5 = (dataGridViewRow2.State & DataGridViewElementStates.Visible) == DataGridViewElementStates.Visible;
+				if (flag5)
+				{
+					num -= dataGridViewRow2.Height;
+					bool flag6 = num <= 0;
+					if (flag6)
+					{
+						return num2;
+					}
+					num2++;
+				}
+			}
+			result = num2;
+		}
+		return result;
+	}
+
+	private void LayoutControls()
+	{
+		// While initializing, layout is skipped; layoutRunning stops re-entry from events that
+		// fire while bounds are being set.
+		bool es = this.initializing;
+		if (!es)
+		{
+			bool fh = this.layoutRunning;
+			if (!fh)
+			{
+				try
+				{
+					this.layoutRunning = true;
+					// The pass runs twice; the second pass reads grid values such as
+					// ColumnHeadersHeight and FirstDisplayedScrollingRowIndex again after the
+					// first pass has set the grid's bounds.
+					for (int i = 0; i < 2; i++)
+					{
+						int num = this.grid.Rows.Count + 1;
+						Size size = base.ClientSize;
+						// The grid sits 1 pixel in from each edge; the bars take the bottom and
+						// right strips inside that border.
+						Rectangle rectangle = new Rectangle(1, 1, size.Width - 2, size.Height - 2);
+						Rectangle rectangle2 = new Rectangle(1, size.Height - this.GetScrollBarWidth() - 1, size.Width - 2, this.GetScrollBarWidth());
+						Rectangle rectangle3 = new Rectangle(size.Width - this.GetScrollBarWidth() - 1, 1, this.GetScrollBarWidth(), size.Height - 2);
+						int num2 = this.GetVisibleRowCount(this.grid.FirstDisplayedScrollingRowIndex, size.Height - this.GetScrollBarWidth());
+						// The vertical bar shows when fewer rows fit than Rows.Count + 1. For
+						// example, with 50 rows and 10 visible, LargeChange is 11 and Maximum is
+						// 51.
+						bool flag = (this.scrollBarMode & ScrollBars.Vertical) == ScrollBars.Vertical && num2 < num;
+						if (flag)
+						{
+							this.verticalScroll.LargeChange = num2 + 1;
+							this.verticalScroll.Maximum = Math.Max(num2 + 2, num);
+							rectangle.Width -= this.GetScrollBarWidth();
+							rectangle2.Width -= this.GetScrollBarWidth();
+						}
+						int fa = this.GetTotalColumnWidth();
+						int num3 = size.Width - 2;
+						// The horizontal bar shows when the total column width is more than the
+						// inner width. For example, with an inner width of 400 and columns
+						// totalling 650, LargeChange is 400 and Maximum is 650.
+						bool flag2 = (this.scrollBarMode & ScrollBars.Horizontal) == ScrollBars.Horizontal && num3 < fa;
+						if (flag2)
+						{
+							this.horizontalScroll.LargeChange = num3;
+							this.horizontalScroll.Maximum = Math.Max(num3 + 1, fa);
+							rectangle.Height -= this.GetScrollBarWidth();
+							rectangle3.Height -= this.GetScrollBarWidth();
+						}
+						this.grid.Bounds = rectangle;
+						bool visible = flag;
+						if (visible)
+						{
+							this.verticalScroll.Bounds = rectangle3;
+						}
+						this.verticalScroll.SetScrollVisible(flag);
+						bool visible2 = flag2;
+						if (visible2)
+						{
+							this.horizontalScroll.Bounds = rectangle2;
+						}
+						this.horizontalScroll.SetScrollVisible(flag2);
+					}
+				}
+				finally
+				{
+					this.layoutRunning = false;
+				}
+			}
+		}
+	}
+
+	private void FormatCellValue(object p, DataGridViewCellFormattingEventArgs m)
+	{
+		// With no host hook set, the grid's default formatting is left unchanged.
+		bool flag = this.formattingHandler == null;
+		if (!flag)
+		{
+			bool flag2 = m.RowIndex < 0 || m.RowIndex >= this.GetRows().Count;
+			if (!flag2)
+			{
+				bool flag3 = m.ColumnIndex < 0 || m.ColumnIndex >= this.Columns.Count;
+				if (!flag3)
+				{
+					DataGridViewRow row;
+					DataGridViewColumn column;
+					// If looking up the row, column or bound item throws, formatting is skipped
+					// for that cell rather than passing the error up.
+					try
+					{
+						row = this.GetRows()[m.RowIndex];
+						column = this.Columns[m.ColumnIndex];
+						object dataBoundItem = row.DataBoundItem;
+					}
+					catch
+					{
+						return;
+					}
+					CustomCellFormatEventArgs rn = new CustomCellFormatEventArgs(m.ColumnIndex, m.RowIndex, m.Value, m.DesiredType, m.CellStyle, column, row);
+					CellFormatHandler eventHandler = this.formattingHandler;
+					if (eventHandler != null)
+					{
+						eventHandler(p, rn);
+					}
+					// The hook's results replace the grid's formatting values, and
+					// FormattingApplied tells the grid whether to skip its own conversion.
+					m.CellStyle = rn.CellStyle;
+					m.Value = rn.Value;
+					m.FormattingApplied = rn.FormattingApplied;
+				}
+			}
+		}
+	}
+
+	private readonly DataGridView grid;
+
+	private readonly ScrollBarControl verticalScroll;
+
+	private readonly ScrollBarControl horizontalScroll;
+
+	/// <summary>
+	/// While true, LayoutControls does nothing.
+	/// </summary>
+	private bool initializing;
+
+	private ScrollBars scrollBarMode;
+
+	/// <summary>
+	/// -1 for none, 0 to Rows.Count - 1 for above that row, and Rows.Count for below the last row.
+	/// </summary>
+	private int dropRowIndex;
+
+	private ContextMenuStrip cellContextMenu;
+
+	/// <summary>
+	/// The static styles read the theme once, when the type is first used; the focus handlers build
+	/// new ones later.
+	/// </summary>
+	private static readonly DataGridViewCellStyle defaultCellStyle = DataGridEventBridge.CreateCellStyle(false, false, false);
+
+	private static readonly DataGridViewCellStyle alternatingCellStyle = DataGridEventBridge.CreateCellStyle(false, true, false);
+
+	private static readonly DataGridViewCellStyle selectedCellStyle = DataGridEventBridge.CreateCellStyle(true, false, false);
+
+	private static readonly DataGridViewCellStyle selectedAlternatingCellStyle = DataGridEventBridge.CreateCellStyle(true, true, false);
+
+	private static readonly DataGridViewCellStyle headerCellStyle = DataGridEventBridge.CreateCellStyle(true, true, true);
+
+	private static readonly System.Reflection.PropertyInfo doubleBufferProperty = typeof(DataGridView).GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+	private static readonly Brush dropIndicatorBrush = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, Color.Transparent, Color.LightGray);
+
+	/// <summary>
+	/// Guards LayoutControls against re-entry.
+	/// </summary>
+	private bool layoutRunning;
+
+	/// <summary>
+	/// The host hook that FormatCellValue calls for each data cell.
+	/// </summary>
+	private CellFormatHandler formattingHandler;
+
+	private bool allowDrop;
+
+	private bool allowSelection;
+}

@@ -1,0 +1,25 @@
+/*
+ * Keyed item whose key is a Guid, with an owner set once at construction and read through Owner().
+ */
+using System;
+
+internal sealed class GuidKeyedItem : KeyedItem
+{
+    private ItemOwner owner;
+
+    public GuidKeyedItem(System.Guid key, ItemOwner owner) : base(key)
+    {
+        this.SetOwner(owner);
+    }
+
+    public ItemOwner Owner()
+    {
+        ItemOwner result = this.owner;
+        return result;
+    }
+
+    private void SetOwner(ItemOwner owner)
+    {
+        this.owner = owner;
+    }
+}

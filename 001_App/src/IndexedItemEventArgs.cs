@@ -1,0 +1,38 @@
+/// <summary>
+/// Event data pairing an item with its integer index. The constructor stores both through the
+/// one-argument setter overloads, which a handler may also call to replace them.
+/// </summary>
+public sealed class IndexedItemEventArgs : global::System.EventArgs
+{
+    private int index;
+
+    private ItemData item;
+
+    public IndexedItemEventArgs(int index, ItemData item)
+    {
+        this.Index(index);
+        this.Item(item);
+    }
+
+    public int Index()
+    {
+        int result = this.index;
+        return result;
+    }
+
+    public void Index(int index)
+    {
+        this.index = index;
+    }
+
+    public ItemData Item()
+    {
+        ItemData result = this.item;
+        return result;
+    }
+
+    public void Item(ItemData item)
+    {
+        this.item = item;
+    }
+}

@@ -1,0 +1,52 @@
+/*
+ * Heading label painted in the current theme's colors. It fills the background, draws the text,
+ * then runs a line at the text's mid-height from just after the text to the right edge.
+ */
+using System.Drawing;
+using System.Windows.Forms;
+
+public sealed class UnderlinedLabel : global::System.Windows.Forms.Label
+{
+    protected override void OnPaint(global::System.Windows.Forms.PaintEventArgs e)
+    {
+        global::System.Drawing.Graphics graphics = e.Graphics;
+        global::System.Drawing.Size size = this.ClientSize;
+        global::System.Drawing.Rectangle rect = new global::System.Drawing.Rectangle(0, 0, size.Width, size.Height);
+        // The whole client area is filled and base.OnPaint is never called, so none of the default
+        // label painting shows.
+        global::System.Drawing.SolidBrush solidBrush = new global::System.Drawing.SolidBrush(ThemeManager.Current().Colors().BackColor());
+        try
+        {
+            graphics.FillRectangle(solidBrush, rect);
+        }
+        finally
+        {
+            solidBrush.Dispose();
+        }
+        global::System.Drawing.SizeF sizeF = graphics.MeasureString(this.Text, this.Font);
+        global::System.Drawing.SolidBrush solidBrush2 = new global::System.Drawing.SolidBrush(ThemeManager.Current().Colors().ForeColor());
+        try
+        {
+            // The text starts 2 pixels left of the client edge.
+            global::System.Drawing.PointF point2 = new global::System.Drawing.PointF(-2f, 0f);
+            graphics.DrawString(this.Text, this.Font, solidBrush2, point2);
+        }
+        finally
+        {
+            solidBrush2.Dispose();
+        }
+        global::System.Drawing.Pen pen = new global::System.Drawing.Pen(ThemeManager.Current().Colors().LineColor());
+        try
+        {
+            // The line starts 5 pixels after the measured text, so text 80 wide and 15 high gives
+            // a line from (85, 7.5) to the right edge at y 7.5.
+            global::System.Drawing.PointF pt = new global::System.Drawing.PointF(sizeF.Width + 5f, sizeF.Height / 2f);
+            global::System.Drawing.PointF pt2 = new global::System.Drawing.PointF((float)rect.Width, sizeF.Height / 2f);
+            graphics.DrawLine(pen, pt, pt2);
+        }
+        finally
+        {
+            pen.Dispose();
+        }
+    }
+}

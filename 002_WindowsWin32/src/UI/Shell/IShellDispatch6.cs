@@ -1,0 +1,141 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.Versioning;
+using Windows.Win32;
+using Windows.Win32.Foundation;
+using Windows.Win32.System.Com;
+using Windows.Win32.System.Ole;
+using Windows.Win32.System.SystemServices;
+using Windows.Win32.System.Variant;
+using Windows.Win32.UI.Controls;
+using Windows.Win32.UI.Shell;
+using Windows.Win32.UI.Shell.Common;
+using Windows.Win32.UI.Shell.PropertiesSystem;
+using Windows.Win32.UI.WindowsAndMessaging;
+
+
+namespace Windows.Win32.UI.Shell;
+
+/// <summary>
+/// Same slot rule as IShellDispatch5: all four base interfaces' members come first in base order,
+/// and SearchCommand is the only new slot, placed last.
+/// </summary>
+[ComImport, Guid("286E6F1B-7113-4355-9562-96B7E9D64C54"), InterfaceType(ComInterfaceType.InterfaceIsDual), System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
+internal interface IShellDispatch6 : IShellDispatch, IShellDispatch2, IShellDispatch3, IShellDispatch4, IShellDispatch5
+{
+    /* Methods and properties inherited from IShellDispatch */
+
+    [return: MarshalAs(UnmanagedType.Struct)]
+    new object Application
+    {
+        get;
+    }
+
+    [return: MarshalAs(UnmanagedType.Struct)]
+    new object Parent
+    {
+        get;
+    }
+
+    /// <summary>
+    /// May return null when vDir does not name a folder the shell can bind to.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.Interface)]
+    new Folder NameSpace([MarshalAs(UnmanagedType.Struct)] object vDir);
+
+    [return: MarshalAs(UnmanagedType.Interface)]
+    new Folder BrowseForFolder(int Hwnd, BSTR Title, int Options, [MarshalAs(UnmanagedType.Struct)] object RootFolder);
+
+    /// <summary>
+    /// Cast the returned IDispatch to IShellWindows to walk the open explorer windows.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.IDispatch)]
+    new object Windows();
+
+    new void Open([MarshalAs(UnmanagedType.Struct)] object vDir);
+
+    new void Explore([MarshalAs(UnmanagedType.Struct)] object vDir);
+
+    new void MinimizeAll();
+
+    new void UndoMinimizeALL();
+
+    new void FileRun();
+
+    new void CascadeWindows();
+
+    new void TileVertically();
+
+    new void TileHorizontally();
+
+    new void ShutdownWindows();
+
+    new void Suspend();
+
+    new void EjectPC();
+
+    new void SetTime();
+
+    new void TrayProperties();
+
+    new void Help();
+
+    new void FindFiles();
+
+    new void FindComputer();
+
+    new void RefreshMenu();
+
+    new void ControlPanelItem(BSTR bstrDir);
+
+    /* Methods and properties inherited from IShellDispatch2 */
+
+    [return: MarshalAs(UnmanagedType.I4)]
+    new int IsRestricted(BSTR Group, BSTR Restriction);
+
+    new void ShellExecute(BSTR File, [MarshalAs(UnmanagedType.Struct)] object vArgs, [MarshalAs(UnmanagedType.Struct)] object vDir, [MarshalAs(UnmanagedType.Struct)] object vOperation, [MarshalAs(UnmanagedType.Struct)] object vShow);
+
+    new void FindPrinter(BSTR name, BSTR location, BSTR model);
+
+    [return: MarshalAs(UnmanagedType.Struct)]
+    new object GetSystemInformation(BSTR name);
+
+    /* Methods and properties inherited from IShellDispatch3 */
+
+    [return: MarshalAs(UnmanagedType.Struct)]
+    new object ServiceStart(BSTR ServiceName, [MarshalAs(UnmanagedType.Struct)] object Persistent);
+
+    [return: MarshalAs(UnmanagedType.Struct)]
+    new object ServiceStop(BSTR ServiceName, [MarshalAs(UnmanagedType.Struct)] object Persistent);
+
+    [return: MarshalAs(UnmanagedType.Struct)]
+    new object IsServiceRunning(BSTR ServiceName);
+
+    [return: MarshalAs(UnmanagedType.Struct)]
+    new object CanStartStopService(BSTR ServiceName);
+
+    [return: MarshalAs(UnmanagedType.Struct)]
+    new object ShowBrowserBar(BSTR bstrClsid, [MarshalAs(UnmanagedType.Struct)] object bShow);
+
+    /* Methods and properties inherited from IShellDispatch4 */
+
+    new void AddToRecent([MarshalAs(UnmanagedType.Struct)] object varFile, BSTR bstrCategory);
+
+    new void WindowsSecurity();
+
+    new void ToggleDesktop();
+
+    [return: MarshalAs(UnmanagedType.Struct)]
+    new object ExplorerPolicy(BSTR bstrPolicyName);
+
+    /// <summary>
+    /// VARIANT_BOOL true is -1, so test for nonzero rather than equality with 1.
+    /// </summary>
+    new VARIANT_BOOL GetSetting(int lSetting);
+
+    new void WindowSwitcher();
+
+    /* Methods and properties of IShellDispatch6 */
+
+    void SearchCommand();
+}
