@@ -1,0 +1,26 @@
+using System.Drawing;
+using Xunit;
+
+public class ThemeTests
+{
+	[Fact]
+	public void SwitchingThemeCallsEveryHandlerAndRecoloursEveryPaletteName()
+	{
+		int calls = 0;
+		ThemeManager.p(new ThemeManager.ThemeChangedHandler(() => calls++));
+		ThemeManager.AddThemeChangedHandler(() => calls++);
+		ThemeManager.p(new LightTheme());
+		Color light = ThemeManager.GetCurrent().GetPalette().E();
+		calls = 0;
+		ThemeManager.p(new DarkTheme());
+		Assert.Equal(2, calls);
+		Color dark = ThemeManager.p().omV3fp().E();
+		Assert.NotEqual(light, dark);
+		Assert.Equal(dark, ThemeManager.GetInstance().GetPalette().GetBackgroundColor());
+		Assert.Equal(dark, ThemeManager.Current().Colors().BackColor());
+		Assert.Equal(dark, ThemeManager.GetTheme().GetListColors().GetBackgroundColor());
+		Assert.Equal(ThemeManager.GetCurrent().GetColors().T(), ThemeManager.Current().Colors().ForeColor());
+		Assert.True(ThemeManager.p().omV3fp().T().GetBrightness() > ThemeManager.p().omV3fp().E().GetBrightness());
+		ThemeManager.p(new LightTheme());
+	}
+}
