@@ -438,14 +438,11 @@ public sealed class FolderBrowserForm : BaseForm
     }
 
     /// <summary>
-    /// Only the indicator's look is set here; the drop effect is decided in Explorer_DragOver.
+    /// The drop effect is decided in Explorer_DragOver; net48 has no drag indicator message or
+    /// icon to set here.
     /// </summary>
     private void Explorer_DragEnter(object sender, DragEventArgs e)
     {
-        // change the message and icon of the drag-n-drop indicator
-        e.DropImageType = DropImageType.Link;
-        e.Message = string.Format(StringResources.Get(722671117));
-        e.MessageReplacementToken = StringResources.Get(722673578);
     }
 
     /// <summary>

@@ -858,12 +858,6 @@ public sealed class MainForm : ThemedForm
     /// Stops ProgressBar_Paint from re-entering itself while it is drawing.
     /// </summary>
     private bool isPaintingProgress;
-    /// <summary>
-    /// ClientGuid values that give the file dialog and the folder dialog their own remembered
-    /// state. The Guid constructor throws if the resource string is not in a GUID format.
-    /// </summary>
-    private readonly Guid openFileDialogGuid = new Guid(StringResources.p(722676218));
-    private readonly Guid openFolderDialogGuid = new Guid(StringResources.p(722675985));
 
     public MainForm()
     {
@@ -913,11 +907,6 @@ public sealed class MainForm : ThemedForm
         //
         // Init status components
         //
-        typeof(Control).GetMethod(StringResources.p(722669508), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(
-            this.sprgProgress.ProgressBar, new object[] { ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer, true });
-        // The reflection call above passes UserPaint and OptimizedDoubleBuffer with true to a
-        // non-public Control method on the inner ProgressBar. This handler then draws the fill and
-        // a sunken border.
         this.sprgProgress.ProgressBar.Paint += this.ProgressBar_Paint;
         // Stays hidden until SetProgress receives a value above 0.
         this.sprgProgress.Visible = false;
@@ -1358,17 +1347,14 @@ public sealed class MainForm : ThemedForm
     private void openNewImageToolStripMenuItem_Click(Object sender, EventArgs e)
     {
         var filePath = String.Empty;
-        // This is the WPF dialog from Microsoft.Win32. Its ShowDialog returns a nullable bool, so
-        // the 'is true' test treats both false and null as a cancel.
-        var dlg = new Microsoft.Win32.OpenFileDialog()
+        // Only OK counts; any other result is a cancel.
+        var dlg = new System.Windows.Forms.OpenFileDialog()
         {
-            Filter = StringResources.p(722676487),
             CheckFileExists = true,
             RestoreDirectory = true,
             Multiselect = false,
-            ClientGuid = openFileDialogGuid
         };
-        if (dlg.ShowDialog() is true)
+        if (dlg.ShowDialog() == DialogResult.OK)
         {
             filePath = dlg.FileName;
             // Multiselect is off, so FileName holds the single chosen path.
@@ -1382,17 +1368,14 @@ public sealed class MainForm : ThemedForm
     /// </summary>
     private void openFolderToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
     {
-        // Same nullable-result pattern as the file dialog. Only a confirmed folder is passed to
-        // NavigateTo.
-        var dlg = new Microsoft.Win32.OpenFolderDialog
+        // Same result test as the file dialog. Only a confirmed folder is passed to NavigateTo.
+        var dlg = new System.Windows.Forms.FolderBrowserDialog
         {
-            Title = StringResources.p(722676409),
-            Multiselect = false,
-            ClientGuid = openFolderDialogGuid
+            Description = StringResources.p(722676409),
         };
-        if (dlg.ShowDialog() is true)
+        if (dlg.ShowDialog() == DialogResult.OK)
         {
-            var path = dlg.FolderName;
+            var path = dlg.SelectedPath;
             ImageViewerHost.GetInstance().NavigateTo(path);
         }
     }
@@ -1677,7 +1660,7 @@ public sealed class MainForm : ThemedForm
             // Full-width commas are turned into ASCII ones, so '800，600' and '800,600' both split
             // into the same two parts.
             resizeInfo = resizeInfo.Replace('，', ',').Trim();
-            string[] p = resizeInfo.Split(',', StringSplitOptions.None);
+            string[] p = resizeInfo.Split(new[] { ',' }, StringSplitOptions.None);
             // TryParse sets nw to 0 on failure. A blank first part, as in ',600', is therefore
             // allowed and means width 0, while a non-blank part that cannot be parsed shows an
             // error and prompts again.

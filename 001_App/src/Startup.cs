@@ -76,7 +76,7 @@ internal static class Startup
 		{
 			DisplayVersion += StringResources.p(722681482);
 		}
-		string fileName = Path.GetFileNameWithoutExtension(Environment.ProcessPath);
+		string fileName = Path.GetFileNameWithoutExtension(Assembly.GetEntryAssembly().Location);
 		// Removes the last four characters when the name ends with that suffix, so the marker name
 		// below is built from the shortened base name.
 		if (fileName.EndsWith(StringResources.p(722681474), StringComparison.InvariantCultureIgnoreCase))
@@ -220,7 +220,12 @@ internal static class Startup
 		ServicePointManager.MaxServicePoints = 0;
 		ServicePointManager.MaxServicePointIdleTime = 300000;
 		L.p();
-		MessageBoxHelper.InvokeOnUiThread();
+		// WPF is absent under Mono (even Dispatcher.Invoke(Action) is missing from its WindowsBase),
+		// so this call would end the start there.
+		if (Type.GetType("Mono.Runtime") == null)
+		{
+			MessageBoxHelper.InvokeOnUiThread();
+		}
 		// Caps ImageMagick's memory use at 85 percent of total system memory before any image work
 		// starts.
 		ImageMagick.ResourceLimits.LimitMemory(new ImageMagick.Percentage(85));
