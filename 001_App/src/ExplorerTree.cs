@@ -195,7 +195,7 @@ public class ExplorerTree : Control
 		return null;
 	}
 
-	private int RowHeight
+	internal int RowHeight
 	{
 		get { return Math.Max(Font.Height, 16) + 6; }
 	}
@@ -319,6 +319,16 @@ public class ExplorerTree : Control
 	{
 		base.OnMouseDown(e);
 		Focus();
+		PointerDown(e, ModifierKeys);
+	}
+
+	/// <summary>
+	/// A press with the modifier keys held: the expand button toggles, the left button selects
+	/// (Ctrl toggles one node in the selection, Shift selects a range), the right button shows the
+	/// node menu, and a press on empty space clears the selection.
+	/// </summary>
+	internal void PointerDown(MouseEventArgs e, Keys modifiers)
+	{
 		int index = RowAt(e.Y);
 		if (index < 0)
 		{
@@ -344,7 +354,7 @@ public class ExplorerTree : Control
 			}
 			NodeContextMenu?.Show(this, e.Location);
 		}
-		else if ((ModifierKeys & Keys.Control) != 0)
+		else if ((modifiers & Keys.Control) != 0)
 		{
 			if (selectedNodes.Remove(node))
 			{
@@ -355,7 +365,7 @@ public class ExplorerTree : Control
 				SelectNode(node);
 			}
 		}
-		else if ((ModifierKeys & Keys.Shift) != 0 && anchor != null && rows.Contains(anchor))
+		else if ((modifiers & Keys.Shift) != 0 && anchor != null && rows.Contains(anchor))
 		{
 			int from = rows.IndexOf(anchor);
 			ExplorerNode start = anchor;
@@ -500,53 +510,48 @@ public class ExplorerTree : Control
 	{
 		const TextFormatFlags flags = TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding;
 		bool selected = selectedNodes.Contains(node);
-		bool error = node.Status == NodeStatus.Error;
 		int x = ButtonX(index);
-		if (HasButton(node))
-		{
-			int cy = row.Y + row.Height / 2;
-			Point[] glyph = node.IsExpanded()
-				? new[] { new Point(x + 3, cy - 2), new Point(x + 11, cy - 2), new Point(x + 7, cy + 3) }
-				: new[] { new Point(x + 5, cy - 4), new Point(x + 10, cy), new Point(x + 5, cy + 4) };
-			using (SolidBrush brush = new SolidBrush(colors.g()))
-			{
-				g.FillPolygon(brush, glyph);
-			}
-		}
-		if (ShowExpandButtons)
-		{
-			x += 16;
-		}
-		Bitmap image = node.IsExpanded() && node.GetExpandedImage() != null ? node.GetExpandedImage() : node.GetImage();
-		if (image != null)
-		{
-			g.DrawImage(image, new Rectangle(x, row.Y + (row.Height - 16) / 2, 16, 16));
-		}
-		x += 20;
+		int imageX = ShowExpandButtons ? x + 16 : x;
 		string text = node.GetText() ?? string.Empty;
 		Size textSize = TextRenderer.MeasureText(g, text, Font, row.Size, flags);
-		Rectangle textBounds = new Rectangle(x, row.Y, textSize.Width + 4, row.Height);
-		if (error)
+		Rectangle textBounds = new Rectangle(imageX + 20, row.Y, textSize.Width + 4, row.Height);
+		Color fore = node.GetForeColor().IsEmpty ? colors.GetTextColor() : node.GetForeColor();
+		if (node.Status == NodeStatus.Error)
 		{
 			using (SolidBrush brush = new SolidBrush(Color.FromArgb(60, Color.Red)))
 			{
 				g.FillRectangle(brush, row);
 			}
 		}
-		Color fore = node.GetForeColor().IsEmpty ? colors.GetTextColor() : node.GetForeColor();
 		if (selected)
 		{
-			Rectangle highlight = FullRowSelect ? row : textBounds;
 			using (SolidBrush brush = new SolidBrush(Focused ? colors.GetActiveSelectionColor() : colors.GetInactiveSelectionColor()))
 			{
-				g.FillRectangle(brush, highlight);
+				g.FillRectangle(brush, FullRowSelect ? row : textBounds);
 			}
 			fore = colors.W();
 		}
-		if (error)
+		if (node.Status == NodeStatus.Error)
 		{
 			fore = Color.Red;
 		}
+		if (HasButton(node))
+		{
+			int cy = row.Y + row.Height / 2;
+			Point[] glyph = node.IsExpanded()
+				? new[] { new Point(x + 3, cy - 2), new Point(x + 11, cy - 2), new Point(x + 7, cy + 3) }
+				: new[] { new Point(x + 5, cy - 4), new Point(x + 10, cy), new Point(x + 5, cy + 4) };
+			using (SolidBrush brush = new SolidBrush(selected ? fore : colors.g()))
+			{
+				g.FillPolygon(brush, glyph);
+			}
+		}
+		Bitmap image = node.IsExpanded() && node.GetExpandedImage() != null ? node.GetExpandedImage() : node.GetImage();
+		if (image != null)
+		{
+			g.DrawImage(image, new Rectangle(imageX, row.Y + (row.Height - 16) / 2, 16, 16));
+		}
+		x = textBounds.X;
 		TextRenderer.DrawText(g, text, Font, new Rectangle(x + 2, row.Y, row.Right - x - 2, row.Height), fore, flags);
 		x = textBounds.Right + 4;
 		NodeLabel label = node.GetLabel();
