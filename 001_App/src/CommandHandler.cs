@@ -1,0 +1,4 @@
+/*
+ * A command MenuController keeps for a docked panel.
+ */
+public delegate void CommandHandler();

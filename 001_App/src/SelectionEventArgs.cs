@@ -1,0 +1,19 @@
+/*
+ * The panel a DockLayout selected, opened or closed.
+ */
+using System;
+
+public sealed class SelectionEventArgs : EventArgs
+{
+	private readonly DockContent content;
+
+	public SelectionEventArgs(DockContent content)
+	{
+		this.content = content;
+	}
+
+	public DockContent p()
+	{
+		return content;
+	}
+}
