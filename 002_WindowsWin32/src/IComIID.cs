@@ -1,6 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 
-namespace Windows.Win32;
+namespace Windows.Win32.System.Com;
 
 /// <summary>
 /// COM interface with a known IID.

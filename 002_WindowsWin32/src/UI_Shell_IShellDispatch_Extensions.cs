@@ -34,7 +34,7 @@ internal static unsafe class UI_Shell_IShellDispatch_Extensions
                 Hwnd,
                 __Title_local,
                 Options,
-                RootFolder);
+                global::System.Runtime.InteropServices.Marshalling.ComVariantMarshaller.ConvertToUnmanaged(RootFolder));
         }
         finally
         {

@@ -58,7 +58,7 @@ internal static class UI_Shell_Folder_Extensions
                 throw new ArgumentNullException(nameof(bName));
             }
 
-            @this.NewFolder(bName_local, vOptions);
+            @this.NewFolder(bName_local, global::System.Runtime.InteropServices.Marshalling.ComVariantMarshaller.ConvertToUnmanaged(vOptions));
         }
         finally
         {

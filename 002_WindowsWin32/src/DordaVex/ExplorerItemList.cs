@@ -1,4 +1,5 @@
 using System.Collections;
+using Windows.Win32;
 using Windows.Win32.UI.Shell;
 
 namespace DordaVex;

@@ -21,7 +21,7 @@ namespace Windows.Win32.UI.Shell;
 /// redeclared with new, in base order, before any own member; reordering or dropping one shifts
 /// every later slot and calls the wrong native method.
 /// </summary>
-[ComImport, Guid("866738B9-6CF2-4DE8-8767-F794EBE74F4E"), InterfaceType(ComInterfaceType.InterfaceIsDual), System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
+[ComImport, Guid("866738B9-6CF2-4DE8-8767-F794EBE74F4E"), InterfaceType(ComInterfaceType.InterfaceIsDual), global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal interface IShellDispatch5 : IShellDispatch, IShellDispatch2, IShellDispatch3, IShellDispatch4
 {
     /* Methods and properties inherited from IShellDispatch */

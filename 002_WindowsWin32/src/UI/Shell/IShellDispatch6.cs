@@ -20,7 +20,7 @@ namespace Windows.Win32.UI.Shell;
 /// Same slot rule as IShellDispatch5: all four base interfaces' members come first in base order,
 /// and SearchCommand is the only new slot, placed last.
 /// </summary>
-[ComImport, Guid("286E6F1B-7113-4355-9562-96B7E9D64C54"), InterfaceType(ComInterfaceType.InterfaceIsDual), System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
+[ComImport, Guid("286E6F1B-7113-4355-9562-96B7E9D64C54"), InterfaceType(ComInterfaceType.InterfaceIsDual), global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal interface IShellDispatch6 : IShellDispatch, IShellDispatch2, IShellDispatch3, IShellDispatch4, IShellDispatch5
 {
     /* Methods and properties inherited from IShellDispatch */

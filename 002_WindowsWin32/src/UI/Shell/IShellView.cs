@@ -21,7 +21,7 @@ namespace Windows.Win32.UI.Shell;
 /// slots after IUnknown.
 /// </summary>
 [SupportedOSPlatform("windows5.1.2600")]
-[ComImport, Guid("000214E3-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
+[ComImport, Guid("000214E3-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal interface IShellView : IOleWindow
 {
     /* Method and properties inherited from IOleWindow */

@@ -19,7 +19,7 @@ namespace Windows.Win32.UI.Shell;
 /// Dual interface; the declaration order fixes vtable slots, and DispId 0 makes Count the default
 /// member for late-bound callers.
 /// </summary>
-[ComImport, Guid("85CB6900-4D95-11CF-960C-0080C7F4EE85"), InterfaceType(ComInterfaceType.InterfaceIsDual), System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
+[ComImport, Guid("85CB6900-4D95-11CF-960C-0080C7F4EE85"), InterfaceType(ComInterfaceType.InterfaceIsDual), global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal interface IShellWindows
 {
     [DispId(0)]

@@ -10,7 +10,7 @@ namespace Windows.Win32.UI.Shell;
 /// Dual interface; the DispIds below fix the late-bound IDs, and member order fixes the early-bound
 /// vtable slots.
 /// </summary>
-[ComImport, Guid("EAB22AC1-30C1-11CF-A7EB-0000C05BAE0B"), InterfaceType(ComInterfaceType.InterfaceIsDual), System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
+[ComImport, Guid("EAB22AC1-30C1-11CF-A7EB-0000C05BAE0B"), InterfaceType(ComInterfaceType.InterfaceIsDual), global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal interface IWebBrowser
 {
     void GoBack();

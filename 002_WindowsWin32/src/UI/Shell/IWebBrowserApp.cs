@@ -10,7 +10,7 @@ namespace Windows.Win32.UI.Shell;
 /// Inherits IWebBrowser, so its members are repeated with new, in the same order and with the same
 /// DispIds, before the members this interface adds.
 /// </summary>
-[ComImport, Guid("0002DF05-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsDual), System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
+[ComImport, Guid("0002DF05-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsDual), global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal interface IWebBrowserApp : IWebBrowser
 {
     /* Methods and properties inherited from IWebBrowser */

@@ -291,7 +291,7 @@ namespace Windows.Win32 {
 		[global::System.Runtime.InteropServices.LibraryImport("SHELL32.dll")]
 		[global::System.Runtime.InteropServices.DefaultDllImportSearchPaths(global::System.Runtime.InteropServices.DllImportSearchPath.System32)]
 		[global::System.Runtime.Versioning.SupportedOSPlatform("windows5.1.2600")]
-		internal static unsafe partial Windows.Win32.Foundation.HRESULT SHParseDisplayName(Windows.Win32.Foundation.PCWSTR pszName, [global::System.Runtime.InteropServices.Optional] Windows.Win32.System.Com.IBindCtx? pbc, Windows.Win32.UI.Shell.Common.ITEMIDLIST** ppidl, uint sfgaoIn, [global::System.Runtime.InteropServices.Optional] uint* psfgaoOut);
+		internal static unsafe partial Windows.Win32.Foundation.HRESULT SHParseDisplayName(Windows.Win32.Foundation.PCWSTR pszName, [global::System.Runtime.InteropServices.Optional] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] object? pbc, Windows.Win32.UI.Shell.Common.ITEMIDLIST** ppidl, uint sfgaoIn, [global::System.Runtime.InteropServices.Optional] uint* psfgaoOut);
 
 		/// <summary>
 		/// With cidl zero and apidl null, the folder itself is opened with nothing selected.
