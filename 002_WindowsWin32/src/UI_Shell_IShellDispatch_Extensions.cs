@@ -30,11 +30,12 @@ internal static unsafe class UI_Shell_IShellDispatch_Extensions
                 throw new global::System.ArgumentNullException(nameof(Title));
             }
 
+            using var __RootFolder_local = global::System.Runtime.InteropServices.Marshalling.ComVariantMarshaller.ConvertToUnmanaged(RootFolder);
             return @this.BrowseForFolder(
                 Hwnd,
                 __Title_local,
                 Options,
-                global::System.Runtime.InteropServices.Marshalling.ComVariantMarshaller.ConvertToUnmanaged(RootFolder));
+                __RootFolder_local);
         }
         finally
         {

@@ -58,7 +58,8 @@ internal static class UI_Shell_Folder_Extensions
                 throw new ArgumentNullException(nameof(bName));
             }
 
-            @this.NewFolder(bName_local, global::System.Runtime.InteropServices.Marshalling.ComVariantMarshaller.ConvertToUnmanaged(vOptions));
+            using var vOptions_local = global::System.Runtime.InteropServices.Marshalling.ComVariantMarshaller.ConvertToUnmanaged(vOptions);
+            @this.NewFolder(bName_local, vOptions_local);
         }
         finally
         {

@@ -314,7 +314,6 @@ namespace Windows.Win32.UI.Shell
     [GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
     internal enum SORTDIRECTION
     {
-        SORT_DESCENDING = -1,
         SORT_ASCENDING = 1,
     }
 
