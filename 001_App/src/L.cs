@@ -1,0 +1,20 @@
+/*
+ * The program's log, a text file under the user's temporary folder named after the program. p()
+ * opens it for the session: from then on the program's trace output is appended to it.
+ */
+using System.Diagnostics;
+using System.IO;
+
+public static class L
+{
+	public static string FilePath()
+	{
+		return Path.Combine(Path.GetTempPath(), typeof(L).Assembly.GetName().Name + ".log");
+	}
+
+	public static void p()
+	{
+		Trace.Listeners.Add(new TextWriterTraceListener(FilePath()));
+		Trace.AutoFlush = true;
+	}
+}

@@ -1,0 +1,151 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+public class StartGateTests
+{
+	[Fact]
+	public async Task UpdateCheckerReadsTheFeedNewestFirstAndFailsQuietlyWhenUnreachable()
+	{
+		Version current = new Version(Application.ProductVersion);
+		string older = new Version(current.Major, current.Minor, Math.Max(current.Build, 0)) + " 2024-01-05";
+		string newer = new Version(current.Major + 1, 0, 0) + " 2025-06-30T10:00:00Z";
+		string address = ServeOnce(older + "\n\n" + newer + "\n");
+		using (UpdateChecker checker = new UpdateChecker(address))
+		{
+			await checker.p();
+			Assert.True(checker.ahl());
+			Assert.Equal(2, checker.ahi().Count);
+			Assert.Equal(new DateTimeOffset(2025, 6, 30, 10, 0, 0, TimeSpan.Zero), checker.ahi()[0].afu().ajs());
+			Assert.True(checker.m());
+		}
+		using (UpdateChecker checker = new UpdateChecker(ServeOnce(older)))
+		{
+			await checker.p();
+			Assert.True(checker.ahl());
+			Assert.False(checker.m());
+		}
+		using (UpdateChecker checker = new UpdateChecker(ServeOnce("not a version\n")))
+		{
+			await checker.p();
+			Assert.False(checker.ahl());
+		}
+		using (UpdateChecker checker = new UpdateChecker("http://127.0.0.1:" + FreePort() + "/"))
+		{
+			await checker.p();
+			Assert.False(checker.ahl());
+			Assert.Empty(checker.ahi());
+		}
+		using (UpdateChecker checker = new UpdateChecker())
+		{
+			await checker.p();
+			Assert.False(checker.ahl());
+		}
+	}
+
+	[Fact]
+	public void NoLicenceIsFoundWhereNoneIsInstalled()
+	{
+		Assert.Empty(LicenseManager.p("no product " + Guid.NewGuid()));
+		Assert.False(LicenseManager.akt());
+	}
+
+	[Fact]
+	public void SingleInstanceCheckRefusesASecondHolder()
+	{
+		Assert.True(m.p());
+		Assert.False(m.p());
+	}
+
+	[Fact]
+	public void DpiFiguresGoToTheLogThatTraceWritesTo()
+	{
+		Assert.Equal(DpiScaler.m() / 96f, DpiScaler.p());
+		using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero))
+		{
+			Assert.Equal(graphics.DpiY, DpiScaler.agr());
+		}
+		File.Delete(L.FilePath());
+		Reporter.p(1.5f, 144f, 120f);
+		L.p();
+		Trace.WriteLine("traced");
+		string[] lines = File.ReadAllLines(L.FilePath());
+		Assert.Equal(new[] { "1.5 144 120", "traced" }, lines);
+	}
+
+	[Fact]
+	public void WheelGoesToTheControlUnderThePointer()
+	{
+		using (Form form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), ClientSize = new Size(200, 100) })
+		{
+			TextBox focused = new TextBox { Location = new Point(0, 0), Width = 90 };
+			Panel hovered = new Panel { Location = new Point(100, 0), Size = new Size(100, 100) };
+			int wheels = 0;
+			hovered.MouseWheel += (sender, e) => wheels += e.Delta;
+			form.Controls.Add(focused);
+			form.Controls.Add(hovered);
+			form.Show();
+			focused.Focus();
+			Application.DoEvents();
+			MessageFilter filter = new MessageFilter();
+			Cursor.Position = hovered.PointToScreen(new Point(50, 50));
+			Message click = Message.Create(focused.Handle, 0x0201, IntPtr.Zero, IntPtr.Zero);
+			Assert.False(filter.PreFilterMessage(ref click));
+			Message wheel = Message.Create(focused.Handle, 0x020A, new IntPtr(120 << 16), IntPtr.Zero);
+			Assert.True(filter.PreFilterMessage(ref wheel));
+			Assert.Equal(120, wheels);
+			Cursor.Position = focused.PointToScreen(new Point(5, 5));
+			Assert.False(filter.PreFilterMessage(ref wheel));
+			Cursor.Position = form.PointToScreen(new Point(300, 300));
+			Assert.False(filter.PreFilterMessage(ref wheel));
+			Assert.Equal(120, wheels);
+		}
+	}
+
+	[Fact]
+	public void BuildDateIsTheProgramsWhenTheFeedGaveNone()
+	{
+		BuildInfo.gt = default(DateTime);
+		BuildInfo.p();
+		Assert.Equal(File.GetLastWriteTime(typeof(BuildInfo).Assembly.Location), BuildInfo.gt);
+		BuildInfo.gt = new DateTime(2025, 3, 1);
+		BuildInfo.p();
+		Assert.Equal(new DateTime(2025, 3, 1), BuildInfo.gt);
+	}
+
+	private static int FreePort()
+	{
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		return port;
+	}
+
+	/// <summary>
+	/// Serves the text to one request on 127.0.0.1, then stops.
+	/// </summary>
+	private static string ServeOnce(string text)
+	{
+		string address = "http://127.0.0.1:" + FreePort() + "/";
+		HttpListener listener = new HttpListener();
+		listener.Prefixes.Add(address);
+		listener.Start();
+		Task.Run(() =>
+		{
+			HttpListenerContext context = listener.GetContext();
+			byte[] body = Encoding.UTF8.GetBytes(text);
+			context.Response.OutputStream.Write(body, 0, body.Length);
+			context.Response.Close();
+			listener.Close();
+		});
+		return address + "releases.txt";
+	}
+}
