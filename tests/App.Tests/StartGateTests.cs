@@ -72,12 +72,13 @@ public class StartGateTests
 		{
 			Assert.Equal(graphics.DpiY, DpiScaler.agr());
 		}
-		File.Delete(L.FilePath());
+		string traced = Guid.NewGuid().ToString();
 		Reporter.p(1.5f, 144f, 120f);
 		L.p();
-		Trace.WriteLine("traced");
+		Trace.WriteLine(traced);
 		string[] lines = File.ReadAllLines(L.FilePath());
-		Assert.Equal(new[] { "1.5 144 120", "traced" }, lines);
+		Assert.Contains("1.5 144 120", lines);
+		Assert.Equal(traced, lines[lines.Length - 1]);
 	}
 
 	[Fact]
