@@ -118,7 +118,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 			BackColor = (bo ? ThemeManager.GetTheme().GetListColors().GetHeaderColor() : (bn ? ThemeManager.GetTheme().GetListColors().GetBackgroundColor() : ThemeManager.GetTheme().GetListColors().GetRowColor())),
 			ForeColor = ThemeManager.GetTheme().GetListColors().GetTextColor(),
 			SelectionBackColor = (bm ? ThemeManager.GetTheme().GetListColors().GetActiveSelectionColor() : ThemeManager.GetTheme().GetListColors().GetInactiveSelectionColor()),
-			SelectionForeColor = ThemeManager.GetTheme().GetListColors().GetTextColor()
+			SelectionForeColor = ThemeManager.GetTheme().GetListColors().GetTextColor(),
+			// Mono's grid does not fill a style's missing font from its own, as .NET's does.
+			Font = Control.DefaultFont
 		};
 	}
 
@@ -530,6 +532,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		// Clamps the bar position to the range 0 to total column width minus one. For example,
 		// with width 800 and position 900, the offset becomes 799.
 		this.grid.HorizontalScrollingOffset = Math.Max(0, Math.Min(Math.Max(this.GetTotalColumnWidth() - 1, 0), m.GetPosition()));
+		this.ScrollMonoGrid(false);
 	}
 
 	private void VerticalScrollChanged(object p, ScrollPositionEventArgs m)
@@ -539,6 +542,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		if (!flag)
 		{
 			this.grid.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(Math.Max(this.grid.Rows.Count - 1, 0), m.GetPosition()));
+			this.ScrollMonoGrid(true);
 		}
 	}
 
