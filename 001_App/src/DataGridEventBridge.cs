@@ -266,6 +266,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		bool flag = ep.KeyCode == Keys.V && ep.Modifiers == Keys.Control && this.EditingEnabled;
 		if (flag)
 		{
+			// Mono's grid has already put the current cell in edit mode for this key and pasted
+			// into its editor, which would later overwrite the cell; that edit is dropped.
+			this.grid.CancelEdit();
 			string text = Clipboard.GetDataObject()?.GetData(DataFormats.UnicodeText) as string;
 			bool flag2 = text == null;
 			if (!flag2)
