@@ -1,7 +1,8 @@
 /*
- * The button cell of a TemplateButtonColumn. While the column's ColumnTextEnabled is false the
- * button is drawn disabled: the cell's background and border as usual, then a frame and the
- * button's text in the theme's disabled-text colour.
+ * The button cell of a TemplateButtonColumn, drawn flat by itself (Mono's grid draws every button
+ * cell in the system look, whatever the column's FlatStyle): the cell's (selection) background and
+ * border, then a frame and the button's text in the cell's colours. While the column's
+ * ColumnTextEnabled is false the frame and text take the theme's disabled-text colour.
  */
 using System.Drawing;
 using System.Windows.Forms;
@@ -10,19 +11,23 @@ public sealed class TemplateButtonCell : DataGridViewButtonCell
 {
 	protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
 	{
-		TemplateButtonColumn column = base.OwningColumn as TemplateButtonColumn;
-		if (column == null || column.ColumnTextEnabled)
+		bool selected = (elementState & DataGridViewElementStates.Selected) != 0;
+		using (SolidBrush brush = new SolidBrush(selected ? cellStyle.SelectionBackColor : cellStyle.BackColor))
 		{
-			base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
-			return;
+			graphics.FillRectangle(brush, cellBounds);
 		}
-		base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~(DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ContentForeground));
-		Color disabled = ThemeManager.GetTheme().GetListColors().X();
+		base.PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
+		TemplateButtonColumn column = base.OwningColumn as TemplateButtonColumn;
+		Color fore = selected ? cellStyle.SelectionForeColor : cellStyle.ForeColor;
+		if (column != null && !column.ColumnTextEnabled)
+		{
+			fore = ThemeManager.GetTheme().GetListColors().X();
+		}
 		Rectangle button = new Rectangle(cellBounds.X + 2, cellBounds.Y + 2, cellBounds.Width - 5, cellBounds.Height - 5);
-		using (Pen pen = new Pen(disabled))
+		using (Pen pen = new Pen(fore))
 		{
 			graphics.DrawRectangle(pen, button);
 		}
-		TextRenderer.DrawText(graphics, formattedValue as string, cellStyle.Font, button, disabled, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+		TextRenderer.DrawText(graphics, formattedValue as string, cellStyle.Font, button, fore, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 	}
 }
