@@ -12,5 +12,39 @@ namespace PMLite.Properties
 		{
 			return defaultInstance;
 		}
+
+		/// <summary>
+		/// The folder tree's sort order, shown and handed out by the photo box.
+		/// </summary>
+		[UserScopedSetting]
+		[DefaultSettingValue("NameAscending")]
+		public DisplayModel SortOrder
+		{
+			get
+			{
+				return (DisplayModel)this["SortOrder"];
+			}
+			set
+			{
+				this["SortOrder"] = value;
+			}
+		}
+
+		/// <summary>
+		/// How a newly shown image fits its panel, handed out by the photo box.
+		/// </summary>
+		[UserScopedSetting]
+		[DefaultSettingValue("Fit")]
+		public FitMode FitMode
+		{
+			get
+			{
+				return (FitMode)this["FitMode"];
+			}
+			set
+			{
+				this["FitMode"] = value;
+			}
+		}
 	}
 }
