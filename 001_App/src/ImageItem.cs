@@ -12,6 +12,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
@@ -56,11 +57,13 @@ public sealed class ImageItem : DockContent
 	private ZoomMode zoomMode = ZoomMode.ScaleToFit;
 
 	/// <summary>
-	/// The size of each frame of the file; the file's frames are read only when there are several
-	/// and the user steps to another.
+	/// The size of each frame of the file: one, the shown image's, unless the file has several.
 	/// </summary>
 	private Size[] frameSizes = new Size[0];
 
+	/// <summary>
+	/// The file's frames, read when it has more than one; null otherwise.
+	/// </summary>
 	private MagickImageCollection frames;
 
 	private int frameIndex;
@@ -164,11 +167,14 @@ public sealed class ImageItem : DockContent
 					header.Ping(path);
 					if (header.Count > 1)
 					{
-						frameSizes = new Size[header.Count];
-						for (int i = 0; i < header.Count; i++)
+						frames = new MagickImageCollection(path);
+						// GIF frames may hold only what changed since the previous frame; Coalesce
+						// makes each a whole picture.
+						if (frames[0].Format == MagickFormat.Gif)
 						{
-							frameSizes[i] = new Size((int)header[i].Width, (int)header[i].Height);
+							frames.Coalesce();
 						}
+						frameSizes = frames.Select(frame => new Size((int)frame.Width, (int)frame.Height)).ToArray();
 					}
 				}
 			}
@@ -280,19 +286,9 @@ public sealed class ImageItem : DockContent
 	/// </summary>
 	public void p(int index)
 	{
-		if (index < 0 || index >= frameSizes.Length || index == frameIndex || filePath == null)
+		if (frames == null || index < 0 || index >= frames.Count || index == frameIndex)
 		{
 			return;
-		}
-		if (frames == null)
-		{
-			frames = new MagickImageCollection(filePath);
-			// GIF frames may hold only what changed since the previous frame; Coalesce makes each
-			// a whole picture.
-			if (frames[0].Format == MagickFormat.Gif)
-			{
-				frames.Coalesce();
-			}
 		}
 		MagickImage frame = (MagickImage)frames[index].Clone();
 		frame.AutoOrient();
