@@ -50,8 +50,6 @@ public sealed class ImageItem : DockContent
 
 	private MagickImage image;
 
-	private ImageDetailInfo details;
-
 	private Bitmap bitmap;
 
 	private ZoomMode zoomMode = ZoomMode.ScaleToFit;
@@ -128,7 +126,7 @@ public sealed class ImageItem : DockContent
 				Interlocked.Decrement(ref releasing);
 			}
 		}
-		SpinWait.SpinUntil(() => released.IsEmpty && Volatile.Read(ref releasing) == 0 || !released.IsEmpty);
+		SpinWait.SpinUntil(() => !released.IsEmpty || Volatile.Read(ref releasing) == 0);
 		if (!released.IsEmpty)
 		{
 			adp();
@@ -147,8 +145,8 @@ public sealed class ImageItem : DockContent
 	}
 
 	/// <summary>
-	/// Shows image, read from path, with its details; the panel owns image from now on and
-	/// releases the one it replaces. Three nulls empty the panel.
+	/// Shows image, read from path; the panel owns image from now on and releases the one it
+	/// replaces. Three nulls empty the panel. The details are for the photo box to list.
 	/// </summary>
 	public void p(string path, MagickImage image, ImageDetailInfo details)
 	{
@@ -156,7 +154,6 @@ public sealed class ImageItem : DockContent
 		frames = null;
 		frameIndex = 0;
 		filePath = path;
-		this.details = details;
 		frameSizes = image == null ? new Size[0] : new[] { new Size((int)image.Width, (int)image.Height) };
 		if (image != null && File.Exists(path))
 		{
