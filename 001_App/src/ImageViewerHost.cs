@@ -541,7 +541,7 @@ internal sealed class ImageViewerHost
             if ((long)image.BaseWidth * image.BaseHeight * 4L > int.MaxValue * 0.98)
             {
                 ShowImage(null, null, null);
-                ReportOversize(StringResources.p(722670890), parseTime, image.BaseWidth, image.BaseHeight);
+                ReportOversize(StringResources.p(722670890), parseTime, (int)image.BaseWidth, (int)image.BaseHeight);
                 return false;
             }
 
@@ -571,7 +571,7 @@ internal sealed class ImageViewerHost
             if (details.OriWidth > 16384 || details.OriHeight > 16384)
             {
                 ShowImage(null, null, null);
-                ReportOversize(StringResources.p(722672423), parseTime, details.OriWidth, details.OriHeight);
+                ReportOversize(StringResources.p(722672423), parseTime, (int)details.OriWidth, (int)details.OriHeight);
                 return false;
             }
 
@@ -732,7 +732,7 @@ internal sealed class ImageViewerHost
         // is disposed and cleared so that the fallback below runs.
         if (withThumbnail && details.OriExifProfile != null)
         {
-            details.OriThumbnail = details.OriExifProfile.CreateThumbnail();
+            details.OriThumbnail = details.OriExifProfile.ThumbnailLength > 0 ? new MagickImage(details.OriExifProfile.ToByteArray(), (uint)details.OriExifProfile.ThumbnailOffset, (uint)details.OriExifProfile.ThumbnailLength) : null;
             if (details.OriThumbnail != null && details.OriThumbnail.Width > 2 && details.OriThumbnail.Height > 2)
             {
                 details.OriThumbnail.AutoOrient();

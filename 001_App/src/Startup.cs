@@ -193,10 +193,18 @@ internal static class Startup
 			}
 			if (dialogResult2 != DialogResult.Cancel)
 			{
-				Process.Start(new ProcessStartInfo(url2)
+				// The page addresses are hidden strings; one that no handler opens must not end the
+				// start.
+				try
 				{
-					UseShellExecute = true
-				});
+					Process.Start(new ProcessStartInfo(url2)
+					{
+						UseShellExecute = true
+					});
+				}
+				catch (global::System.ComponentModel.Win32Exception)
+				{
+				}
 			}
 		}
 		Reporter.p(DpiScaler.p(), DpiScaler.m(), DpiScaler.agr());
@@ -215,7 +223,11 @@ internal static class Startup
 		ServicePointManager.Expect100Continue = false;
 		ServicePointManager.CheckCertificateRevocationList = false;
 		ServicePointManager.ServerCertificateValidationCallback = ValidateServerCertificate;
-		ServicePointManager.EnableDnsRoundRobin = true;
+		// Mono does not implement DNS round robin and throws here, which would end the start.
+		if (Type.GetType("Mono.Runtime") == null)
+		{
+			ServicePointManager.EnableDnsRoundRobin = true;
+		}
 		ServicePointManager.DnsRefreshTimeout = 15000;
 		ServicePointManager.MaxServicePoints = 0;
 		ServicePointManager.MaxServicePointIdleTime = 300000;
