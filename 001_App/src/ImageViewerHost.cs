@@ -758,8 +758,10 @@ internal sealed class ImageViewerHost
 
     public void ShowImage(string path, MagickImage image, ImageDetailInfo details)
     {
-        // Passing nulls clears the panel; with no active panel the call is skipped.
+        // Passing nulls clears the panel; with no active panel the call is skipped. The photo box
+        // shows the same details, or none.
         GetImageItem()?.p(path, image, details);
+        SetImageDetails(details);
     }
 
     /// <summary>
