@@ -104,7 +104,8 @@ public sealed class PhotoBoxControl : BaseForm
 
 	private void ShowText()
 	{
-		detailsBox.Text = "Sort order: " + lt + Environment.NewLine + "Fit mode: " + lu + Environment.NewLine + Environment.NewLine + lw;
+		// Trimmed: after a closing line break Mono's SelectAll selects nothing.
+		detailsBox.Text = ("Sort order: " + lt + Environment.NewLine + "Fit mode: " + lu + Environment.NewLine + Environment.NewLine + lw).TrimEnd();
 	}
 
 	/// <summary>
