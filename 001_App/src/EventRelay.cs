@@ -3,14 +3,14 @@
  * children of the folder picked in the tree. Each node becomes an ItemDescriptor (the node's text
  * as label, its image as icon, its fore colour as tint, the node itself as payload) and then one
  * row of a DataGridEventBridge: the icon, the label in the tint, the node's coloured label as a
- * PaintedText, its description and a button that opens the item (OpenItem, written where
- * ImageViewerHost is in the build). Null empties the list. p() re-applies the theme: the panel's
+ * PaintedText, its description and a button that opens the item: a file is loaded into the
+ * viewer, a folder is selected in the tree. Null empties the list. p() re-applies the theme: the panel's
  * colour and the tints, which the folder tree renews on a theme change.
  */
 using System.Drawing;
 using System.Windows.Forms;
 
-public sealed partial class EventRelay : BaseForm
+public sealed class EventRelay : BaseForm
 {
 	private readonly DataGridEventBridge grid;
 
@@ -87,5 +87,20 @@ public sealed partial class EventRelay : BaseForm
 	/// <summary>
 	/// Opens a file node in the viewer or selects a folder node in the tree.
 	/// </summary>
-	partial void OpenItem(ExplorerNode node);
+	private void OpenItem(ExplorerNode node)
+	{
+		NodeTag tag = node.GetTag() as NodeTag;
+		if (tag == null)
+		{
+			return;
+		}
+		if (tag.ExplorerItemType == NodeKind.Folder)
+		{
+			ImageViewerHost.GetInstance().NavigateTo(tag.ItemPath);
+		}
+		else
+		{
+			ImageViewerHost.GetInstance().TryLoadImage(tag.ItemPath);
+		}
+	}
 }

@@ -84,6 +84,10 @@ public sealed class MenuRenderer : ToolStripRenderer
 	{
 		int y = e.Item.Height / 2;
 		int left = e.Vertical ? 0 : Metrics().GetIconSize() + Metrics().GetTextOffset();
+		using (SolidBrush brush = new SolidBrush(Palette().p()))
+		{
+			e.Graphics.FillRectangle(brush, 0, 0, e.Item.Width, e.Item.Height);
+		}
 		using (Pen pen = new Pen(Palette().GetBorderColor()))
 		{
 			e.Graphics.DrawLine(pen, left, y, e.Item.Width, y);
