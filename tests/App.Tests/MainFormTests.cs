@@ -59,6 +59,8 @@ public class MainFormTests : IDisposable
 				form?.Dispose();
 			}
 		});
+		// A background thread, so that a modal box left open cannot keep the test host alive.
+		ui.IsBackground = true;
 		ui.SetApartmentState(ApartmentState.STA);
 		ui.Start();
 		Assert.True(ui.Join(60000));
@@ -412,17 +414,17 @@ public class MainFormTests : IDisposable
 		{
 			// The first load's "reading" status starts the second load before the first decodes.
 			ToolStripStatusLabel status = Field<ToolStripStatusLabel>(form, "sslblStatus");
-			bool started = false;
+			bool? secondLoaded = null;
 			status.TextChanged += (sender, e) =>
 			{
-				if (!started && status.Text == StringResources.p(722670866))
+				if (secondLoaded == null && status.Text == StringResources.p(722670866))
 				{
-					started = true;
-					Assert.True(Host.LoadImageFile(second));
+					secondLoaded = false;
+					secondLoaded = Host.LoadImageFile(second);
 				}
 			};
 			Assert.True(Host.LoadImageFile(first));
-			Assert.True(started);
+			Assert.True(secondLoaded);
 			Assert.Equal(second, Host.GetPanelTitle());
 			Assert.Equal("b.png", Layout(form).z.Text);
 			Assert.StartsWith("b.png   60 x 40", Shown(form));
