@@ -5,6 +5,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
@@ -135,18 +136,29 @@ public class StartGateTests
 	/// </summary>
 	private static string ServeOnce(string text)
 	{
-		string address = "http://127.0.0.1:" + FreePort() + "/";
-		HttpListener listener = new HttpListener();
-		listener.Prefixes.Add(address);
+		// A plain socket on its own thread: Mono's HttpListener now and then leaves a request unanswered.
+		TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 		listener.Start();
-		Task.Run(() =>
+		new Thread(() =>
 		{
-			HttpListenerContext context = listener.GetContext();
-			byte[] body = Encoding.UTF8.GetBytes(text);
-			context.Response.OutputStream.Write(body, 0, body.Length);
-			context.Response.Close();
-			listener.Close();
-		});
-		return address + "releases.txt";
+			using (TcpClient client = listener.AcceptTcpClient())
+			using (NetworkStream stream = client.GetStream())
+			{
+				string request = "";
+				byte[] buffer = new byte[1024];
+				int read = 1;
+				while (read > 0 && !request.Contains("\r\n\r\n"))
+				{
+					read = stream.Read(buffer, 0, buffer.Length);
+					request += Encoding.ASCII.GetString(buffer, 0, read);
+				}
+				byte[] body = Encoding.UTF8.GetBytes(text);
+				byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+				stream.Write(head, 0, head.Length);
+				stream.Write(body, 0, body.Length);
+			}
+			listener.Stop();
+		}) { IsBackground = true }.Start();
+		return "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/releases.txt";
 	}
 }
