@@ -209,6 +209,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		bool flag = bm;
 		if (flag)
 		{
+			ThemeManager.RemoveThemeChangedHandler(new ThemeManager.ThemeChangedHandler(this.ApplyTheme));
 			IDisposable grid = this.grid;
 			if (grid != null)
 			{

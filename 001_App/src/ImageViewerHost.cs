@@ -528,18 +528,16 @@ internal sealed class ImageViewerHost
             ShowMessage(StringResources.p(722670907) + fileName);
             ShowProgress(10);
 
-            stopwatch.Start();
+            stopwatch.Restart();
             var image = new MagickImage();
             image.Read(path, settings);
-            // The density is overwritten before ReadImageDetails runs, so the density recorded in
-            // the details comes from this value rather than from the file.
-            image.Density = new Density(96, 96);
 
             // Estimates four bytes per pixel from the stored size. The 0.98 factor puts the limit
             // at about 2,104,533,975 bytes, so 30000 x 20000 (2,400,000,000) is refused while
             // 16384 x 16384 (1,073,741,824) passes.
             if ((long)image.BaseWidth * image.BaseHeight * 4L > int.MaxValue * 0.98)
             {
+                image.Dispose();
                 ShowImage(null, null, null);
                 ReportOversize(StringResources.p(722670890), parseTime, (int)image.BaseWidth, (int)image.BaseHeight);
                 return false;
@@ -554,6 +552,7 @@ internal sealed class ImageViewerHost
             // Checked again after the decode, the slowest step, so a stale image is never shown.
             if (BackupFilePath != path)
             {
+                image.Dispose();
                 return true;
             }
 
@@ -561,6 +560,9 @@ internal sealed class ImageViewerHost
             // compression and profile fields are filled. The file size is added from the file
             // system afterwards.
             ReadImageDetails(image, false, out var details);
+            // The density is overwritten after ReadImageDetails runs, so the details keep the
+            // file's density and the image is shown at 96.
+            image.Density = new Density(96, 96);
             stopwatch.Stop();
             var decodeTime = ElapsedMs(stopwatch);
             details.Filesize = new FileInfo(path).Length;
@@ -570,6 +572,7 @@ internal sealed class ImageViewerHost
             // header could not be parsed and whose size was left at 0.
             if (details.OriWidth > 16384 || details.OriHeight > 16384)
             {
+                image.Dispose();
                 ShowImage(null, null, null);
                 ReportOversize(StringResources.p(722672423), parseTime, (int)details.OriWidth, (int)details.OriHeight);
                 return false;
@@ -577,6 +580,7 @@ internal sealed class ImageViewerHost
 
             if (BackupFilePath != path)
             {
+                image.Dispose();
                 return true;
             }
 

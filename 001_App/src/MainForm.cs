@@ -961,10 +961,10 @@ public sealed class MainForm : ThemedForm
         ImageViewerHost.GetInstance().SetAnimated(false);
 
         // BuildInfo.p runs on the thread pool. No continuation options are given, so ContinueWith
-        // runs CheckForUpdateComplete after it whether it completed or faulted.
+        // runs CheckForUpdateComplete after it whether it completed or faulted, on this UI thread.
         Task
             .Run(new Action(BuildInfo.p))
-            .ContinueWith(this.CheckForUpdateComplete);
+            .ContinueWith(this.CheckForUpdateComplete, TaskScheduler.FromCurrentSynchronizationContext());
     }
 
     /// <summary>
@@ -1759,9 +1759,9 @@ public sealed class MainForm : ThemedForm
     /// </summary>
     private void CheckForUpdateComplete(Task task)
     {
-        // Runs as the continuation of the startup task and compares the year and month of
-        // BuildInfo.gt. Only when that test passes are the update item shown and SetAnimated(true)
-        // called.
+        // Runs on the UI thread as the continuation of the startup task and compares the year and
+        // month of BuildInfo.gt. Only when that test passes are the update item shown and
+        // SetAnimated(true) called.
         if (BuildInfo.gt.Year > 2024 || BuildInfo.gt.Year == 2024 && BuildInfo.gt.Month > 8)
         {
             this.updateToolStripMenuItem.Visible = true;

@@ -257,7 +257,7 @@ internal sealed class MenuController
 		toolStripMenuItem4.Tag = StringResources.p(722668439);
 		toolStripMenuItem4.Click += OnContextItemClick;
 		contextItems.Add(toolStripMenuItem);
-		contextItems.Add(toolStripMenuItem);
+		contextItems.Add(toolStripMenuItem2);
 		contextItems.Add(toolStripMenuItem3);
 		contextItems.Add(toolStripMenuItem4);
 		contextDropDown.Items.Add(toolStripMenuItem);

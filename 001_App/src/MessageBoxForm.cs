@@ -131,10 +131,10 @@ public sealed partial class MessageBoxForm : DialogFormBase
         // gives a floor of 315.
         int minimumWidth = global::System.Math.Max(width, base.ButtonAreaWidth + 15);
         global::System.Drawing.Size size = global::System.Windows.Forms.TextRenderer.MeasureText(this.Text, this.messageLabel.Font);
-        // Width for the unwrapped label is its right edge plus 25 plus the gap between the title's
-        // width in the label font and the current 260. With label right 235 and title width 120
-        // this gives 235 + 25 + 140 = 400, which is over the default 350 and so wraps.
-        int neededWidth = this.messageLabel.Right + 25 + global::System.Math.Abs(size.Width - base.Size.Width);
+        // Width for the unwrapped label is its right edge plus 25 plus what the title's width in
+        // the label font exceeds the current 260 by. With label right 235 and title width 120
+        // this gives 235 + 25 + 0 = 260, under the default 350, so the message stays on one line.
+        int neededWidth = this.messageLabel.Right + 25 + global::System.Math.Max(0, size.Width - base.Size.Width);
         if (neededWidth < this.maxWidth)
         {
             width = neededWidth;

@@ -23,9 +23,9 @@ public sealed class PaintedTextCell : global::System.Windows.Forms.DataGridViewT
         if (paintedText != null && paintedText.Segments().Count > 0)
         {
             global::System.Drawing.Point location = new global::System.Drawing.Point(cellBounds.X + 2, cellBounds.Y + 2);
-            // Only the origin is inset, so for a 100×22 cell at (0,0) the drawing area spans (2,2)
-            // to (102,24).
-            global::System.Drawing.Size size = new global::System.Drawing.Size(cellBounds.Width, cellBounds.Height);
+            // Inset by 2 on each side, so for a 100×22 cell at (0,0) the drawing area spans (2,2)
+            // to (98,20).
+            global::System.Drawing.Size size = new global::System.Drawing.Size(cellBounds.Width - 4, cellBounds.Height - 4);
             global::System.Drawing.Rectangle rectangle = new global::System.Drawing.Rectangle(location, size);
             PaintedTextRenderer.Draw(graphics, rectangle, paintedText);
         }

@@ -313,6 +313,10 @@ internal static class Startup
 		{
 			status = ex.Message ?? string.Empty;
 		}
+		finally
+		{
+			ping.Dispose();
+		}
 		return result;
 	}
 }

@@ -310,6 +310,7 @@ public sealed class StateRadioButton : global::System.Windows.Forms.RadioButton
 				// it vertically and aligns it to the left.
 				global::System.Drawing.Rectangle textRect = new global::System.Drawing.Rectangle(circleSize + 4, 1, rectangle.Width - circleSize, rectangle.Height);
 				graphics.DrawString(Text, Font, textBrush, textRect, stringFormat);
+				stringFormat.Dispose();
 			}
 			finally
 			{

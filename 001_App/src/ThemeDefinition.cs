@@ -37,6 +37,7 @@ public abstract class ThemeDefinition : Theme
 			sizeF = sizeF2;
 		}
 		form.Dispose();
+		font.Dispose();
 		// The palette and metrics must exist before the GetPalette and GetMetrics calls below,
 		// which would otherwise return null.
 		palette = new ColorPalette();

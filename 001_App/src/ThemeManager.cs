@@ -58,6 +58,11 @@ public static class ThemeManager
 		handlers.Add(handler);
 	}
 
+	public static void RemoveThemeChangedHandler(ThemeChangedHandler handler)
+	{
+		handlers.Remove(handler);
+	}
+
 	public static void p(ThemeChangedHandler handler)
 	{
 		AddThemeChangedHandler(handler);

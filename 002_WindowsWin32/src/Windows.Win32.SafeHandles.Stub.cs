@@ -21,7 +21,7 @@ internal class SysFreeStringSafeHandle : SafeHandle
         SetHandle(preexistingHandle);
     }
 
-    public override bool IsInvalid => false;
+    public override bool IsInvalid => handle == INVALID_HANDLE_VALUE;
 
     protected override bool ReleaseHandle()
     {

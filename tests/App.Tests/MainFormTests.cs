@@ -176,7 +176,7 @@ public class MainFormTests : IDisposable
 		string png = Write("a.png"), jpeg = Write("b.jpg"), tiff = Path.Combine(dir, "c.tif"), text = Path.Combine(dir, "d.png");
 		using (MagickImageCollection frames = new MagickImageCollection())
 		{
-			frames.Add(new MagickImage(MagickColors.Orange, 120, 80));
+			frames.Add(new MagickImage(MagickColors.Orange, 120, 80) { Density = new Density(300, 300, DensityUnit.PixelsPerInch) });
 			frames.Add(new MagickImage(MagickColors.Purple, 60, 80));
 			frames.Write(tiff);
 		}
@@ -196,6 +196,7 @@ public class MainFormTests : IDisposable
 			Assert.True(Host.LoadImageFile(tiff));
 			Assert.StartsWith("c.tif   120 x 80", Shown(form));
 			Assert.EndsWith("1/2", Shown(form));
+			Assert.Contains("Density: 300 x 300", box.lw.ToString());
 			Click(form, "nextPage");
 			Assert.StartsWith("c.tif   60 x 80", Shown(form));
 			Assert.EndsWith("2/2", Shown(form));

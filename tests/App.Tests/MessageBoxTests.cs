@@ -73,6 +73,7 @@ public class MessageBoxTests
 			Button[] shown = AllControls(form).OfType<Button>().Where(b => b.Visible).ToArray();
 			Assert.Equal(DialogResult.OK, Assert.Single(shown).DialogResult);
 			Assert.Equal(shown[0].Width + 24, form.ButtonAreaWidth);
+			Assert.Equal(System.Math.Max(260, form.ButtonAreaWidth + 15), form.Width);
 			Assert.Same(shown[0], form.AcceptButton);
 			Assert.False(form.Controls.OfType<PictureBox>().Single().Visible);
 			Assert.Equal(10, form.Controls.OfType<WrappingLabel>().Single().Left);

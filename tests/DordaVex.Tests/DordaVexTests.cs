@@ -21,6 +21,7 @@ public class DordaVexTests
         Assert.Equal([0, 1], reads);
         Assert.Throws<IndexOutOfRangeException>(() => list[2]);
         Assert.Equal([@"C:\a.txt", @"C:\b"], list);
+        Assert.Equal([@"C:\a.txt", @"C:\b"], list);
         Assert.Empty(new ExplorerItemList(null));
     }
 

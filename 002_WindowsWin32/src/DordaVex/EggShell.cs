@@ -165,6 +165,11 @@ public partial class EggShell : IDisposable {
                 continue;
             }
 
+            // From here the desktop object is released through ieA, or by the view that takes it.
+            if (i == -1) {
+                deskTop = null;
+            }
+
             var iidSTopLevelBrowser = PInvoke.SID_STopLevelBrowser;
             iSp.QueryService(iidSTopLevelBrowser, typeof(IShellBrowser).GUID, out var obj);
             
@@ -192,7 +197,7 @@ public partial class EggShell : IDisposable {
             ev.Dispose();
         }
 
-        if (rv == null && deskTop != null) {
+        if (deskTop != null) {
             Marshal.ReleaseComObject(deskTop);
         }
 
@@ -291,8 +296,13 @@ public class ExplorerFolderView : IDisposable {
             // this try, and its COMException reaches the caller.
             return sortCols.Select(col => {
                 PInvoke.PSGetNameFromPropertyKey(col.propkey, out var propName);
+                var name = propName.ToString();
+                unsafe {
+                    // The name was allocated with CoTaskMemAlloc.
+                    Marshal.FreeCoTaskMem((nint)propName.Value);
+                }
                 // Ascending is true only for SORT_ASCENDING.
-                return new FolderSortColumn(propName.ToString(), col.direction == SORTDIRECTION.SORT_ASCENDING);
+                return new FolderSortColumn(name, col.direction == SORTDIRECTION.SORT_ASCENDING);
             });
         }
         catch (COMException) {

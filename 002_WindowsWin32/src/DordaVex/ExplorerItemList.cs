@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Runtime.InteropServices;
 using Windows.Win32;
 using Windows.Win32.UI.Shell;
 
@@ -47,6 +48,8 @@ public class ExplorerItemList
                 // enumerator yield identical strings.
                 item.GetDisplayName(SIGDN.SIGDN_DESKTOPABSOLUTEPARSING, out var pwstr);
                 Items[index] ??= pwstr.ToString();
+                // The shell allocated the name with CoTaskMemAlloc.
+                Marshal.FreeCoTaskMem((nint)pwstr.Value);
             }
             return Items[index];
         }
@@ -78,10 +81,10 @@ public class ExplorerItemList
     /// Returns an enumerator that iterates through the item paths. 
     /// </summary>
     public IEnumerator<string> GetEnumerator()
-        => (IEnumerator<string>)ItemEnumerator;
+        => EnumItems();
 
     // The IEnumerable `GetEnumerator` method
-    IEnumerator IEnumerable.GetEnumerator() => ItemEnumerator;
+    IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
     // Create an iterator method that yields strings
     private IEnumerator<string> EnumItems()
@@ -110,6 +113,10 @@ public class ExplorerItemList
             }
             shellItem[0].GetDisplayName(SIGDN.SIGDN_DESKTOPABSOLUTEPARSING, out var displayName);
             var msg = displayName.ToString();
+            unsafe
+            {
+                Marshal.FreeCoTaskMem((nint)displayName.Value);
+            }
             yield return msg;
         }
     }

@@ -24,8 +24,8 @@ namespace App.MessageDialogs
         // Declaring elements of the interface for visual.
         private readonly Dictionary<string, List<string>> buttonLabels = new Dictionary<string, List<string>>
         {
-            { "pt-BR", new List<string> { "Sim", "Copiar", "Cancelar", "Cópia" } },
-            { "en-US", new List<string> { "Yes", "Copy", "Cancel", "Copy" } }
+            { "pt-BR", new List<string> { "OK", "Cancelar", "Sim", "Não" } },
+            { "en-US", new List<string> { "OK", "Cancel", "Yes", "No" } }
         };
 
         /// <summary>
