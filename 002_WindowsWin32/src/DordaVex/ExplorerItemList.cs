@@ -16,7 +16,6 @@ public class ExplorerItemList
     /// </summary>
     private string[] Items { get; init; }
     private IShellItemArray? ShellItemArray { get; init; }
-    private IEnumerator ItemEnumerator { get; init; }
 
     /// <summary>
     /// Gets the number of file paths contained in the explorer window.
@@ -72,9 +71,6 @@ public class ExplorerItemList
 
         Count = (int)count;
         Items = new string[Count];
-
-        // An iterator body does not run until the first MoveNext, so no shell call is made here.
-        ItemEnumerator = EnumItems();
     }
 
     /// <summary>
