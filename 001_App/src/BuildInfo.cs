@@ -1,28 +1,29 @@
 /*
- * What the start learned about the build: gq the update feed answered, gr it lists a newer version,
- * gs a newer version and the network is up; gt the date the update check compares, the newest
- * release's date when the feed gave one. p() runs after the main window shows and checks the build
- * date: with no date from the feed, gt becomes the build date of the running program (the time its
- * assembly file was written).
+ * What the start learned about the build: FeedAnswered the update feed answered, NewerVersion it
+ * lists a newer version, NewerVersionOnline a newer version and the network is up; ReleaseDate the
+ * date the update check compares, the newest release's date when the feed gave one. SetBuildDate()
+ * runs after the main window shows and checks the build date: with no date from the feed,
+ * ReleaseDate becomes the build date of the running program (the time its assembly file was
+ * written).
  */
 using System;
 using System.IO;
 
 public static class BuildInfo
 {
-	public static bool gq;
+	public static bool FeedAnswered;
 
-	public static bool gr;
+	public static bool NewerVersion;
 
-	public static bool gs;
+	public static bool NewerVersionOnline;
 
-	public static DateTime gt;
+	public static DateTime ReleaseDate;
 
-	public static void p()
+	public static void SetBuildDate()
 	{
-		if (gt == default(DateTime))
+		if (ReleaseDate == default(DateTime))
 		{
-			gt = File.GetLastWriteTime(typeof(BuildInfo).Assembly.Location);
+			ReleaseDate = File.GetLastWriteTime(typeof(BuildInfo).Assembly.Location);
 		}
 	}
 }

@@ -1,5 +1,5 @@
 /*
- * The screen's resolution: p() the display scale factor (1 at 96 dots per inch), m() and agr() the
+ * The screen's resolution: ScaleFactor() the display scale factor (1 at 96 dots per inch), DpiX() and DpiY() the
  * horizontal and vertical dots per inch, read from a graphics of the screen.
  */
 using System;
@@ -7,12 +7,12 @@ using System.Drawing;
 
 public static class DpiScaler
 {
-	public static float p()
+	public static float ScaleFactor()
 	{
-		return m() / 96f;
+		return DpiX() / 96f;
 	}
 
-	public static float m()
+	public static float DpiX()
 	{
 		using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero))
 		{
@@ -20,7 +20,7 @@ public static class DpiScaler
 		}
 	}
 
-	public static float agr()
+	public static float DpiY()
 	{
 		using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero))
 		{

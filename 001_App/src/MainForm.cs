@@ -885,9 +885,9 @@ public sealed class MainForm : ThemedForm
         // Build dock contents
         //
         this.folderBrowser = new FolderBrowserForm();
-        // The width is 280 multiplied by DpiScaler.p() and truncated, so a result of 1.5 gives
-        // 420. The event relay then copies this width.
-        this.folderBrowser.Width = (int)(280f * DpiScaler.p());
+        // The width is 280 multiplied by DpiScaler.ScaleFactor() and truncated, so a result of 1.5
+        // gives 420. The event relay then copies this width.
+        this.folderBrowser.Width = (int)(280f * DpiScaler.ScaleFactor());
         this.eventRelay = new EventRelay();
         this.eventRelay.Width = this.folderBrowser.Width;
         this.photoBox = new PhotoBoxControl();
@@ -960,10 +960,10 @@ public sealed class MainForm : ThemedForm
         this.updateToolStripMenuItem.Visible = false;
         ImageViewerHost.GetInstance().SetAnimated(false);
 
-        // BuildInfo.p runs on the thread pool. No continuation options are given, so ContinueWith
-        // runs CheckForUpdateComplete after it whether it completed or faulted, on this UI thread.
+        // BuildInfo.SetBuildDate runs on the thread pool. No continuation options are given, so
+        // ContinueWith runs CheckForUpdateComplete after it whether it completed or faulted, on this UI thread.
         Task
-            .Run(new Action(BuildInfo.p))
+            .Run(new Action(BuildInfo.SetBuildDate))
             .ContinueWith(this.CheckForUpdateComplete, TaskScheduler.FromCurrentSynchronizationContext());
     }
 
@@ -1760,9 +1760,9 @@ public sealed class MainForm : ThemedForm
     private void CheckForUpdateComplete(Task task)
     {
         // Runs on the UI thread as the continuation of the startup task and compares the year and
-        // month of BuildInfo.gt. Only when that test passes are the update item shown and
+        // month of BuildInfo.ReleaseDate. Only when that test passes are the update item shown and
         // SetAnimated(true) called.
-        if (BuildInfo.gt.Year > 2024 || BuildInfo.gt.Year == 2024 && BuildInfo.gt.Month > 8)
+        if (BuildInfo.ReleaseDate.Year > 2024 || BuildInfo.ReleaseDate.Year == 2024 && BuildInfo.ReleaseDate.Month > 8)
         {
             this.updateToolStripMenuItem.Visible = true;
             ImageViewerHost.GetInstance().SetAnimated(true);

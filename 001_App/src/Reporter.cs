@@ -8,9 +8,9 @@ using System.IO;
 
 public static class Reporter
 {
-	public static void p(float scale, float dpiX, float dpiY)
+	public static void WriteDisplayScale(float scale, float dpiX, float dpiY)
 	{
 		string line = string.Format(CultureInfo.InvariantCulture, "{0} {1} {2}", scale, dpiX, dpiY);
-		File.AppendAllText(L.FilePath(), line + Environment.NewLine);
+		File.AppendAllText(ProgramLog.FilePath(), line + Environment.NewLine);
 	}
 }

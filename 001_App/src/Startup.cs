@@ -29,8 +29,9 @@ internal static class Startup
 	[global::System.STAThread]
 	private static void Main(string[] args)
 	{
-		// When m.p() returns false, Main returns before any other step and no window opens.
-		if (!m.p())
+		// When SingleInstance.TryAcquire() returns false, Main returns before any other step and no
+		// window opens.
+		if (!SingleInstance.TryAcquire())
 		{
 			return;
 		}
@@ -39,40 +40,40 @@ internal static class Startup
 		global::System.Threading.ThreadPool.SetMinThreads(25, 25);
 		using (UpdateChecker updateChecker = new UpdateChecker())
 		{
-			updateChecker.p().Wait();
-			if (updateChecker.ahl())
+			updateChecker.CheckAsync().Wait();
+			if (updateChecker.Succeeded())
 			{
-				// The flags are nested: gr can only be set when ahl() is true, and gs only when
-				// m() is also true and a ping succeeds.
-				BuildInfo.gq = true;
-				// The Count check keeps an empty ahi() result from being indexed; only the first
+				// The flags are nested: NewerVersion can only be set when Succeeded() is true, and
+				// NewerVersionOnline only when HasNewerVersion() is also true and a ping succeeds.
+				BuildInfo.FeedAnswered = true;
+				// The Count check keeps an empty Releases() result from being indexed; only the first
 				// element is read.
-				if (updateChecker.ahi().Count > 0)
+				if (updateChecker.Releases().Count > 0)
 				{
-					DateTimeOffset releaseDate = updateChecker.ahi()[0].afu().ajs();
-					BuildInfo.gt = releaseDate.DateTime;
+					DateTimeOffset releaseDate = updateChecker.Releases()[0].Date().Value();
+					BuildInfo.ReleaseDate = releaseDate.DateTime;
 				}
-				if (updateChecker.m())
+				if (updateChecker.HasNewerVersion())
 				{
-					BuildInfo.gr = true;
+					BuildInfo.NewerVersion = true;
 					// The second host is pinged only if the first fails, and each ping waits up to
 					// 1000 ms, so this step can add about two seconds.
 					if (TryPing(StringResources.p(722681675), out _, 1000) || TryPing(StringResources.p(722681717), out _, 1000))
 					{
-						BuildInfo.gs = true;
+						BuildInfo.NewerVersionOnline = true;
 					}
 				}
 			}
 		}
-		if (BuildInfo.gq)
+		if (BuildInfo.FeedAnswered)
 		{
 			DisplayVersion += StringResources.p(722681501);
 		}
-		if (BuildInfo.gr)
+		if (BuildInfo.NewerVersion)
 		{
 			DisplayVersion += StringResources.p(722681490);
 		}
-		if (BuildInfo.gs)
+		if (BuildInfo.NewerVersionOnline)
 		{
 			DisplayVersion += StringResources.p(722681482);
 		}
@@ -207,7 +208,7 @@ internal static class Startup
 				}
 			}
 		}
-		Reporter.p(DpiScaler.p(), DpiScaler.m(), DpiScaler.agr());
+		Reporter.WriteDisplayScale(DpiScaler.ScaleFactor(), DpiScaler.DpiX(), DpiScaler.DpiY());
 		if (IsAdministrator())
 		{
 			DisplayVersion += StringResources.p(722680392);
@@ -231,7 +232,7 @@ internal static class Startup
 		ServicePointManager.DnsRefreshTimeout = 15000;
 		ServicePointManager.MaxServicePoints = 0;
 		ServicePointManager.MaxServicePointIdleTime = 300000;
-		L.p();
+		ProgramLog.Start();
 		// WPF is absent under Mono (even Dispatcher.Invoke(Action) is missing from its WindowsBase),
 		// so this call would end the start there.
 		if (Type.GetType("Mono.Runtime") == null)

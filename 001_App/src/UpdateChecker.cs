@@ -1,10 +1,11 @@
 /*
- * The start's update query. p() fetches the release list from the update feed and parses it: one
- * release a line, its version and its release date (ISO 8601) separated by white space, as in
- * "1.4.0 2025-03-01"; blank lines are skipped. ahl() tells whether the fetch and the parse
- * succeeded, ahi() lists the releases newest first and m() tells whether one of them is newer than
- * the running version. Any failure leaves ahl() false and is not thrown out of p(). The start uses
- * the program's own update address (hidden); a feed address can be handed in instead.
+ * The start's update query. CheckAsync() fetches the release list from the update feed and parses
+ * it: one release a line, its version and its release date (ISO 8601) separated by white space, as
+ * in "1.4.0 2025-03-01"; blank lines are skipped. Succeeded() tells whether the fetch and the parse
+ * succeeded, Releases() lists the releases newest first and HasNewerVersion() tells whether one of
+ * them is newer than the running version. Any failure leaves Succeeded() false and is not thrown out
+ * of CheckAsync(). The start uses the program's own update address (hidden); a feed address can be
+ * handed in instead.
  */
 using System;
 using System.Collections.Generic;
@@ -32,7 +33,7 @@ public sealed class UpdateChecker : IDisposable
 		this.feedAddress = feedAddress;
 	}
 
-	public async Task p()
+	public async Task CheckAsync()
 	{
 		try
 		{
@@ -46,7 +47,7 @@ public sealed class UpdateChecker : IDisposable
 				}
 				this.releases.Add(new UpdateRelease(new Version(fields[0]), DateTimeOffset.Parse(fields[1], CultureInfo.InvariantCulture)));
 			}
-			this.releases.Sort((a, b) => b.afu().ajs().CompareTo(a.afu().ajs()));
+			this.releases.Sort((a, b) => b.Date().Value().CompareTo(a.Date().Value()));
 			this.succeeded = true;
 		}
 		catch (Exception)
@@ -56,17 +57,17 @@ public sealed class UpdateChecker : IDisposable
 		}
 	}
 
-	public bool ahl()
+	public bool Succeeded()
 	{
 		return this.succeeded;
 	}
 
-	public List<UpdateRelease> ahi()
+	public List<UpdateRelease> Releases()
 	{
 		return this.releases;
 	}
 
-	public bool m()
+	public bool HasNewerVersion()
 	{
 		Version current = new Version(Application.ProductVersion);
 		return this.releases.Exists(release => release.Version > current);
@@ -93,7 +94,7 @@ public sealed class UpdateRelease
 		this.date = new UpdateReleaseDate(date);
 	}
 
-	public UpdateReleaseDate afu()
+	public UpdateReleaseDate Date()
 	{
 		return this.date;
 	}
@@ -108,7 +109,7 @@ public sealed class UpdateReleaseDate
 		this.value = value;
 	}
 
-	public DateTimeOffset ajs()
+	public DateTimeOffset Value()
 	{
 		return this.value;
 	}

@@ -21,33 +21,33 @@ public class StartGateTests
 		string address = ServeOnce(older + "\n\n" + newer + "\n");
 		using (UpdateChecker checker = new UpdateChecker(address))
 		{
-			await checker.p();
-			Assert.True(checker.ahl());
-			Assert.Equal(2, checker.ahi().Count);
-			Assert.Equal(new DateTimeOffset(2025, 6, 30, 10, 0, 0, TimeSpan.Zero), checker.ahi()[0].afu().ajs());
-			Assert.True(checker.m());
+			await checker.CheckAsync();
+			Assert.True(checker.Succeeded());
+			Assert.Equal(2, checker.Releases().Count);
+			Assert.Equal(new DateTimeOffset(2025, 6, 30, 10, 0, 0, TimeSpan.Zero), checker.Releases()[0].Date().Value());
+			Assert.True(checker.HasNewerVersion());
 		}
 		using (UpdateChecker checker = new UpdateChecker(ServeOnce(older)))
 		{
-			await checker.p();
-			Assert.True(checker.ahl());
-			Assert.False(checker.m());
+			await checker.CheckAsync();
+			Assert.True(checker.Succeeded());
+			Assert.False(checker.HasNewerVersion());
 		}
 		using (UpdateChecker checker = new UpdateChecker(ServeOnce("not a version\n")))
 		{
-			await checker.p();
-			Assert.False(checker.ahl());
+			await checker.CheckAsync();
+			Assert.False(checker.Succeeded());
 		}
 		using (UpdateChecker checker = new UpdateChecker("http://127.0.0.1:" + FreePort() + "/"))
 		{
-			await checker.p();
-			Assert.False(checker.ahl());
-			Assert.Empty(checker.ahi());
+			await checker.CheckAsync();
+			Assert.False(checker.Succeeded());
+			Assert.Empty(checker.Releases());
 		}
 		using (UpdateChecker checker = new UpdateChecker())
 		{
-			await checker.p();
-			Assert.False(checker.ahl());
+			await checker.CheckAsync();
+			Assert.False(checker.Succeeded());
 		}
 	}
 
@@ -61,23 +61,23 @@ public class StartGateTests
 	[Fact]
 	public void SingleInstanceCheckRefusesASecondHolder()
 	{
-		Assert.True(m.p());
-		Assert.False(m.p());
+		Assert.True(SingleInstance.TryAcquire());
+		Assert.False(SingleInstance.TryAcquire());
 	}
 
 	[Fact]
 	public void DpiFiguresGoToTheLogThatTraceWritesTo()
 	{
-		Assert.Equal(DpiScaler.m() / 96f, DpiScaler.p());
+		Assert.Equal(DpiScaler.DpiX() / 96f, DpiScaler.ScaleFactor());
 		using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero))
 		{
-			Assert.Equal(graphics.DpiY, DpiScaler.agr());
+			Assert.Equal(graphics.DpiY, DpiScaler.DpiY());
 		}
 		string traced = Guid.NewGuid().ToString();
-		Reporter.p(1.5f, 144f, 120f);
-		L.p();
+		Reporter.WriteDisplayScale(1.5f, 144f, 120f);
+		ProgramLog.Start();
 		Trace.WriteLine(traced);
-		string[] lines = File.ReadAllLines(L.FilePath());
+		string[] lines = File.ReadAllLines(ProgramLog.FilePath());
 		Assert.Contains("1.5 144 120", lines);
 		Assert.Equal(traced, lines[lines.Length - 1]);
 	}
@@ -114,12 +114,12 @@ public class StartGateTests
 	[Fact]
 	public void BuildDateIsTheProgramsWhenTheFeedGaveNone()
 	{
-		BuildInfo.gt = default(DateTime);
-		BuildInfo.p();
-		Assert.Equal(File.GetLastWriteTime(typeof(BuildInfo).Assembly.Location), BuildInfo.gt);
-		BuildInfo.gt = new DateTime(2025, 3, 1);
-		BuildInfo.p();
-		Assert.Equal(new DateTime(2025, 3, 1), BuildInfo.gt);
+		BuildInfo.ReleaseDate = default(DateTime);
+		BuildInfo.SetBuildDate();
+		Assert.Equal(File.GetLastWriteTime(typeof(BuildInfo).Assembly.Location), BuildInfo.ReleaseDate);
+		BuildInfo.ReleaseDate = new DateTime(2025, 3, 1);
+		BuildInfo.SetBuildDate();
+		Assert.Equal(new DateTime(2025, 3, 1), BuildInfo.ReleaseDate);
 	}
 
 	private static int FreePort()
