@@ -3,8 +3,8 @@
  * by the zoom mode (dragging with the left button or the mouse wheel pans the part that does not
  * fit), steps through the frames of a multi-frame file, applies the Effects menu's effects and
  * shows an information panel over the image's foot that closes by itself after a few seconds.
- * Images and bitmaps it no longer shows are disposed on a background task; the static p() tells
- * whether any is still being released and adp() releases them at once.
+ * Images and bitmaps it no longer shows are disposed on a background task; the static IsReleasing()
+ * tells whether any is still being released and ReleaseNow() releases them at once.
  */
 using System;
 using System.Collections.Concurrent;
@@ -26,7 +26,7 @@ public sealed class ImageItem : DockContent
 	private static readonly ConcurrentQueue<IDisposable> released = new ConcurrentQueue<IDisposable>();
 
 	/// <summary>
-	/// Objects queued or being disposed; p() is true while it is above 0.
+	/// Objects queued or being disposed; IsReleasing() is true while it is above 0.
 	/// </summary>
 	private static int releasing;
 
@@ -42,7 +42,7 @@ public sealed class ImageItem : DockContent
 	private bool infoShown;
 
 	/// <summary>
-	/// Text set through p(string); null shows the image's name, size, zoom and frame.
+	/// Text set through SetPanelText; null shows the image's name, size, zoom and frame.
 	/// </summary>
 	private string infoText;
 
@@ -78,13 +78,13 @@ public sealed class ImageItem : DockContent
 		};
 		canvas.Controls.Add(infoPanel);
 		Controls.Add(canvas);
-		infoTimer.Tick += (sender, e) => ady();
+		infoTimer.Tick += (sender, e) => HidePanel();
 	}
 
 	/// <summary>
 	/// The caption: a default title or the shown file's name.
 	/// </summary>
-	public string m
+	public string Caption
 	{
 		get
 		{
@@ -99,21 +99,21 @@ public sealed class ImageItem : DockContent
 	/// <summary>
 	/// The full path of the shown file, or null when the panel is empty.
 	/// </summary>
-	public string ado()
+	public string FullPath()
 	{
 		return filePath;
 	}
 
-	public static bool p()
+	public static bool IsReleasing()
 	{
 		return Volatile.Read(ref releasing) > 0;
 	}
 
 	/// <summary>
 	/// Disposes every queued object on the calling thread and waits for those another thread is
-	/// disposing, so p() is false when it returns unless more were queued meanwhile.
+	/// disposing, so IsReleasing() is false when it returns unless more were queued meanwhile.
 	/// </summary>
-	public static void adp()
+	public static void ReleaseNow()
 	{
 		while (released.TryDequeue(out IDisposable item))
 		{
@@ -129,7 +129,7 @@ public sealed class ImageItem : DockContent
 		SpinWait.SpinUntil(() => !released.IsEmpty || Volatile.Read(ref releasing) == 0);
 		if (!released.IsEmpty)
 		{
-			adp();
+			ReleaseNow();
 		}
 	}
 
@@ -141,14 +141,14 @@ public sealed class ImageItem : DockContent
 		}
 		Interlocked.Increment(ref releasing);
 		released.Enqueue(item);
-		Task.Run(new Action(adp));
+		Task.Run(new Action(ReleaseNow));
 	}
 
 	/// <summary>
 	/// Shows image, read from path; the panel owns image from now on and releases the one it
 	/// replaces. Three nulls empty the panel. The details are for the photo box to list.
 	/// </summary>
-	public void p(string path, MagickImage image, ImageDetailInfo details)
+	public void ShowImage(string path, MagickImage image, ImageDetailInfo details)
 	{
 		Release(frames);
 		frames = null;
@@ -226,7 +226,7 @@ public sealed class ImageItem : DockContent
 		return result;
 	}
 
-	public void p(ZoomMode mode)
+	public void SetZoomMode(ZoomMode mode)
 	{
 		zoomMode = mode;
 		canvas.Pan = PointF.Empty;
@@ -258,7 +258,7 @@ public sealed class ImageItem : DockContent
 	/// The zoom factor the frame at index is drawn with in this panel, or null when there is no
 	/// such frame.
 	/// </summary>
-	public float? aeb(int index)
+	public float? GetPanelZoom(int index)
 	{
 		if (index < 0 || index >= frameSizes.Length)
 		{
@@ -268,20 +268,20 @@ public sealed class ImageItem : DockContent
 		return ZoomFactor(zoomMode, size, canvas.ClientSize);
 	}
 
-	public void adr()
+	public void PreviousPage()
 	{
-		p(frameIndex - 1);
+		SetPageIndex(frameIndex - 1);
 	}
 
-	public void adu()
+	public void NextPage()
 	{
-		p(frameIndex + 1);
+		SetPageIndex(frameIndex + 1);
 	}
 
 	/// <summary>
 	/// Shows the frame at index; an index outside the file's frames does nothing.
 	/// </summary>
-	public void p(int index)
+	public void SetPageIndex(int index)
 	{
 		if (frames == null || index < 0 || index >= frames.Count || index == frameIndex)
 		{
@@ -293,7 +293,7 @@ public sealed class ImageItem : DockContent
 		ShowFrame(frame);
 	}
 
-	public void p(ImageEffect.EffectType effect)
+	public void ApplyEffect(ImageEffect.EffectType effect)
 	{
 		if (image == null)
 		{
@@ -306,7 +306,7 @@ public sealed class ImageItem : DockContent
 	/// <summary>
 	/// Shows the information panel; it hides itself when the timer next ticks.
 	/// </summary>
-	public void adx()
+	public void ShowPanel()
 	{
 		infoShown = true;
 		UpdateInfoPanel();
@@ -317,50 +317,50 @@ public sealed class ImageItem : DockContent
 		infoTimer.Start();
 	}
 
-	public void ady()
+	public void HidePanel()
 	{
 		infoTimer.Stop();
 		infoShown = false;
 		infoPanel.Visible = false;
 	}
 
-	public bool adk()
+	public bool IsPanelVisible()
 	{
 		return infoShown;
 	}
 
-	public void p(bool visible)
+	public void SetPanelVisible(bool visible)
 	{
 		if (visible)
 		{
-			adx();
+			ShowPanel();
 		}
 		else
 		{
-			ady();
+			HidePanel();
 		}
 	}
 
 	/// <summary>
 	/// Hides the information panel and drops the text set for it.
 	/// </summary>
-	public void adz()
+	public void ClosePanel()
 	{
-		ady();
+		HidePanel();
 		infoText = null;
 		UpdateInfoPanel();
 	}
 
-	public void p(string text)
+	public void SetPanelText(string text)
 	{
 		infoText = text;
 		UpdateInfoPanel();
 	}
 
-	public void p(string text, bool visible)
+	public void ShowPanelText(string text, bool visible)
 	{
-		p(text);
-		p(visible);
+		SetPanelText(text);
+		SetPanelVisible(visible);
 	}
 
 	private void UpdateInfoPanel()
@@ -370,7 +370,7 @@ public sealed class ImageItem : DockContent
 			infoPanel.Text = infoText ?? string.Empty;
 			return;
 		}
-		infoPanel.Text = string.Format("{0}   {1} x {2}   {3:0}%   {4}/{5}", Path.GetFileName(filePath), image.Width, image.Height, aeb(frameIndex) * 100f, frameIndex + 1, frameSizes.Length);
+		infoPanel.Text = string.Format("{0}   {1} x {2}   {3:0}%   {4}/{5}", Path.GetFileName(filePath), image.Width, image.Height, GetPanelZoom(frameIndex) * 100f, frameIndex + 1, frameSizes.Length);
 	}
 
 	protected override void Dispose(bool disposing)

@@ -80,7 +80,7 @@ internal sealed class ImageViewerHost
         if (null == g)
             return null;
         else
-            return g.ado();
+            return g.FullPath();
     }
 
     /// <summary>
@@ -401,7 +401,7 @@ internal sealed class ImageViewerHost
         if (GetImageItem() == null)
         {
             var item = new ImageItem();
-            item.m = StringResources.p(722672327);
+            item.Caption = StringResources.p(722672327);
             item.BackColor = ThemeManager.p().omV3fp().E();
             dockLayout.m(item);
         }
@@ -411,8 +411,8 @@ internal sealed class ImageViewerHost
         // was absorbed.
         if (string.IsNullOrEmpty(path))
         {
-            GetImageItem().p(null, null, null);
-            GetImageItem().m = StringResources.p(722672327);
+            GetImageItem().ShowImage(null, null, null);
+            GetImageItem().Caption = StringResources.p(722672327);
             return false;
         }
 
@@ -501,17 +501,17 @@ internal sealed class ImageViewerHost
         {
             // wait for the previous image to be released
             var waitCount = 0;
-            // This loop blocks the calling thread, polling every 50 ms while ImageItem.p() is
-            // true. The status shows waitCount / 4, so after 12 polls it shows 3. Once waitCount
-            // passes 500, about 25 seconds of sleeping, ImageItem.adp() is called on each further
-            // poll until the loop ends.
-            while (ImageItem.p())
+            // This loop blocks the calling thread, polling every 50 ms while ImageItem.IsReleasing()
+            // is true. The status shows waitCount / 4, so after 12 polls it shows 3. Once waitCount
+            // passes 500, about 25 seconds of sleeping, ImageItem.ReleaseNow() is called on each
+            // further poll until the loop ends.
+            while (ImageItem.IsReleasing())
             {
                 ShowStatus(StringResources.p(722671047) + (waitCount / 4));
                 Thread.Sleep(50);
                 if (waitCount++ > 500)
                 {
-                    ImageItem.adp();
+                    ImageItem.ReleaseNow();
                 }
             }
 
@@ -603,7 +603,7 @@ internal sealed class ImageViewerHost
 
             // The panel title switches to the file name only after a successful show; the error
             // paths leave the title as it was.
-            GetImageItem().m = fileName;
+            GetImageItem().Caption = fileName;
             loaded = true;
         }
         catch (MagickDelegateErrorException ex)
@@ -764,12 +764,12 @@ internal sealed class ImageViewerHost
     {
         // Passing nulls clears the panel; with no active panel the call is skipped. The photo box
         // shows the same details, or none.
-        GetImageItem()?.p(path, image, details);
+        GetImageItem()?.ShowImage(path, image, details);
         SetImageDetails(details);
     }
 
     /// <summary>
-    /// Returns null when no panel is active; otherwise returns what item.aeb gives for the index.
+    /// Returns null when no panel is active; otherwise returns what item.GetPanelZoom gives for the index.
     /// </summary>
     public float? GetPanelZoom(int index)
     {
@@ -777,7 +777,7 @@ internal sealed class ImageViewerHost
         if (item == null)
             return null;
 
-        return item.aeb(index);
+        return item.GetPanelZoom(index);
     }
 
     /// <summary>
@@ -811,7 +811,7 @@ internal sealed class ImageViewerHost
 
     public void SetZoomMode(ZoomMode mode)
     {
-        GetImageItem()?.p(mode);
+        GetImageItem()?.SetZoomMode(mode);
     }
 
     /// <summary>
@@ -824,22 +824,22 @@ internal sealed class ImageViewerHost
 
     public void PreviousPage()
     {
-        GetImageItem()?.adr();
+        GetImageItem()?.PreviousPage();
     }
 
     public void NextPage()
     {
-        GetImageItem()?.adu();
+        GetImageItem()?.NextPage();
     }
 
     public void SetPageIndex(int index)
     {
-        GetImageItem()?.p(index);
+        GetImageItem()?.SetPageIndex(index);
     }
 
     public void SetPanelText(string text)
     {
-        GetImageItem()?.p(text);
+        GetImageItem()?.SetPanelText(text);
     }
 
     public void SetViewFlags(bool first, bool second)
@@ -879,7 +879,7 @@ internal sealed class ImageViewerHost
 
     public void ShowPanelText(string text, bool value)
     {
-        GetImageItem()?.p(text, value);
+        GetImageItem()?.ShowPanelText(text, value);
     }
 
     public void ResetStatus()
@@ -894,12 +894,12 @@ internal sealed class ImageViewerHost
 
     public void ShowPanel()
     {
-        GetImageItem()?.adx();
+        GetImageItem()?.ShowPanel();
     }
 
     public void HidePanel()
     {
-        GetImageItem()?.ady();
+        GetImageItem()?.HidePanel();
     }
 
     public bool IsPanelVisible()
@@ -908,22 +908,22 @@ internal sealed class ImageViewerHost
             return false;
 
         // Returns false instead of throwing when no panel is active.
-        return GetImageItem().adk();
+        return GetImageItem().IsPanelVisible();
     }
 
     public void ClosePanel()
     {
-        GetImageItem()?.adz();
+        GetImageItem()?.ClosePanel();
     }
 
     public void ApplyEffect(ImageEffect.EffectType effect)
     {
-        GetImageItem()?.p(effect);
+        GetImageItem()?.ApplyEffect(effect);
     }
 
     internal void SetPanelVisible(bool visible)
     {
-        GetImageItem()?.p(visible);
+        GetImageItem()?.SetPanelVisible(visible);
     }
 
 

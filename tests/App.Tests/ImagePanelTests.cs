@@ -67,23 +67,23 @@ public class ImagePanelTests : IDisposable
 		ImageItem item = new ImageItem { Size = new Size(400, 300), BackColor = Color.FromArgb(50, 60, 70) };
 		foreach (string path in new[] { Write("a.png"), Write("a.jpg") })
 		{
-			item.p(path, new MagickImage(path), new ImageDetailInfo());
-			Assert.Equal(path, item.ado());
+			item.ShowImage(path, new MagickImage(path), new ImageDetailInfo());
+			Assert.Equal(path, item.FullPath());
 			float[] expected = { 2f, 3f, 2f, 3f };
 			foreach (ZoomMode mode in Enum.GetValues(typeof(ZoomMode)))
 			{
-				item.p(mode);
-				Assert.Equal(expected[(int)mode], item.aeb(0).Value, 3);
+				item.SetZoomMode(mode);
+				Assert.Equal(expected[(int)mode], item.GetPanelZoom(0).Value, 3);
 			}
 			// ScaleToHeight: 600 x 300 from its left edge, red up to x 300; ScaleToFit: 400 x 200
 			// from y 50, the back colour above.
 			Assert.Equal(new[] { Color.Red, Color.Blue }, new[] { Pixel(item, 290, 150), Pixel(item, 310, 150) }.Select(Pure));
-			item.p(ZoomMode.ScaleToFit);
+			item.SetZoomMode(ZoomMode.ScaleToFit);
 			Assert.Equal(new[] { Color.Red, Color.Blue, item.BackColor }, new[] { Pixel(item, 190, 150), Pixel(item, 210, 150), Pixel(item, 200, 40) }.Select(Pure));
 		}
-		item.p(null, null, null);
-		Assert.Null(item.ado());
-		Assert.Null(item.aeb(0));
+		item.ShowImage(null, null, null);
+		Assert.Null(item.FullPath());
+		Assert.Null(item.GetPanelZoom(0));
 		Assert.Equal(item.BackColor, Pixel(item, 200, 150));
 	}
 
@@ -98,16 +98,16 @@ public class ImagePanelTests : IDisposable
 			frames.Write(path);
 		}
 		ImageItem item = new ImageItem { Size = new Size(240, 160) };
-		item.p(path, new MagickImage(path), new ImageDetailInfo());
-		Assert.Equal(2f, item.aeb(1).Value, 3);
-		Assert.Null(item.aeb(2));
+		item.ShowImage(path, new MagickImage(path), new ImageDetailInfo());
+		Assert.Equal(2f, item.GetPanelZoom(1).Value, 3);
+		Assert.Null(item.GetPanelZoom(2));
 		Color first = Pixel(item, 60, 80);
-		item.adu();
+		item.NextPage();
 		Assert.True(Pixel(item, 60, 80).G < first.G - 50);
-		item.adu();
-		item.adr();
+		item.NextPage();
+		item.PreviousPage();
 		Assert.Equal(first, Pixel(item, 60, 80));
-		item.adr();
+		item.PreviousPage();
 		Assert.Equal(first, Pixel(item, 60, 80));
 	}
 
@@ -116,10 +116,10 @@ public class ImagePanelTests : IDisposable
 	{
 		ImageItem item = new ImageItem { Size = new Size(100, 100) };
 		MagickImage old = new MagickImage(MagickColors.Red, 1500, 1500);
-		item.p(null, old, null);
-		item.p(null, null, null);
-		ImageItem.adp();
-		Assert.False(ImageItem.p());
+		item.ShowImage(null, old, null);
+		item.ShowImage(null, null, null);
+		ImageItem.ReleaseNow();
+		Assert.False(ImageItem.IsReleasing());
 		Assert.Throws<ObjectDisposedException>(() => old.Width);
 	}
 
