@@ -89,168 +89,168 @@ internal sealed class ImageViewerHost
     /// </summary>
     public DisplayModel GetDisplayModel()
     {
-        return photoBox.lt;
+        return photoBox.SortOrder;
     }
 
     public FitMode GetFitMode()
     {
-        return photoBox.lu;
+        return photoBox.FitMode;
     }
 
     public bool IsScaled()
     {
-        return photoBox.p();
+        return photoBox.Scaled();
     }
 
 
     public bool IsLoaded()
     {
-        return photoBox.m();
+        return photoBox.Interpolated();
     }
 
     public bool HasImage()
     {
-        return photoBox.x();
+        return photoBox.Centred();
     }
 
     public bool IsPanning()
     {
-        return photoBox.A();
+        return photoBox.ImageOpen();
     }
 
     public bool IsDragging()
     {
-        return photoBox.z();
+        return photoBox.Smoothed();
     }
 
     public float GetOffsetX()
     {
-        return photoBox.mf;
+        return photoBox.OffsetX;
     }
 
     public float GetOffsetY()
     {
-        return photoBox.mg;
+        return photoBox.OffsetY;
     }
 
     public float GetScale()
     {
-        return photoBox.mh;
+        return photoBox.ScaleFactor;
     }
 
     public float GetMinScale()
     {
-        return photoBox.mj;
+        return photoBox.MinScale;
     }
 
     public float GetMaxScale()
     {
-        return photoBox.ml;
+        return photoBox.MaxScale;
     }
 
     public float GetRotation()
     {
-        return photoBox.mo;
+        return photoBox.Rotation;
     }
 
     public float GetZoomStep()
     {
-        return photoBox.mp;
+        return photoBox.ZoomStep;
     }
 
     public float GetPanX()
     {
-        return photoBox.mq;
+        return photoBox.PanX;
     }
 
     public float GetPanY()
     {
-        return photoBox.mr;
+        return photoBox.PanY;
     }
 
     public bool IsAtEdge()
     {
-        return photoBox.E();
+        return photoBox.IsAtScaleLimit();
     }
 
     public float GetRenderedWidth()
     {
-        return photoBox.ms;
+        return photoBox.RenderedWidth;
     }
 
     public float GetRenderedHeight()
     {
-        return photoBox.mt;
+        return photoBox.RenderedHeight;
     }
 
     public float GetBrightness()
     {
-        return photoBox.mu;
+        return photoBox.Brightness;
     }
 
     public float GetContrast()
     {
-        return photoBox.mx;
+        return photoBox.Contrast;
     }
 
     public float GetSaturation()
     {
-        return photoBox.mv;
+        return photoBox.Saturation;
     }
 
     public float GetGamma()
     {
-        return photoBox.mw;
+        return photoBox.Gamma;
     }
 
     public PhotoMetadata GetMetadata()
     {
-        return photoBox.lw;
+        return photoBox.Metadata;
     }
 
     public float GetDisplayScale()
     {
-        return photoBox.agd();
+        return photoBox.DisplayScale();
     }
 
     public bool IsFullScreen()
     {
-        return photoBox.c();
+        return photoBox.AutoFit();
     }
 
     public int GetCurrentIndex()
     {
-        return photoBox.lx;
+        return photoBox.CurrentIndex;
     }
 
     public int GetTotalCount()
     {
-        return photoBox.ly;
+        return photoBox.TotalCount;
     }
 
     public int GetPageIndex()
     {
-        return photoBox.lz;
+        return photoBox.PageIndex;
     }
 
     public float GetOpacity()
     {
-        return photoBox.mb;
+        return photoBox.Opacity;
     }
 
     public Color GetForeColor()
     {
-        return photoBox.mc;
+        return photoBox.TextColor;
     }
 
     public Color GetBackColor()
     {
-        return photoBox.md;
+        return photoBox.BackgroundColor;
     }
 
     public Color GetBorderColor()
     {
-        return photoBox.me;
+        return photoBox.BorderColor;
     }
 
     /// <summary>
@@ -289,10 +289,10 @@ internal sealed class ImageViewerHost
             switch (keyData)
             {
                 case Keys.Control | Keys.Z:
-                    photoBox.agi();
+                    photoBox.UndoStep();
                     return;
                 case Keys.Control | Keys.A:
-                    photoBox.agj();
+                    photoBox.SelectAllText();
                     return;
             }
 
@@ -303,13 +303,13 @@ internal sealed class ImageViewerHost
         // through with no effect.
         if (keyData == Keys.F6)
         {
-            photoBox.agf();
+            photoBox.StepFitMode();
             return;
         }
 
         if (keyData == Keys.F7)
         {
-            photoBox.agg();
+            photoBox.StepSortOrder();
         }
     }
 
@@ -656,7 +656,7 @@ internal sealed class ImageViewerHost
 
     public void SetImageDetails(ImageDetailInfo details)
     {
-        photoBox.p(details);
+        photoBox.ShowDetails(details);
     }
 
     private static void ReadImageDetails(MagickImage image, bool withThumbnail, out ImageDetailInfo details)
@@ -819,7 +819,7 @@ internal sealed class ImageViewerHost
     /// </summary>
     public void SetZoomLevel(int level, float? factor)
     {
-        photoBox?.p(level, factor);
+        photoBox?.SetZoomLevel(level, factor);
     }
 
     public void PreviousPage()
@@ -844,37 +844,37 @@ internal sealed class ImageViewerHost
 
     public void SetViewFlags(bool first, bool second)
     {
-        photoBox?.p(first, second);
+        photoBox?.SetViewFlags(first, second);
     }
 
     public void SetSmoothing(bool value)
     {
-        photoBox?.z(value);
+        photoBox?.Smoothed(value);
     }
 
     public void SetAutoFit(bool value)
     {
-        photoBox?.c(value);
+        photoBox?.AutoFit(value);
     }
 
     public void SetCenter(bool value)
     {
-        photoBox?.x(value);
+        photoBox?.Centred(value);
     }
 
     public void SetFlipMode(bool horizontal, bool vertical)
     {
-        photoBox?.m(horizontal, vertical);
+        photoBox?.SetFlipMode(horizontal, vertical);
     }
 
     public void SetInterpolation(bool value)
     {
-        photoBox?.m(value);
+        photoBox?.Interpolated(value);
     }
 
     public void SetWrap(bool value)
     {
-        photoBox?.A(value);
+        photoBox?.ImageOpen(value);
     }
 
     public void ShowPanelText(string text, bool value)
@@ -889,7 +889,7 @@ internal sealed class ImageViewerHost
 
     public void SetAnimated(bool value)
     {
-        photoBox?.p(value);
+        photoBox?.Scaled(value);
     }
 
     public void ShowPanel()

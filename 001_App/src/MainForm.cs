@@ -891,7 +891,7 @@ public sealed class MainForm : ThemedForm
         this.eventRelay = new EventRelay();
         this.eventRelay.Width = this.folderBrowser.Width;
         this.photoBox = new PhotoBoxControl();
-        this.photoBox.Width = this.photoBox.age();
+        this.photoBox.Width = this.photoBox.PreferredWidth();
 
         //
         this.dockLayout.m(this.folderBrowser);
@@ -1323,7 +1323,7 @@ public sealed class MainForm : ThemedForm
         // repaints the whole form.
         this.folderBrowser.Refresh();
         this.eventRelay.p();
-        this.photoBox.agh();
+        this.photoBox.ApplyTheme();
         //
         this.lblDrop.BackColor = ThemeManager.p().omV3fp().E();
         this.lblDrop.ForeColor = ThemeManager.p().omV3fp().g();

@@ -1,7 +1,7 @@
 /*
  * The side panel on the right that holds the view settings the viewer reads and lists the details
- * of the shown image. lt (the folder tree's sort order) and lu (the fit mode) come from the saved
- * settings at start and again whenever a setting changes. F6 steps the fit mode and F7 the sort
+ * of the shown image. SortOrder (the folder tree's sort order) and FitMode (the fit mode) come from
+ * the saved settings at start and again whenever a setting changes. F6 steps the fit mode and F7 the sort
  * order to the next value, saving it; Ctrl+Z undoes those steps one by one, and Ctrl+A selects the
  * whole text of the panel. The other members hold what the viewer stores and reads back.
  */
@@ -15,42 +15,42 @@ using PMLite.Properties;
 
 public sealed class PhotoBoxControl : BaseForm
 {
-	public DisplayModel lt;
+	public DisplayModel SortOrder;
 
-	public FitMode lu;
+	public FitMode FitMode;
 
 	/// <summary>
 	/// The rows listed for the shown image; null when no image is shown.
 	/// </summary>
-	public PhotoMetadata lw;
+	public PhotoMetadata Metadata;
 
-	public int lx;
-	public int ly;
-	public int lz;
+	public int CurrentIndex;
+	public int TotalCount;
+	public int PageIndex;
 
-	public float mf;
-	public float mg;
-	public float mh = 1f;
-	public float mj = 1f;
-	public float ml = 1f;
-	public float mo;
-	public float mp;
-	public float mq;
-	public float mr;
-	public float ms;
-	public float mt;
-	public float mu;
-	public float mx;
-	public float mv;
-	public float mw;
-	public float mb = 1f;
+	public float OffsetX;
+	public float OffsetY;
+	public float ScaleFactor = 1f;
+	public float MinScale = 1f;
+	public float MaxScale = 1f;
+	public float Rotation;
+	public float ZoomStep;
+	public float PanX;
+	public float PanY;
+	public float RenderedWidth;
+	public float RenderedHeight;
+	public float Brightness;
+	public float Contrast;
+	public float Saturation;
+	public float Gamma;
+	public float Opacity = 1f;
 
 	/// <summary>
-	/// The panel's text, back and border colours, as agh() last applied them.
+	/// The panel's text, back and border colours, as ApplyTheme() last applied them.
 	/// </summary>
-	public Color mc;
-	public Color md;
-	public Color me;
+	public Color TextColor;
+	public Color BackgroundColor;
+	public Color BorderColor;
 
 	private bool scaled;
 	private bool centred;
@@ -87,7 +87,7 @@ public sealed class PhotoBoxControl : BaseForm
 		HeaderImage = StringResources.p(722681285);
 		Settings.GetInstance().PropertyChanged += Settings_PropertyChanged;
 		TakeSettings();
-		agh();
+		ApplyTheme();
 	}
 
 	private void Settings_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -97,50 +97,50 @@ public sealed class PhotoBoxControl : BaseForm
 
 	private void TakeSettings()
 	{
-		lt = Settings.GetInstance().SortOrder;
-		lu = Settings.GetInstance().FitMode;
+		SortOrder = Settings.GetInstance().SortOrder;
+		FitMode = Settings.GetInstance().FitMode;
 		ShowText();
 	}
 
 	private void ShowText()
 	{
 		// Trimmed: after a closing line break Mono's SelectAll selects nothing.
-		detailsBox.Text = ("Sort order: " + lt + Environment.NewLine + "Fit mode: " + lu + Environment.NewLine + Environment.NewLine + lw).TrimEnd();
+		detailsBox.Text = ("Sort order: " + SortOrder + Environment.NewLine + "Fit mode: " + FitMode + Environment.NewLine + Environment.NewLine + Metadata).TrimEnd();
 	}
 
 	/// <summary>
 	/// Lists the details of the shown image; null lists none.
 	/// </summary>
-	public void p(ImageDetailInfo details)
+	public void ShowDetails(ImageDetailInfo details)
 	{
-		lw = details == null ? null : new PhotoMetadata(details);
+		Metadata = details == null ? null : new PhotoMetadata(details);
 		ShowText();
 	}
 
 	/// <summary>
 	/// The width that shows a details row of about 40 characters in the panel's font.
 	/// </summary>
-	public int age()
+	public int PreferredWidth()
 	{
 		return TextRenderer.MeasureText(new string('0', 40), Font).Width + Padding.Horizontal;
 	}
 
-	public void agh()
+	public void ApplyTheme()
 	{
 		ColorPalette palette = ThemeManager.GetCurrent().GetPalette();
-		mc = palette.GetTextColor();
-		md = palette.GetBackgroundColor();
-		me = palette.GetBorderColor();
-		BackColor = md;
-		ForeColor = mc;
-		detailsBox.BackColor = md;
-		detailsBox.ForeColor = mc;
+		TextColor = palette.GetTextColor();
+		BackgroundColor = palette.GetBackgroundColor();
+		BorderColor = palette.GetBorderColor();
+		BackColor = BackgroundColor;
+		ForeColor = TextColor;
+		detailsBox.BackColor = BackgroundColor;
+		detailsBox.ForeColor = TextColor;
 	}
 
 	/// <summary>
 	/// The panel's display scale: its screen's dots per inch over 96.
 	/// </summary>
-	public float agd()
+	public float DisplayScale()
 	{
 		using (Graphics graphics = CreateGraphics())
 		{
@@ -148,17 +148,17 @@ public sealed class PhotoBoxControl : BaseForm
 		}
 	}
 
-	public void agf()
+	public void StepFitMode()
 	{
 		StepSetting("FitMode");
 	}
 
-	public void agg()
+	public void StepSortOrder()
 	{
 		StepSetting("SortOrder");
 	}
 
-	public void agi()
+	public void UndoStep()
 	{
 		if (undoSteps.Count > 0)
 		{
@@ -168,7 +168,7 @@ public sealed class PhotoBoxControl : BaseForm
 		}
 	}
 
-	public void agj()
+	public void SelectAllText()
 	{
 		detailsBox.Focus();
 		detailsBox.SelectAll();
@@ -186,42 +186,42 @@ public sealed class PhotoBoxControl : BaseForm
 		Settings.GetInstance().Save();
 	}
 
-	public bool p()
+	public bool Scaled()
 	{
 		return scaled;
 	}
 
-	public void p(bool value)
+	public void Scaled(bool value)
 	{
 		scaled = value;
 	}
 
-	public bool x()
+	public bool Centred()
 	{
 		return centred;
 	}
 
-	public void x(bool value)
+	public void Centred(bool value)
 	{
 		centred = value;
 	}
 
-	public bool m()
+	public bool Interpolated()
 	{
 		return interpolated;
 	}
 
-	public void m(bool value)
+	public void Interpolated(bool value)
 	{
 		interpolated = value;
 	}
 
-	public bool z()
+	public bool Smoothed()
 	{
 		return smoothed;
 	}
 
-	public void z(bool value)
+	public void Smoothed(bool value)
 	{
 		smoothed = value;
 	}
@@ -229,50 +229,50 @@ public sealed class PhotoBoxControl : BaseForm
 	/// <summary>
 	/// True while an image panel is open.
 	/// </summary>
-	public bool A()
+	public bool ImageOpen()
 	{
 		return imageOpen;
 	}
 
-	public void A(bool value)
+	public void ImageOpen(bool value)
 	{
 		imageOpen = value;
 	}
 
-	public bool c()
+	public bool AutoFit()
 	{
 		return autoFit;
 	}
 
-	public void c(bool value)
+	public void AutoFit(bool value)
 	{
 		autoFit = value;
 	}
 
 	/// <summary>
-	/// True when the scale mh is at either end of its range, mj to ml.
+	/// True when ScaleFactor is at either end of its range, MinScale to MaxScale.
 	/// </summary>
-	public bool E()
+	public bool IsAtScaleLimit()
 	{
-		return mh <= mj || mh >= ml;
+		return ScaleFactor <= MinScale || ScaleFactor >= MaxScale;
 	}
 
-	public void p(int level, float? factor)
+	public void SetZoomLevel(int level, float? factor)
 	{
 		zoomLevel = level;
 		if (factor.HasValue)
 		{
-			mh = factor.Value;
+			ScaleFactor = factor.Value;
 		}
 	}
 
-	public void p(bool first, bool second)
+	public void SetViewFlags(bool first, bool second)
 	{
 		firstViewFlag = first;
 		secondViewFlag = second;
 	}
 
-	public void m(bool horizontal, bool vertical)
+	public void SetFlipMode(bool horizontal, bool vertical)
 	{
 		flipHorizontal = horizontal;
 		flipVertical = vertical;

@@ -190,13 +190,13 @@ public class ImagePanelTests : IDisposable
 		string path = Write("b.png");
 		PhotoBoxControl box = new PhotoBoxControl();
 		MagickImage image = new MagickImage(path);
-		box.p(new ImageDetailInfo { OriFormat = image.Format, OriWidth = image.Width, OriHeight = image.Height, Filesize = new FileInfo(path).Length });
-		string text = box.lw.ToString();
+		box.ShowDetails(new ImageDetailInfo { OriFormat = image.Format, OriWidth = image.Width, OriHeight = image.Height, Filesize = new FileInfo(path).Length });
+		string text = box.Metadata.ToString();
 		Assert.Contains("Png", text);
 		Assert.Contains("200 x 100", text);
 		Assert.Contains(new FileInfo(path).Length.ToString("N0"), text);
-		box.p(null);
-		Assert.Null(box.lw);
+		box.ShowDetails(null);
+		Assert.Null(box.Metadata);
 	}
 
 	[Fact]
@@ -215,19 +215,19 @@ public class ImagePanelTests : IDisposable
 				dialog.Show();
 				((Button)dialog.AcceptButton).PerformClick();
 			}
-			Assert.Equal(DisplayModel.CreatedDescending, box.lt);
-			Assert.Equal(FitMode.Height, box.lu);
+			Assert.Equal(DisplayModel.CreatedDescending, box.SortOrder);
+			Assert.Equal(FitMode.Height, box.FitMode);
 			Assert.Equal(DisplayModel.CreatedDescending, new Settings().SortOrder);
 
-			box.agf();
-			box.agg();
-			Assert.Equal(FitMode.Fit, box.lu);
+			box.StepFitMode();
+			box.StepSortOrder();
+			Assert.Equal(FitMode.Fit, box.FitMode);
 			Assert.Equal(DisplayModel.ModifiedAscending, new Settings().SortOrder);
-			box.agf();
-			Assert.Equal(FitMode.Fill, box.lu);
-			box.agi();
-			box.agi();
-			Assert.Equal(DisplayModel.CreatedDescending, box.lt);
+			box.StepFitMode();
+			Assert.Equal(FitMode.Fill, box.FitMode);
+			box.UndoStep();
+			box.UndoStep();
+			Assert.Equal(DisplayModel.CreatedDescending, box.SortOrder);
 			Assert.Equal(FitMode.Fit, new Settings().FitMode);
 		}
 		finally

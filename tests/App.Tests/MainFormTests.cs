@@ -187,16 +187,16 @@ public class MainFormTests : IDisposable
 			Assert.True(Host.LoadImageFile(png));
 			Assert.Equal("a.png", Layout(form).z.Text);
 			Assert.Equal(png, Host.GetPanelTitle());
-			Assert.Contains("Size: 200 x 100", box.lw.ToString());
+			Assert.Contains("Size: 200 x 100", box.Metadata.ToString());
 			Assert.StartsWith(StringResources.p(722670780), Status(form));
 			Assert.True(Host.LoadImageFile(jpeg));
 			Assert.Equal("b.jpg", Layout(form).z.Text);
-			Assert.Contains("Format: Jpeg", box.lw.ToString());
+			Assert.Contains("Format: Jpeg", box.Metadata.ToString());
 
 			Assert.True(Host.LoadImageFile(tiff));
 			Assert.StartsWith("c.tif   120 x 80", Shown(form));
 			Assert.EndsWith("1/2", Shown(form));
-			Assert.Contains("Density: 300 x 300", box.lw.ToString());
+			Assert.Contains("Density: 300 x 300", box.Metadata.ToString());
 			Click(form, "nextPage");
 			Assert.StartsWith("c.tif   60 x 80", Shown(form));
 			Assert.EndsWith("2/2", Shown(form));
@@ -205,7 +205,7 @@ public class MainFormTests : IDisposable
 			Assert.False(Host.LoadImageFile(text));
 			Assert.StartsWith(StringResources.p(722670641), warning());
 			Assert.Null(Host.GetPanelTitle());
-			Assert.Null(box.lw);
+			Assert.Null(box.Metadata);
 		});
 	}
 
