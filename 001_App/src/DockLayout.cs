@@ -1,11 +1,12 @@
 /*
  * The main window's dock area: a panel holding four DockContainers, the left, right and bottom
  * sides and the centre, created in that order with the centre brought to front so that it fills
- * what the sides leave. m docks a panel on the side its BaseForm.ScaleBehavior asks for (anything
- * else in the centre) and raises opened; x undocks it and raises closed once z is up to date; z is
- * the centre's active panel. Two message filters serve the layout: c drags the side containers'
- * splitters (resize cursor on hover, then mouse down, move and up over a splitter are taken from
- * the control beneath it), and A raises selected for the panel a mouse button is pressed in.
+ * what the sides leave. Open docks a panel on the side its BaseForm.ScaleBehavior asks for
+ * (anything else in the centre) and raises opened; Close undocks it and raises closed once
+ * ActiveContent is up to date; ActiveContent is the centre's active panel. Two message filters serve
+ * the layout: SplitterMessageFilter drags the side containers' splitters (resize cursor on hover,
+ * then mouse down, move and up over a splitter are taken from the control beneath it), and
+ * SelectionMessageFilter raises selected for the panel a mouse button is pressed in.
  */
 using System;
 using System.Collections.Generic;
@@ -40,8 +41,8 @@ public sealed class DockLayout : Panel
 	public DockLayout()
 	{
 		Splitters = new List<DockSplitter>();
-		c = new SplitterFilter(this);
-		A = new ActivationFilter(this);
+		SplitterMessageFilter = new SplitterFilter(this);
+		SelectionMessageFilter = new ActivationFilter(this);
 		left = new DockContainer(this, AutoScaleBehavior.Left);
 		right = new DockContainer(this, AutoScaleBehavior.Right);
 		bottom = new DockContainer(this, AutoScaleBehavior.Bottom);
@@ -58,14 +59,14 @@ public sealed class DockLayout : Panel
 	/// <summary>
 	/// Filter that drags the splitters.
 	/// </summary>
-	public IMessageFilter c { get; private set; }
+	public IMessageFilter SplitterMessageFilter { get; private set; }
 
 	/// <summary>
 	/// Filter that raises selected for the panel clicked in.
 	/// </summary>
-	public IMessageFilter A { get; private set; }
+	public IMessageFilter SelectionMessageFilter { get; private set; }
 
-	public DockContent z
+	public DockContent ActiveContent
 	{
 		get
 		{
@@ -73,22 +74,27 @@ public sealed class DockLayout : Panel
 		}
 	}
 
-	public IEnumerable<DockContent> akl()
+	public IEnumerable<DockContent> GetAllContents()
 	{
 		return new DockContainer[] { left, right, bottom, centre }.SelectMany((DockContainer k) => k.GetContents()).ToList();
 	}
 
-	public void p(EventHandler<SelectionEventArgs> handler)
+	public void AddItemSelectedHandler(EventHandler<SelectionEventArgs> handler)
 	{
 		ItemSelected += handler;
 	}
 
-	public void x(EventHandler<SelectionEventArgs> handler)
+	public void AddItemOpenedHandler(EventHandler<SelectionEventArgs> handler)
 	{
 		ItemOpened += handler;
 	}
 
-	public void m(DockContent content)
+	public void AddItemClosedHandler(EventHandler<SelectionEventArgs> handler)
+	{
+		ItemClosed += handler;
+	}
+
+	public void Open(DockContent content)
 	{
 		DockContainer container = GetContainer(content is BaseForm ? ((BaseForm)content).ScaleBehavior : AutoScaleBehavior.Fill);
 		// A side container shown by its first panel takes that panel's size across the side.
@@ -107,7 +113,7 @@ public sealed class DockLayout : Panel
 		ItemOpened?.Invoke(this, new SelectionEventArgs(content));
 	}
 
-	public void x(DockContent content)
+	public void Close(DockContent content)
 	{
 		content.ParentContainer.RemoveContent(content);
 		ItemClosed?.Invoke(this, new SelectionEventArgs(content));
@@ -237,16 +243,5 @@ public sealed class DockLayout : Panel
 			}
 			return false;
 		}
-	}
-}
-
-public static class DockLayoutExtensions
-{
-	/// <summary>
-	/// Registers a closed handler. An extension method, since the layout's c is its splitter filter.
-	/// </summary>
-	public static void c(this DockLayout layout, EventHandler<SelectionEventArgs> handler)
-	{
-		layout.ItemClosed += handler;
 	}
 }

@@ -1,9 +1,9 @@
 /*
  * One slot of a DockContainer: a header over the slot's panels, of which only the active one shows.
  * The header holds the active panel's caption (its Text), a button that opens the MenuController
- * list of the slot's panels in K order (picking one activates it) and a close button that undocks
- * the active panel through the layout; a right click on the header opens the controller's context
- * menu. K stays gap-free: the panels are numbered 0 up in the order they arrived.
+ * list of the slot's panels in SlotOrder order (picking one activates it) and a close button that
+ * undocks the active panel through the layout; a right click on the header opens the controller's context
+ * menu. SlotOrder stays gap-free: the panels are numbered 0 up in the order they arrived.
  */
 using System;
 using System.Collections.Generic;
@@ -65,7 +65,7 @@ public sealed class DockSlot : Panel
 
 	public List<DockContent> GetContents()
 	{
-		return contents.OrderBy((DockContent c) => c.K).ToList();
+		return contents.OrderBy((DockContent c) => c.SlotOrder).ToList();
 	}
 
 	public DockContent GetActiveContent()
@@ -77,7 +77,7 @@ public sealed class DockSlot : Panel
 	{
 		content.Slot = this;
 		content.DockPosition = container.GetPosition();
-		content.K = contents.Count;
+		content.SlotOrder = contents.Count;
 		content.Dock = DockStyle.Fill;
 		contents.Add(content);
 		base.Controls.Add(content);
@@ -95,11 +95,12 @@ public sealed class DockSlot : Panel
 		base.Controls.Remove(content);
 		content.Slot = null;
 		content.TextChanged -= OnContentTextChanged;
-		// Renumbers before the list is rebuilt, since MenuController leaves out any K past the end.
+		// Renumbers before the list is rebuilt, since MenuController leaves out any SlotOrder past the
+		// end.
 		int k = 0;
 		foreach (DockContent item in GetContents())
 		{
-			item.K = k++;
+			item.SlotOrder = k++;
 		}
 		menu.RemoveMenuItem(menu.FindItemByTag(content));
 		if (active == content)
@@ -108,7 +109,7 @@ public sealed class DockSlot : Panel
 			active = null;
 			if (contents.Count > 0)
 			{
-				SetActiveContent(GetContents()[Math.Max(0, Math.Min(content.K, contents.Count) - 1)]);
+				SetActiveContent(GetContents()[Math.Max(0, Math.Min(content.SlotOrder, contents.Count) - 1)]);
 			}
 		}
 		Invalidate();
@@ -172,7 +173,7 @@ public sealed class DockSlot : Panel
 		}
 		else if (e.Button == MouseButtons.Left && CloseButtonBounds().Contains(e.Location) && active != null)
 		{
-			layout.x(active);
+			layout.Close(active);
 		}
 		else if (e.Button == MouseButtons.Left && ListButtonBounds().Contains(e.Location))
 		{

@@ -62,9 +62,9 @@ internal sealed class ImageViewerHost
     /// <returns></returns>
     private ImageItem GetImageItem()
     {
-        // The value of dockLayout.z is cast with as, so anything that is not an ImageItem, or
-        // null, comes back as null, which callers treat as no active panel.
-        return dockLayout.z as ImageItem;
+        // The value of dockLayout.ActiveContent is cast with as, so anything that is not an ImageItem,
+        // or null, comes back as null, which callers treat as no active panel.
+        return dockLayout.ActiveContent as ImageItem;
     }
 
     /// <summary>
@@ -397,13 +397,13 @@ internal sealed class ImageViewerHost
         }
 
         // A panel is created on demand so that later calls through GetImageItem have a target. It
-        // gets a default title and the theme background before being passed to dockLayout.m.
+        // gets a default title and the theme background before being passed to dockLayout.Open.
         if (GetImageItem() == null)
         {
             var item = new ImageItem();
             item.Caption = StringResources.p(722672327);
             item.BackColor = ThemeManager.p().omV3fp().E();
-            dockLayout.m(item);
+            dockLayout.Open(item);
         }
 
         // This check comes after panel creation, so a panel exists and is cleared back to its

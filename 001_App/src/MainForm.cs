@@ -753,9 +753,9 @@ public sealed class MainForm : ThemedForm
         dockLayout.Name = StringResources.p(722681184);
         dockLayout.Size = new Size(1384, 822);
         dockLayout.TabIndex = 1;
-        dockLayout.p(new EventHandler<SelectionEventArgs>(this.dockLayout_ItemSelected));
-        dockLayout.x(new EventHandler<SelectionEventArgs>(this.dockLayout_ItemOpened));
-        dockLayout.c(new EventHandler<SelectionEventArgs>(this.dockLayout_ItemClosed));
+        dockLayout.AddItemSelectedHandler(new EventHandler<SelectionEventArgs>(this.dockLayout_ItemSelected));
+        dockLayout.AddItemOpenedHandler(new EventHandler<SelectionEventArgs>(this.dockLayout_ItemOpened));
+        dockLayout.AddItemClosedHandler(new EventHandler<SelectionEventArgs>(this.dockLayout_ItemClosed));
         dockLayout.SizeChanged += dockLayout_SizeChanged;
         // 
         // mStrip
@@ -878,8 +878,8 @@ public sealed class MainForm : ThemedForm
         Application.AddMessageFilter(new MessageFilter());
         // AddMessageFilter registers with the whole application, so these filters see messages for
         // every window of the process, not only this form.
-        Application.AddMessageFilter(dockLayout.c);
-        Application.AddMessageFilter(dockLayout.A);
+        Application.AddMessageFilter(dockLayout.SplitterMessageFilter);
+        Application.AddMessageFilter(dockLayout.SelectionMessageFilter);
 
         //
         // Build dock contents
@@ -894,9 +894,9 @@ public sealed class MainForm : ThemedForm
         this.photoBox.Width = this.photoBox.PreferredWidth();
 
         //
-        this.dockLayout.m(this.folderBrowser);
-        this.dockLayout.m(this.photoBox);
-        this.dockLayout.m(this.eventRelay);
+        this.dockLayout.Open(this.folderBrowser);
+        this.dockLayout.Open(this.photoBox);
+        this.dockLayout.Open(this.eventRelay);
 
         //
         ThemeManager.p(new ThemeManager.ThemeChangedHandler(this.OnThemeChanged));
@@ -1078,7 +1078,7 @@ public sealed class MainForm : ThemedForm
 
     private void dockLayout_ItemSelected(object sender, SelectionEventArgs e)
     {
-        e.p();
+        e.Content();
     }
 
     /// <summary>
@@ -1088,7 +1088,7 @@ public sealed class MainForm : ThemedForm
     {
         // Only opening an ImageItem hides the hint and turns wrap on; other dock content leaves
         // both unchanged.
-        var myImage = (object)e.p() as ImageItem;
+        var myImage = e.Content() as ImageItem;
         if (myImage != null)
         {
             this.lblDrop.Visible = false;
@@ -1101,9 +1101,9 @@ public sealed class MainForm : ThemedForm
     /// </summary>
     private void dockLayout_ItemClosed(object sender, SelectionEventArgs e)
     {
-        // When dockLayout.z is null, the hint reappears, wrap is turned off and the status text is
-        // refreshed. Otherwise the hint stays hidden.
-        if (this.dockLayout.z is null)
+        // When dockLayout.ActiveContent is null, the hint reappears, wrap is turned off and the status
+        // text is refreshed. Otherwise the hint stays hidden.
+        if (this.dockLayout.ActiveContent is null)
         {
             ImageViewerHost.GetInstance().SetWrap(false);
             this.lblDrop.Visible = true;
@@ -1114,7 +1114,7 @@ public sealed class MainForm : ThemedForm
             this.lblDrop.Visible = false;
         }
 
-        var myImage = (object)e.p() as ImageItem;
+        var myImage = e.Content() as ImageItem;
         if (myImage != null)
         {
             // A full garbage collection is forced only when the closed item was an ImageItem.
@@ -1318,8 +1318,8 @@ public sealed class MainForm : ThemedForm
 
     private void UpdateTheme()
     {
-        // Each panel refreshes first. Then the hint, every content returned by dockLayout.akl()
-        // and the status items take their colours from the current theme, and the final Refresh
+        // Each panel refreshes first. Then the hint, every content returned by
+        // dockLayout.GetAllContents() and the status items take their colours from the current theme, and the final Refresh
         // repaints the whole form.
         this.folderBrowser.Refresh();
         this.eventRelay.p();
@@ -1327,7 +1327,7 @@ public sealed class MainForm : ThemedForm
         //
         this.lblDrop.BackColor = ThemeManager.p().omV3fp().E();
         this.lblDrop.ForeColor = ThemeManager.p().omV3fp().g();
-        foreach (DockContent c in dockLayout.akl())
+        foreach (DockContent c in dockLayout.GetAllContents())
         {
             c.BackColor = ThemeManager.p().omV3fp().E();
         }
@@ -1453,10 +1453,10 @@ public sealed class MainForm : ThemedForm
     {
         // Casts to DockContent, so any caller must pass a panel of that type. The three Window
         // menu handlers are its only callers.
-        if (((DockContent)content).A is null)
-            this.dockLayout.m((DockContent)content);
+        if (((DockContent)content).ParentContainer is null)
+            this.dockLayout.Open((DockContent)content);
         else
-            this.dockLayout.x((DockContent)content);
+            this.dockLayout.Close((DockContent)content);
     }
 
     /// <summary>

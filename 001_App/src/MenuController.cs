@@ -1,8 +1,8 @@
 /*
  * Keeps two dropdown menus for docked panels: a list of panel entries and a fixed four-entry
  * context menu. Callers add or remove ToolStripMenuItem entries whose Tag holds a DockContent, and
- * each change rebuilds the list dropdown in order of that content's K value. The context menu is
- * built on the first ShowMenu call and reused after that. The rectangle, flag, index and handler
+ * each change rebuilds the list dropdown in order of that content's SlotOrder value. The context
+ * menu is built on the first ShowMenu call and reused after that. The rectangle, flag, index and handler
  * fields are only stored and returned through their accessors.
  */
 using System;
@@ -215,14 +215,14 @@ internal sealed class MenuController
 		itemsDropDown.Items.Clear();
 		int i = 0;
 		List<ToolStripMenuItem> list = new List<ToolStripMenuItem>();
-		// Places entries in order of K from 0 up to Count - 1. An entry whose K is outside that
-		// range is left out, and entries that share a K keep their insertion order. For K values
-		// 1, 0 and 2 the result is 0, 1, 2. Every Tag must be a DockContent, or the cast throws.
+		// Places entries in order of SlotOrder from 0 up to Count - 1. An entry whose SlotOrder is
+		// outside that range is left out, and entries that share a SlotOrder keep their insertion
+		// order. For SlotOrder values 1, 0 and 2 the result is 0, 1, 2. Every Tag must be a DockContent, or the cast throws.
 		for (i = 0; i < menuItems.Count; i++)
 		{
 			foreach (ToolStripMenuItem item in menuItems)
 			{
-				if (((DockContent)item.Tag).K == i)
+				if (((DockContent)item.Tag).SlotOrder == i)
 				{
 					list.Add(item);
 				}

@@ -12,7 +12,7 @@ public sealed class SelectionEventArgs : EventArgs
 		this.content = content;
 	}
 
-	public DockContent p()
+	public DockContent Content()
 	{
 		return content;
 	}

@@ -31,7 +31,7 @@ public class DockLayoutTests
 	private static bool Mouse(DockLayout layout, int msg, int x, int y)
 	{
 		Message m = Message.Create(layout.Handle, msg, IntPtr.Zero, (IntPtr)((y << 16) | x));
-		return layout.c.PreFilterMessage(ref m);
+		return layout.SplitterMessageFilter.PreFilterMessage(ref m);
 	}
 
 	private static void ClickHeader(DockSlot slot, int fromRight)
@@ -45,9 +45,9 @@ public class DockLayoutTests
 	{
 		DockLayout layout = Host();
 		SidePanel side = new SidePanel("tree", AutoScaleBehavior.Dpi);
-		layout.m(side);
+		layout.Open(side);
 		Application.DoEvents();
-		DockContainer container = side.A;
+		DockContainer container = side.ParentContainer;
 		Assert.Equal(AutoScaleBehavior.Left, side.DockPosition);
 		Assert.True(container.Visible);
 		Assert.Equal(DockStyle.Left, container.Dock);
@@ -68,19 +68,19 @@ public class DockLayoutTests
 		DockContent first = new DockContent { Text = "a" };
 		DockContent second = new DockContent { Text = "b" };
 		List<string> seen = new List<string>();
-		layout.x((s, e) => seen.Add("opened " + e.p().Text));
-		layout.c((s, e) => seen.Add("closed " + e.p().Text + " z=" + layout.z?.Text));
-		layout.m(first);
-		layout.m(second);
-		Assert.Same(second, layout.z);
+		layout.AddItemOpenedHandler((s, e) => seen.Add("opened " + e.Content().Text));
+		layout.AddItemClosedHandler((s, e) => seen.Add("closed " + e.Content().Text + " z=" + layout.ActiveContent?.Text));
+		layout.Open(first);
+		layout.Open(second);
+		Assert.Same(second, layout.ActiveContent);
 		Assert.Equal(AutoScaleBehavior.Fill, first.DockPosition);
 		ClickHeader(second.Slot, 10);
-		Assert.Null(second.A);
-		Assert.Same(first, layout.z);
+		Assert.Null(second.ParentContainer);
+		Assert.Same(first, layout.ActiveContent);
 		ClickHeader(first.Slot, 10);
-		Assert.Null(layout.z);
+		Assert.Null(layout.ActiveContent);
 		Assert.Equal(new[] { "opened a", "opened b", "closed b z=a", "closed a z=" }, seen);
-		Assert.Empty(layout.akl());
+		Assert.Empty(layout.GetAllContents());
 	}
 
 	[Fact]
@@ -88,20 +88,20 @@ public class DockLayoutTests
 	{
 		DockLayout layout = Host();
 		SidePanel side = new SidePanel("box", AutoScaleBehavior.Right);
-		layout.m(side);
-		DockContainer right = side.A;
+		layout.Open(side);
+		DockContainer right = side.ParentContainer;
 		foreach (bool docked in new[] { false, true })
 		{
-			if (((DockContent)side).A is null)
-				layout.m(side);
+			if (((DockContent)side).ParentContainer is null)
+				layout.Open(side);
 			else
-				layout.x(side);
-			Assert.Equal(docked, side.A != null);
+				layout.Close(side);
+			Assert.Equal(docked, side.ParentContainer != null);
 			Assert.Equal(docked, right.Visible);
 			Assert.Equal(docked ? AutoScaleBehavior.Right : AutoScaleBehavior.None, side.DockPosition);
 		}
-		Assert.Same(right, side.A);
-		Assert.Equal(new DockContent[] { side }, layout.akl());
+		Assert.Same(right, side.ParentContainer);
+		Assert.Equal(new DockContent[] { side }, layout.GetAllContents());
 	}
 
 	[Fact]
@@ -110,16 +110,16 @@ public class DockLayoutTests
 		DockLayout layout = Host();
 		DockContent[] items = "abc".Select((ch) => new DockContent { Text = ch.ToString() }).ToArray();
 		DockContent selected = null;
-		layout.p((s, e) => selected = e.p());
+		layout.AddItemSelectedHandler((s, e) => selected = e.Content());
 		foreach (DockContent item in items)
-			layout.m(item);
-		layout.x(items[0]);
+			layout.Open(item);
+		layout.Close(items[0]);
 		DockSlot slot = items[1].Slot;
 		ToolStripMenuItem entry = slot.GetMenu().FindItemByTag(items[1]);
 		Assert.Equal(new[] { "b", "c" }, entry.Owner.Items.Cast<ToolStripItem>().Select((i) => i.Text));
-		Assert.Equal(new[] { 0, 1 }, new[] { items[1].K, items[2].K });
+		Assert.Equal(new[] { 0, 1 }, new[] { items[1].SlotOrder, items[2].SlotOrder });
 		entry.PerformClick();
-		Assert.Same(items[1], layout.z);
+		Assert.Same(items[1], layout.ActiveContent);
 		Assert.Same(items[1], selected);
 		Assert.True(items[1].Visible && !items[2].Visible);
 	}
@@ -129,7 +129,7 @@ public class DockLayoutTests
 	{
 		DockLayout layout = Host();
 		SidePanel side = new SidePanel("tree", AutoScaleBehavior.Left);
-		layout.m(side);
+		layout.Open(side);
 		Application.DoEvents();
 		Color[] headers = new Color[2];
 		Theme[] themes = { new DarkTheme(), new LightTheme() };
@@ -152,11 +152,11 @@ public class DockLayoutTests
 		DockLayout layout = Host();
 		SidePanel[] panels = Enumerable.Range(0, 4).Select((i) => new SidePanel(i.ToString(), AutoScaleBehavior.Left)).ToArray();
 		for (int i = 0; i < 3; i++)
-			layout.m(panels[i]);
-		DockContainer left = panels[0].A;
+			layout.Open(panels[i]);
+		DockContainer left = panels[0].ParentContainer;
 		left.InsertContent(panels[3], panels[1].Slot, InsertPlacement.After);
 		Assert.Equal(new[] { 0, 1, 3, 2 }, panels.Select((p) => p.Slot.GetOrder()));
-		layout.x(panels[1]);
+		layout.Close(panels[1]);
 		Assert.Equal(new[] { 0, 2, 1 }, new[] { 0, 2, 3 }.Select((i) => panels[i].Slot.GetOrder()));
 		Assert.Equal(new[] { 0, 1, 2 }, left.GetSlots().Select((s) => s.GetOrder()).OrderBy((o) => o));
 	}
@@ -167,16 +167,16 @@ public class DockLayoutTests
 		DockLayout layout = Host();
 		SidePanel first = new SidePanel("1", AutoScaleBehavior.Bottom);
 		SidePanel second = new SidePanel("2", AutoScaleBehavior.Bottom);
-		layout.m(first);
-		layout.m(second);
-		DockContainer bottom = first.A;
-		layout.x(first);
+		layout.Open(first);
+		layout.Open(second);
+		DockContainer bottom = first.ParentContainer;
+		layout.Close(first);
 		Assert.True(bottom.Visible);
 		Assert.Single(layout.Splitters);
-		layout.x(second);
+		layout.Close(second);
 		Assert.False(bottom.Visible);
 		Assert.Empty(layout.Splitters);
-		layout.m(first);
+		layout.Open(first);
 		Assert.Single(layout.Splitters);
 	}
 
@@ -184,7 +184,7 @@ public class DockLayoutTests
 	public void MenuControllerListsEntriesByK()
 	{
 		MenuController menu = new MenuController(AutoScaleBehavior.Fill);
-		ToolStripMenuItem[] entries = new[] { 2, 0, 1 }.Select((k) => new ToolStripMenuItem(k.ToString()) { Tag = new DockContent { K = k } }).ToArray();
+		ToolStripMenuItem[] entries = new[] { 2, 0, 1 }.Select((k) => new ToolStripMenuItem(k.ToString()) { Tag = new DockContent { SlotOrder = k } }).ToArray();
 		foreach (ToolStripMenuItem entry in entries)
 			menu.AddMenuItem(entry);
 		Assert.Equal(new[] { "0", "1", "2" }, entries[0].Owner.Items.Cast<ToolStripItem>().Select((i) => i.Text));

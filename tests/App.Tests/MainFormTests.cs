@@ -120,7 +120,7 @@ public class MainFormTests : IDisposable
 
 	private static T Docked<T>(MainForm form)
 	{
-		return Layout(form).akl().OfType<T>().Single();
+		return Layout(form).GetAllContents().OfType<T>().Single();
 	}
 
 	/// <summary>
@@ -128,7 +128,7 @@ public class MainFormTests : IDisposable
 	/// </summary>
 	private static string Shown(MainForm form)
 	{
-		return ((ImageItem)Layout(form).z).Controls[0].Controls.OfType<Label>().Single().Text;
+		return ((ImageItem)Layout(form).ActiveContent).Controls[0].Controls.OfType<Label>().Single().Text;
 	}
 
 	private string Write(string name, int width = 200, int height = 100)
@@ -185,12 +185,12 @@ public class MainFormTests : IDisposable
 		{
 			PhotoBoxControl box = Docked<PhotoBoxControl>(form);
 			Assert.True(Host.LoadImageFile(png));
-			Assert.Equal("a.png", Layout(form).z.Text);
+			Assert.Equal("a.png", Layout(form).ActiveContent.Text);
 			Assert.Equal(png, Host.GetPanelTitle());
 			Assert.Contains("Size: 200 x 100", box.Metadata.ToString());
 			Assert.StartsWith(StringResources.p(722670780), Status(form));
 			Assert.True(Host.LoadImageFile(jpeg));
-			Assert.Equal("b.jpg", Layout(form).z.Text);
+			Assert.Equal("b.jpg", Layout(form).ActiveContent.Text);
 			Assert.Contains("Format: Jpeg", box.Metadata.ToString());
 
 			Assert.True(Host.LoadImageFile(tiff));
@@ -272,9 +272,9 @@ public class MainFormTests : IDisposable
 			foreach (var (item, panel) in new (string, DockContent)[] { ("folderBrowser", Docked<FolderBrowserForm>(form)), ("photoBox", Docked<PhotoBoxControl>(form)), ("eventRelay", Docked<EventRelay>(form)) })
 			{
 				Click(form, item);
-				Assert.Null(panel.A);
+				Assert.Null(panel.ParentContainer);
 				Click(form, item);
-				Assert.NotNull(panel.A);
+				Assert.NotNull(panel.ParentContainer);
 			}
 
 			Func<string> settings = Answer<SettingsDialog>(box => box.Text);
@@ -328,7 +328,7 @@ public class MainFormTests : IDisposable
 			Assert.True(hint.Visible);
 			Host.LoadImageFile(png);
 			Assert.False(hint.Visible);
-			Layout(form).x(Layout(form).z);
+			Layout(form).Close(Layout(form).ActiveContent);
 			Assert.True(hint.Visible);
 			Assert.Null(Host.GetPanelTitle());
 			Assert.Equal(StringResources.p(Host.IsScaled() ? 722675857 : 722675788), Status(form));
@@ -427,7 +427,7 @@ public class MainFormTests : IDisposable
 			Assert.True(Host.LoadImageFile(first));
 			Assert.True(secondLoaded);
 			Assert.Equal(second, Host.GetPanelTitle());
-			Assert.Equal("b.png", Layout(form).z.Text);
+			Assert.Equal("b.png", Layout(form).ActiveContent.Text);
 			Assert.StartsWith("b.png   60 x 40", Shown(form));
 		});
 	}
