@@ -1,11 +1,11 @@
 /*
- * The side panel under the folder tree that lists the nodes handed to it through p(nodes), the
+ * The side panel under the folder tree that lists the nodes handed to it through ShowNodes, the
  * children of the folder picked in the tree. Each node becomes an ItemDescriptor (the node's text
  * as label, its image as icon, its fore colour as tint, the node itself as payload) and then one
  * row of a DataGridEventBridge: the icon, the label in the tint, the node's coloured label as a
  * PaintedText, its description and a button that opens the item: a file is loaded into the
- * viewer, a folder is selected in the tree. Null empties the list. p() re-applies the theme: the panel's
- * colour and the tints, which the folder tree renews on a theme change.
+ * viewer, a folder is selected in the tree. Null empties the list. ApplyTheme() re-applies the
+ * theme: the panel's colour and the tints, which the folder tree renews on a theme change.
  */
 using System.Drawing;
 using System.Windows.Forms;
@@ -33,10 +33,10 @@ public sealed class EventRelay : BaseForm
 		Controls.Add(grid);
 		ScaleBehavior = AutoScaleBehavior.Left;
 		HeaderImage = StringResources.p(722681110);
-		p();
+		ApplyTheme();
 	}
 
-	public void p(INodeCollection<ExplorerNode> nodes)
+	public void ShowNodes(INodeCollection<ExplorerNode> nodes)
 	{
 		grid.GetRows().Clear();
 		if (nodes == null)
@@ -52,7 +52,7 @@ public sealed class EventRelay : BaseForm
 		}
 	}
 
-	public void p()
+	public void ApplyTheme()
 	{
 		BackColor = ThemeManager.p().omV3fp().E();
 		foreach (DataGridViewRow row in grid.GetRows())

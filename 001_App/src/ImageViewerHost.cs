@@ -649,9 +649,9 @@ internal sealed class ImageViewerHost
 
     public void Broadcast(INodeCollection<ExplorerNode> nodes)
     {
-        // Forwards to eventRelay.p only when a relay was supplied; otherwise the call does
+        // Forwards to eventRelay.ShowNodes only when a relay was supplied; otherwise the call does
         // nothing.
-        eventRelay?.p(nodes);
+        eventRelay?.ShowNodes(nodes);
     }
 
     public void SetImageDetails(ImageDetailInfo details)

@@ -1322,7 +1322,7 @@ public sealed class MainForm : ThemedForm
         // dockLayout.GetAllContents() and the status items take their colours from the current theme, and the final Refresh
         // repaints the whole form.
         this.folderBrowser.Refresh();
-        this.eventRelay.p();
+        this.eventRelay.ApplyTheme();
         this.photoBox.ApplyTheme();
         //
         this.lblDrop.BackColor = ThemeManager.p().omV3fp().E();
@@ -1613,7 +1613,7 @@ public sealed class MainForm : ThemedForm
                 Owner = this,
                 StartPosition = FormStartPosition.CenterParent
             };
-            frm.p(b.ToString());
+            frm.ShowText(b.ToString());
             frm.ShowDialog();
             frm.Dispose();
         }
@@ -1668,7 +1668,7 @@ public sealed class MainForm : ThemedForm
 
             if (p[0].Length > 0 && !isValid)
             {
-                NativeDialogs.p(this.Handle, StringResources.p(722677284), StringResources.p(722677313), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                NativeDialogs.Show(this.Handle, StringResources.p(722677284), StringResources.p(722677313), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
             }
             else
             {
@@ -1680,7 +1680,7 @@ public sealed class MainForm : ThemedForm
                     isValid = int.TryParse(p[1], out nh);
                     if (p[1].Length > 0 && !isValid)
                     {
-                        NativeDialogs.p(this.Handle, StringResources.p(722677284), StringResources.p(722677313), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                        NativeDialogs.Show(this.Handle, StringResources.p(722677284), StringResources.p(722677313), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
                         continue;
                     }
                 }
@@ -1690,7 +1690,7 @@ public sealed class MainForm : ThemedForm
                 if (nw >= 0 && nh >= 0 && (nw != 0 || nh != 0))
                     break;
 
-                NativeDialogs.p(this.Handle, StringResources.p(722677284), StringResources.p(722677313), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                NativeDialogs.Show(this.Handle, StringResources.p(722677284), StringResources.p(722677313), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
             }
         }
 

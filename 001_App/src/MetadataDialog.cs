@@ -47,7 +47,7 @@ public sealed class MetadataDialog : Form
 	/// <summary>
 	/// Shows text, scrolled to its start with nothing selected.
 	/// </summary>
-	public void p(string text)
+	public void ShowText(string text)
 	{
 		textBox.Text = text;
 		textBox.Select(0, 0);

@@ -12,7 +12,7 @@ public static class NativeDialogs
 	[DllImport("user32.dll", CharSet = CharSet.Unicode, EntryPoint = "MessageBoxW")]
 	private static extern int MessageBox(IntPtr owner, string text, string caption, uint type);
 
-	public static MessageBoxResult p(IntPtr owner, string text, string caption, MessageBoxButton buttons, MessageBoxImage icon)
+	public static MessageBoxResult Show(IntPtr owner, string text, string caption, MessageBoxButton buttons, MessageBoxImage icon)
 	{
 		return (MessageBoxResult)MessageBox(owner, text, caption, (uint)buttons | (uint)icon);
 	}

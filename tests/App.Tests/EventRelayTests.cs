@@ -68,7 +68,7 @@ public class EventRelayTests
 				folder.GetChildren().Add(node);
 			}
 			form.Show();
-			relay.p(folder.GetChildren());
+			relay.ShowNodes(folder.GetChildren());
 			Application.DoEvents();
 			DataGridEventBridge grid = relay.Controls.OfType<DataGridEventBridge>().Single();
 			Assert.Equal(new object[] { "nOrange", "nPurple", "n0" }, Column(grid, 1));
@@ -77,7 +77,7 @@ public class EventRelayTests
 			int[] colours = Enumerable.Range(0, bitmap.Width * bitmap.Height).Select(i => bitmap.GetPixel(i % bitmap.Width, i / bitmap.Width).ToArgb()).ToArray();
 			Assert.Contains(Color.Orange.ToArgb(), colours);
 			Assert.Contains(Color.Purple.ToArgb(), colours);
-			relay.p(null);
+			relay.ShowNodes(null);
 			Assert.Equal(0, grid.GetRows().Count);
 		}
 	}
@@ -172,7 +172,7 @@ public class EventRelayTests
 			DataGridEventBridge bridge = NewGrid(form, 50, 1);
 			EventRelay relay = new EventRelay();
 			ThemeManager.p(new DarkTheme());
-			relay.p();
+			relay.ApplyTheme();
 			ColorPalette palette = ThemeManager.p().omV3fp();
 			Assert.Equal(palette.E(), bridge.BackgroundColor);
 			Assert.Equal(palette.c(), Inner(bridge).DefaultCellStyle.BackColor);

@@ -241,7 +241,7 @@ public class ImagePanelTests : IDisposable
 	{
 		using (MetadataDialog dialog = new MetadataDialog())
 		{
-			dialog.p("Exif\r\nMake: x\r\n");
+			dialog.ShowText("Exif\r\nMake: x\r\n");
 			TextBox box = dialog.Controls.OfType<TextBox>().Single();
 			Assert.Equal("Exif\r\nMake: x\r\n", box.Text);
 			Assert.True(box.ReadOnly && box.Multiline);
