@@ -108,12 +108,12 @@ public sealed class DockContainer : Panel
 		// Orders are positions, and After targets one past the given slot. Example: with orders 0,
 		// 1 and 2, inserting after slot 1 gives 2; InsertSlotAt moves the old 2 to 3, and the new
 		// slot takes 2.
-		int num = slot.GetOrder();
+		int order = slot.GetOrder();
 		if (placement == InsertPlacement.After)
 		{
-			num++;
+			order++;
 		}
-		DockSlot newSlot = this.InsertSlotAt(num);
+		DockSlot newSlot = this.InsertSlotAt(order);
 		content.ParentContainer = this;
 		newSlot.AddContent(content);
 		if (!base.Visible)
@@ -157,19 +157,19 @@ public sealed class DockContainer : Panel
 	{
 		// The new slot goes after the highest order present: with orders 2 and 0 the loop yields
 		// 3, and with no slots it is 0.
-		int num = 0;
+		int order = 0;
 		if (slots.Count >= 1)
 		{
-			num = -1;
+			order = -1;
 			foreach (DockSlot current in slots)
 			{
-				if (current.GetOrder() >= num)
+				if (current.GetOrder() >= order)
 				{
-					num = current.GetOrder() + 1;
+					order = current.GetOrder() + 1;
 				}
 			}
 		}
-		DockSlot slot = new DockSlot(GetLayout(), this, num);
+		DockSlot slot = new DockSlot(GetLayout(), this, order);
 		slots.Add(slot);
 		base.Controls.Add(slot);
 		return slot;
