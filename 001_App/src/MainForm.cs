@@ -1451,12 +1451,11 @@ public sealed class MainForm : ThemedForm
     /// </summary>
     private void ToggleDockContent(BaseForm content)
     {
-        // Casts to DockContent, so any caller must pass a panel of that type. The three Window
-        // menu handlers are its only callers.
-        if (((DockContent)content).ParentContainer is null)
-            this.dockLayout.Open((DockContent)content);
+        // The three Window menu handlers are its only callers.
+        if (content.ParentContainer is null)
+            this.dockLayout.Open(content);
         else
-            this.dockLayout.Close((DockContent)content);
+            this.dockLayout.Close(content);
     }
 
     /// <summary>
