@@ -1,12 +1,12 @@
 /*
- * A side panel of the main window: ScaleBehavior is the side the layout docks it to, HeaderImage
+ * A side panel of the main window: DockSide is the side the layout docks it to, Caption
  * the caption its slot header shows.
  */
 public class BaseForm : DockContent
 {
-	public AutoScaleBehavior ScaleBehavior { get; set; }
+	public AutoScaleBehavior DockSide { get; set; }
 
-	public string HeaderImage
+	public string Caption
 	{
 		get
 		{

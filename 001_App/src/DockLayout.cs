@@ -1,7 +1,7 @@
 /*
  * The main window's dock area: a panel holding four DockContainers, the left, right and bottom
  * sides and the centre, created in that order with the centre brought to front so that it fills
- * what the sides leave. Open docks a panel on the side its BaseForm.ScaleBehavior asks for
+ * what the sides leave. Open docks a panel on the side its BaseForm.DockSide asks for
  * (anything else in the centre) and raises opened; Close undocks it and raises closed once
  * ActiveContent is up to date; ActiveContent is the centre's active panel. Two message filters serve
  * the layout: SplitterMessageFilter drags the side containers' splitters (resize cursor on hover,
@@ -96,7 +96,7 @@ public sealed class DockLayout : Panel
 
 	public void Open(DockContent content)
 	{
-		DockContainer container = GetContainer(content is BaseForm ? ((BaseForm)content).ScaleBehavior : AutoScaleBehavior.Fill);
+		DockContainer container = GetContainer(content is BaseForm ? ((BaseForm)content).DockSide : AutoScaleBehavior.Fill);
 		// A side container shown by its first panel takes that panel's size across the side.
 		if (container != centre && container.GetContents().Count == 0)
 		{

@@ -31,8 +31,8 @@ public sealed class EventRelay : BaseForm
 		grid.AddCellContentClick(OpenClickedItem);
 		grid.EndInit();
 		Controls.Add(grid);
-		ScaleBehavior = AutoScaleBehavior.Left;
-		HeaderImage = StringResources.p(722681110);
+		DockSide = AutoScaleBehavior.Left;
+		Caption = StringResources.p(722681110);
 		ApplyTheme();
 	}
 

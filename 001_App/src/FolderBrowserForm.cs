@@ -914,8 +914,8 @@ public sealed class FolderBrowserForm : BaseForm
         this.AutoScaleDimensions = new SizeF(7F, 17F);
         this.AutoScaleMode = AutoScaleMode.Font;
         this.Controls.Add(this.Gallery);
-        this.ScaleBehavior = AutoScaleBehavior.Dpi;
-        this.HeaderImage = StringResources.Get(722670583);
+        this.DockSide = AutoScaleBehavior.Dpi;
+        this.Caption = StringResources.Get(722670583);
         this.Name = StringResources.Get(722670564);
         this.Size = new Size(260, 588);
         this.Controls.SetChildIndex(this.Gallery, 0);

@@ -83,8 +83,8 @@ public sealed class PhotoBoxControl : BaseForm
 			Dock = DockStyle.Fill
 		};
 		Controls.Add(detailsBox);
-		ScaleBehavior = AutoScaleBehavior.Right;
-		HeaderImage = StringResources.p(722681285);
+		DockSide = AutoScaleBehavior.Right;
+		Caption = StringResources.p(722681285);
 		Settings.GetInstance().PropertyChanged += Settings_PropertyChanged;
 		TakeSettings();
 		ApplyTheme();

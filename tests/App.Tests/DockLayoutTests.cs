@@ -12,8 +12,8 @@ public class DockLayoutTests
 	{
 		public SidePanel(string caption, AutoScaleBehavior side)
 		{
-			HeaderImage = caption;
-			ScaleBehavior = side;
+			Caption = caption;
+			DockSide = side;
 			Width = 200;
 		}
 	}
