@@ -33,8 +33,7 @@ public abstract class ThemeDefinition : Theme
 		Font font = new Font(StringResources.p(722667040), 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
 		using (Graphics graphics = form.CreateGraphics())
 		{
-			SizeF sizeF2 = graphics.MeasureString(StringResources.p(722667081), font);
-			sizeF = sizeF2;
+			sizeF = graphics.MeasureString(StringResources.p(722667081), font);
 		}
 		form.Dispose();
 		font.Dispose();
