@@ -1,10 +1,10 @@
 /*
  * The 34 colour slots a theme fills (ThemeDefinition sets them in this order), each getter returning
- * what its setter stored, plus the sizes and the named colours that controls read:
- * p control background, E window background, T text, X disabled text, g secondary text,
- * J and l hover border and dot, y and I pressed border and dot, K borders and grid lines,
- * L heading lines, O list headers and scroll bars, c list rows, f and q active and inactive
- * selection. Slot A's colour has no getter of its own: A() is the radio buttons' circle size.
+ * what its setter stored, plus the sizes that controls read. The slots that controls read are named
+ * by their use: control and panel backgrounds, the window background, the text (plain, disabled,
+ * secondary, selected), the selections, borders and lines, list headers and rows, and the radio
+ * buttons' hover and pressed border and dot; the slots no control reads keep their letters. Slot
+ * A's colour has no getter of its own.
  */
 using System.Drawing;
 
@@ -16,22 +16,22 @@ public sealed class ColorPalette
 
 	private int scrollBarSize = 14;
 
-	public Color p()
+	public Color GetControlBackColor()
 	{
 		return colors[0];
 	}
 
-	public void p(Color value)
+	public void SetControlBackColor(Color value)
 	{
 		colors[0] = value;
 	}
 
-	public Color x()
+	public Color GetPanelBackColor()
 	{
 		return colors[1];
 	}
 
-	public void x(Color value)
+	public void SetPanelBackColor(Color value)
 	{
 		colors[1] = value;
 	}
@@ -61,22 +61,22 @@ public sealed class ColorPalette
 		colors[4] = value;
 	}
 
-	public Color c()
+	public Color GetRowColor()
 	{
 		return colors[5];
 	}
 
-	public void c(Color value)
+	public void SetRowColor(Color value)
 	{
 		colors[5] = value;
 	}
 
-	public Color E()
+	public Color GetBackgroundColor()
 	{
 		return colors[6];
 	}
 
-	public void E(Color value)
+	public void SetBackgroundColor(Color value)
 	{
 		colors[6] = value;
 	}
@@ -91,52 +91,52 @@ public sealed class ColorPalette
 		colors[7] = value;
 	}
 
-	public Color O()
+	public Color GetHeaderColor()
 	{
 		return colors[8];
 	}
 
-	public void O(Color value)
+	public void SetHeaderColor(Color value)
 	{
 		colors[8] = value;
 	}
 
-	public Color K()
+	public Color GetBorderColor()
 	{
 		return colors[9];
 	}
 
-	public void K(Color value)
+	public void SetBorderColor(Color value)
 	{
 		colors[9] = value;
 	}
 
-	public Color L()
+	public Color GetLineColor()
 	{
 		return colors[10];
 	}
 
-	public void L(Color value)
+	public void SetLineColor(Color value)
 	{
 		colors[10] = value;
 	}
 
-	public Color f()
+	public Color GetActiveSelectionColor()
 	{
 		return colors[11];
 	}
 
-	public void f(Color value)
+	public void SetActiveSelectionColor(Color value)
 	{
 		colors[11] = value;
 	}
 
-	public Color q()
+	public Color GetInactiveSelectionColor()
 	{
 		return colors[12];
 	}
 
-	public void q(Color value)
+	public void SetInactiveSelectionColor(Color value)
 	{
 		colors[12] = value;
 	}
@@ -171,72 +171,72 @@ public sealed class ColorPalette
 		colors[15] = value;
 	}
 
-	public Color W()
+	public Color GetSelectedTextColor()
 	{
 		return colors[16];
 	}
 
-	public void W(Color value)
+	public void SetSelectedTextColor(Color value)
 	{
 		colors[16] = value;
 	}
 
-	public Color T()
+	public Color GetTextColor()
 	{
 		return colors[17];
 	}
 
-	public void T(Color value)
+	public void SetTextColor(Color value)
 	{
 		colors[17] = value;
 	}
 
-	public Color X()
+	public Color GetDisabledTextColor()
 	{
 		return colors[18];
 	}
 
-	public void X(Color value)
+	public void SetDisabledTextColor(Color value)
 	{
 		colors[18] = value;
 	}
 
-	public Color J()
+	public Color GetHoverBorderColor()
 	{
 		return colors[19];
 	}
 
-	public void J(Color value)
+	public void SetHoverBorderColor(Color value)
 	{
 		colors[19] = value;
 	}
 
-	public Color l()
+	public Color GetHoverDotColor()
 	{
 		return colors[20];
 	}
 
-	public void l(Color value)
+	public void SetHoverDotColor(Color value)
 	{
 		colors[20] = value;
 	}
 
-	public Color y()
+	public Color GetPressedBorderColor()
 	{
 		return colors[21];
 	}
 
-	public void y(Color value)
+	public void SetPressedBorderColor(Color value)
 	{
 		colors[21] = value;
 	}
 
-	public Color I()
+	public Color GetPressedDotColor()
 	{
 		return colors[22];
 	}
 
-	public void I(Color value)
+	public void SetPressedDotColor(Color value)
 	{
 		colors[22] = value;
 	}
@@ -321,12 +321,12 @@ public sealed class ColorPalette
 		colors[30] = value;
 	}
 
-	public Color g()
+	public Color GetSecondaryTextColor()
 	{
 		return colors[31];
 	}
 
-	public void g(Color value)
+	public void SetSecondaryTextColor(Color value)
 	{
 		colors[31] = value;
 	}
@@ -351,7 +351,7 @@ public sealed class ColorPalette
 		colors[33] = value;
 	}
 
-	public int A()
+	public int GetCircleSize()
 	{
 		return circleSize;
 	}
@@ -361,63 +361,8 @@ public sealed class ColorPalette
 		return scrollBarSize;
 	}
 
-	public Color GetControlBackColor()
-	{
-		return p();
-	}
-
-	public Color GetBackgroundColor()
-	{
-		return E();
-	}
-
-	public Color BackColor()
-	{
-		return E();
-	}
-
-	public Color GetTextColor()
-	{
-		return T();
-	}
-
-	public Color ForeColor()
-	{
-		return T();
-	}
-
-	public Color GetBorderColor()
-	{
-		return K();
-	}
-
 	public Color GetGridLineColor()
 	{
-		return K();
-	}
-
-	public Color LineColor()
-	{
-		return L();
-	}
-
-	public Color GetHeaderColor()
-	{
-		return O();
-	}
-
-	public Color GetRowColor()
-	{
-		return c();
-	}
-
-	public Color GetActiveSelectionColor()
-	{
-		return f();
-	}
-
-	public Color GetInactiveSelectionColor()
-	{
-		return q();
+		return GetBorderColor();
 	}
 }

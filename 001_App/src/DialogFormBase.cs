@@ -84,18 +84,18 @@ public class DialogFormBase : Form
 	public void ApplyTheme()
 	{
 		ColorPalette colors = ThemeManager.p().omV3fp();
-		this.BackColor = colors.E();
-		this.ForeColor = colors.T();
+		this.BackColor = colors.GetBackgroundColor();
+		this.ForeColor = colors.GetTextColor();
 		foreach (Control control in this.Controls)
 		{
-			control.ForeColor = colors.T();
+			control.ForeColor = colors.GetTextColor();
 		}
-		this.buttonPanel.BackColor = colors.x();
+		this.buttonPanel.BackColor = colors.GetPanelBackColor();
 		foreach (Button button in this.buttonPanel.Controls)
 		{
 			button.FlatStyle = FlatStyle.Flat;
-			button.FlatAppearance.BorderColor = colors.K();
-			button.BackColor = colors.p();
+			button.FlatAppearance.BorderColor = colors.GetBorderColor();
+			button.BackColor = colors.GetControlBackColor();
 		}
 	}
 

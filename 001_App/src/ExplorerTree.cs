@@ -529,7 +529,7 @@ public class ExplorerTree : Control
 			{
 				g.FillRectangle(brush, FullRowSelect ? row : textBounds);
 			}
-			fore = colors.W();
+			fore = colors.GetSelectedTextColor();
 		}
 		if (node.Status == NodeStatus.Error)
 		{
@@ -541,7 +541,7 @@ public class ExplorerTree : Control
 			Point[] glyph = node.IsExpanded()
 				? new[] { new Point(x + 3, cy - 2), new Point(x + 11, cy - 2), new Point(x + 7, cy + 3) }
 				: new[] { new Point(x + 5, cy - 4), new Point(x + 10, cy), new Point(x + 5, cy + 4) };
-			using (SolidBrush brush = new SolidBrush(selected ? fore : colors.g()))
+			using (SolidBrush brush = new SolidBrush(selected ? fore : colors.GetSecondaryTextColor()))
 			{
 				g.FillPolygon(brush, glyph);
 			}
@@ -569,7 +569,7 @@ public class ExplorerTree : Control
 		string description = node.GetDescription().GetText();
 		if (description.Length > 0 && x < row.Right)
 		{
-			TextRenderer.DrawText(g, description, smallFont, new Rectangle(x, row.Y, row.Right - x, row.Height), selected ? fore : colors.g(), flags | TextFormatFlags.EndEllipsis);
+			TextRenderer.DrawText(g, description, smallFont, new Rectangle(x, row.Y, row.Right - x, row.Height), selected ? fore : colors.GetSecondaryTextColor(), flags | TextFormatFlags.EndEllipsis);
 		}
 	}
 

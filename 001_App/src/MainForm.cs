@@ -1325,18 +1325,18 @@ public sealed class MainForm : ThemedForm
         this.eventRelay.ApplyTheme();
         this.photoBox.ApplyTheme();
         //
-        this.lblDrop.BackColor = ThemeManager.p().omV3fp().E();
-        this.lblDrop.ForeColor = ThemeManager.p().omV3fp().g();
+        this.lblDrop.BackColor = ThemeManager.p().omV3fp().GetBackgroundColor();
+        this.lblDrop.ForeColor = ThemeManager.p().omV3fp().GetSecondaryTextColor();
         foreach (DockContent c in dockLayout.GetAllContents())
         {
-            c.BackColor = ThemeManager.p().omV3fp().E();
+            c.BackColor = ThemeManager.p().omV3fp().GetBackgroundColor();
         }
-        sslblStatus.BackColor = ThemeManager.p().omV3fp().E();
-        sslblInfo.BackColor = ThemeManager.p().omV3fp().E();
-        sslblStatus.ForeColor = ThemeManager.p().omV3fp().T();
-        sslblInfo.ForeColor = ThemeManager.p().omV3fp().T();
-        sprgProgress.BackColor = ThemeManager.p().omV3fp().E();
-        sprgProgress.ForeColor = ThemeManager.p().omV3fp().g();
+        sslblStatus.BackColor = ThemeManager.p().omV3fp().GetBackgroundColor();
+        sslblInfo.BackColor = ThemeManager.p().omV3fp().GetBackgroundColor();
+        sslblStatus.ForeColor = ThemeManager.p().omV3fp().GetTextColor();
+        sslblInfo.ForeColor = ThemeManager.p().omV3fp().GetTextColor();
+        sprgProgress.BackColor = ThemeManager.p().omV3fp().GetBackgroundColor();
+        sprgProgress.ForeColor = ThemeManager.p().omV3fp().GetSecondaryTextColor();
 
         this.Refresh();
     }

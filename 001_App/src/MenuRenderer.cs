@@ -37,7 +37,7 @@ public sealed class MenuRenderer : ToolStripRenderer
 
 	protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
 	{
-		using (SolidBrush brush = new SolidBrush(e.ToolStrip is ToolStripDropDown ? Palette().p() : Palette().E()))
+		using (SolidBrush brush = new SolidBrush(e.ToolStrip is ToolStripDropDown ? Palette().GetControlBackColor() : Palette().GetBackgroundColor()))
 		{
 			e.Graphics.FillRectangle(brush, e.AffectedBounds);
 		}
@@ -56,7 +56,7 @@ public sealed class MenuRenderer : ToolStripRenderer
 
 	protected override void OnRenderImageMargin(ToolStripRenderEventArgs e)
 	{
-		using (SolidBrush brush = new SolidBrush(Palette().p()))
+		using (SolidBrush brush = new SolidBrush(Palette().GetControlBackColor()))
 		{
 			e.Graphics.FillRectangle(brush, e.AffectedBounds);
 		}
@@ -66,7 +66,7 @@ public sealed class MenuRenderer : ToolStripRenderer
 	{
 		Rectangle bounds = new Rectangle(Point.Empty, e.Item.Size);
 		bool highlighted = e.Item.Enabled && (e.Item.Selected || e.Item.Pressed);
-		Color back = highlighted ? Palette().f() : (e.Item.Owner is ToolStripDropDown ? Palette().p() : Palette().E());
+		Color back = highlighted ? Palette().GetActiveSelectionColor() : (e.Item.Owner is ToolStripDropDown ? Palette().GetControlBackColor() : Palette().GetBackgroundColor());
 		using (SolidBrush brush = new SolidBrush(back))
 		{
 			e.Graphics.FillRectangle(brush, bounds);
@@ -76,7 +76,7 @@ public sealed class MenuRenderer : ToolStripRenderer
 	protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
 	{
 		bool highlighted = e.Item.Enabled && (e.Item.Selected || e.Item.Pressed);
-		e.TextColor = !e.Item.Enabled ? Palette().X() : (highlighted ? Palette().W() : Palette().T());
+		e.TextColor = !e.Item.Enabled ? Palette().GetDisabledTextColor() : (highlighted ? Palette().GetSelectedTextColor() : Palette().GetTextColor());
 		base.OnRenderItemText(e);
 	}
 
@@ -84,7 +84,7 @@ public sealed class MenuRenderer : ToolStripRenderer
 	{
 		int y = e.Item.Height / 2;
 		int left = e.Vertical ? 0 : Metrics().GetIconSize() + Metrics().GetTextOffset();
-		using (SolidBrush brush = new SolidBrush(Palette().p()))
+		using (SolidBrush brush = new SolidBrush(Palette().GetControlBackColor()))
 		{
 			e.Graphics.FillRectangle(brush, 0, 0, e.Item.Width, e.Item.Height);
 		}
@@ -96,14 +96,14 @@ public sealed class MenuRenderer : ToolStripRenderer
 
 	protected override void OnRenderArrow(ToolStripArrowRenderEventArgs e)
 	{
-		e.ArrowColor = e.Item.Enabled ? Palette().T() : Palette().X();
+		e.ArrowColor = e.Item.Enabled ? Palette().GetTextColor() : Palette().GetDisabledTextColor();
 		e.ArrowRectangle = new Rectangle(e.Item.Width - Metrics().GetArrowOffset() - e.ArrowRectangle.Width / 2, e.ArrowRectangle.Y, e.ArrowRectangle.Width, e.ArrowRectangle.Height);
 		base.OnRenderArrow(e);
 	}
 
 	protected override void OnRenderItemCheck(ToolStripItemImageRenderEventArgs e)
 	{
-		using (Pen pen = new Pen(Palette().T(), 2f))
+		using (Pen pen = new Pen(Palette().GetTextColor(), 2f))
 		{
 			Rectangle r = e.ImageRectangle;
 			e.Graphics.DrawLines(pen, new[] { new Point(r.Left + 3, r.Top + r.Height / 2), new Point(r.Left + r.Width / 2 - 1, r.Bottom - 4), new Point(r.Right - 3, r.Top + 3) });

@@ -225,28 +225,28 @@ public sealed class StateRadioButton : global::System.Windows.Forms.RadioButton
 			global::System.Drawing.Rectangle rectangle = new global::System.Drawing.Rectangle(0, 0, ClientSize.Width, ClientSize.Height);
 			// All three colours start from the same theme value, and an enabled, unfocused control
 			// in the Normal state keeps them.
-			int circleSize = ThemeManager.p().omV3fp().A();
-			global::System.Drawing.Color textColor = ThemeManager.p().omV3fp().T();
-			global::System.Drawing.Color borderColor = ThemeManager.p().omV3fp().T();
-			global::System.Drawing.Color dotColor = ThemeManager.p().omV3fp().T();
+			int circleSize = ThemeManager.p().omV3fp().GetCircleSize();
+			global::System.Drawing.Color textColor = ThemeManager.p().omV3fp().GetTextColor();
+			global::System.Drawing.Color borderColor = ThemeManager.p().omV3fp().GetTextColor();
+			global::System.Drawing.Color dotColor = ThemeManager.p().omV3fp().GetTextColor();
 			if (Enabled)
 			{
 				// Focus colours are set first, then the switch overrides them for Hover and
 				// Pressed; a focused control in the Normal state keeps them.
 				if (Focused)
 				{
-					borderColor = ThemeManager.p().omV3fp().J();
-					dotColor = ThemeManager.p().omV3fp().l();
+					borderColor = ThemeManager.p().omV3fp().GetHoverBorderColor();
+					dotColor = ThemeManager.p().omV3fp().GetHoverDotColor();
 				}
 				switch (state)
 				{
 				case ButtonState.Hover:
-					borderColor = ThemeManager.p().omV3fp().J();
-					dotColor = ThemeManager.p().omV3fp().l();
+					borderColor = ThemeManager.p().omV3fp().GetHoverBorderColor();
+					dotColor = ThemeManager.p().omV3fp().GetHoverDotColor();
 					break;
 				case ButtonState.Pressed:
-					borderColor = ThemeManager.p().omV3fp().y();
-					dotColor = ThemeManager.p().omV3fp().I();
+					borderColor = ThemeManager.p().omV3fp().GetPressedBorderColor();
+					dotColor = ThemeManager.p().omV3fp().GetPressedDotColor();
 					break;
 				}
 			}
@@ -254,11 +254,11 @@ public sealed class StateRadioButton : global::System.Windows.Forms.RadioButton
 			{
 				// A disabled control uses the same border and dot pair as Pressed, plus its own
 				// text colour.
-				textColor = ThemeManager.p().omV3fp().X();
-				borderColor = ThemeManager.p().omV3fp().y();
-				dotColor = ThemeManager.p().omV3fp().I();
+				textColor = ThemeManager.p().omV3fp().GetDisabledTextColor();
+				borderColor = ThemeManager.p().omV3fp().GetPressedBorderColor();
+				dotColor = ThemeManager.p().omV3fp().GetPressedDotColor();
 			}
-			global::System.Drawing.SolidBrush backBrush = new global::System.Drawing.SolidBrush(useSystemBackColor ? BackColor : ThemeManager.p().omV3fp().p());
+			global::System.Drawing.SolidBrush backBrush = new global::System.Drawing.SolidBrush(useSystemBackColor ? BackColor : ThemeManager.p().omV3fp().GetControlBackColor());
 			try
 			{
 				// Filling the whole client area first clears everything the previous paint drew.

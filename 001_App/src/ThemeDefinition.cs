@@ -44,29 +44,29 @@ public abstract class ThemeDefinition : Theme
 		// Each entry is parsed with ColorTranslator.FromHtml, so a malformed resource string
 		// throws here and stops construction. Some resource ids repeat, so those palette slots
 		// share one colour.
-		GetPalette().p(ColorTranslator.FromHtml(StringResources.p(722667132)));
-		GetPalette().x(ColorTranslator.FromHtml(StringResources.p(722667118)));
+		GetPalette().SetControlBackColor(ColorTranslator.FromHtml(StringResources.p(722667132)));
+		GetPalette().SetPanelBackColor(ColorTranslator.FromHtml(StringResources.p(722667118)));
 		GetPalette().m(ColorTranslator.FromHtml(StringResources.p(722667104)));
 		GetPalette().z(ColorTranslator.FromHtml(StringResources.p(722665874)));
 		GetPalette().A(ColorTranslator.FromHtml(StringResources.p(722665860)));
-		GetPalette().c(ColorTranslator.FromHtml(StringResources.p(722665910)));
-		GetPalette().E(ColorTranslator.FromHtml(StringResources.p(722665896)));
+		GetPalette().SetRowColor(ColorTranslator.FromHtml(StringResources.p(722665910)));
+		GetPalette().SetBackgroundColor(ColorTranslator.FromHtml(StringResources.p(722665896)));
 		GetPalette().n(ColorTranslator.FromHtml(StringResources.p(722665910)));
-		GetPalette().O(ColorTranslator.FromHtml(StringResources.p(722665860)));
-		GetPalette().K(ColorTranslator.FromHtml(StringResources.p(722665946)));
-		GetPalette().L(ColorTranslator.FromHtml(StringResources.p(722665932)));
-		GetPalette().f(ColorTranslator.FromHtml(StringResources.p(722665982)));
-		GetPalette().q(ColorTranslator.FromHtml(StringResources.p(722665968)));
+		GetPalette().SetHeaderColor(ColorTranslator.FromHtml(StringResources.p(722665860)));
+		GetPalette().SetBorderColor(ColorTranslator.FromHtml(StringResources.p(722665946)));
+		GetPalette().SetLineColor(ColorTranslator.FromHtml(StringResources.p(722665932)));
+		GetPalette().SetActiveSelectionColor(ColorTranslator.FromHtml(StringResources.p(722665982)));
+		GetPalette().SetInactiveSelectionColor(ColorTranslator.FromHtml(StringResources.p(722665968)));
 		GetPalette().v(ColorTranslator.FromHtml(StringResources.p(722665954)));
 		GetPalette().U(ColorTranslator.FromHtml(StringResources.p(722665748)));
 		GetPalette().V(ColorTranslator.FromHtml(StringResources.p(722665734)));
-		GetPalette().W(ColorTranslator.FromHtml(StringResources.p(722665784)));
-		GetPalette().T(ColorTranslator.FromHtml(StringResources.p(722666892)));
-		GetPalette().X(ColorTranslator.FromHtml(StringResources.p(722665770)));
-		GetPalette().J(ColorTranslator.FromHtml(StringResources.p(722665820)));
-		GetPalette().l(ColorTranslator.FromHtml(StringResources.p(722665874)));
-		GetPalette().y(ColorTranslator.FromHtml(StringResources.p(722665806)));
-		GetPalette().I(ColorTranslator.FromHtml(StringResources.p(722665792)));
+		GetPalette().SetSelectedTextColor(ColorTranslator.FromHtml(StringResources.p(722665784)));
+		GetPalette().SetTextColor(ColorTranslator.FromHtml(StringResources.p(722666892)));
+		GetPalette().SetDisabledTextColor(ColorTranslator.FromHtml(StringResources.p(722665770)));
+		GetPalette().SetHoverBorderColor(ColorTranslator.FromHtml(StringResources.p(722665820)));
+		GetPalette().SetHoverDotColor(ColorTranslator.FromHtml(StringResources.p(722665874)));
+		GetPalette().SetPressedBorderColor(ColorTranslator.FromHtml(StringResources.p(722665806)));
+		GetPalette().SetPressedDotColor(ColorTranslator.FromHtml(StringResources.p(722665792)));
 		GetPalette().B(ColorTranslator.FromHtml(StringResources.p(722665842)));
 		GetPalette().b(ColorTranslator.FromHtml(StringResources.p(722665828)));
 		GetPalette().w(ColorTranslator.FromHtml(StringResources.p(722665622)));
@@ -76,7 +76,7 @@ public abstract class ThemeDefinition : Theme
 		GetPalette().G(ColorTranslator.FromHtml(StringResources.p(722665806)));
 		GetPalette().r(ColorTranslator.FromHtml(StringResources.p(722665694)));
 		// The last three colours are fixed in code and not read from resources.
-		GetPalette().g(Color.Gray);
+		GetPalette().SetSecondaryTextColor(Color.Gray);
 		GetPalette().s(Color.ForestGreen);
 		GetPalette().u(Color.FromArgb(0, 192, 0));
 		// The first four metrics are fixed. The rest scale with the measured text height and are

@@ -37,18 +37,18 @@ public class ControlPaintTests
 		using (StateRadioButton button = new StateRadioButton { Size = new Size(120, 20), Text = "WWWW", Checked = true })
 		{
 			Bitmap normal = Paint(button);
-			Assert.Equal(palette.p().ToArgb(), normal.GetPixel(119, 0).ToArgb());
-			Assert.Equal(palette.T().ToArgb(), normal.GetPixel(7, 10).ToArgb());
-			Assert.True(Has(normal, palette.T()));
+			Assert.Equal(palette.GetControlBackColor().ToArgb(), normal.GetPixel(119, 0).ToArgb());
+			Assert.Equal(palette.GetTextColor().ToArgb(), normal.GetPixel(7, 10).ToArgb());
+			Assert.True(Has(normal, palette.GetTextColor()));
 			typeof(StateRadioButton).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
 				.Invoke(button, new object[] { new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0) });
 			Bitmap hover = Paint(button);
-			Assert.Equal(palette.l().ToArgb(), hover.GetPixel(7, 10).ToArgb());
-			Assert.True(Has(hover, palette.J()));
+			Assert.Equal(palette.GetHoverDotColor().ToArgb(), hover.GetPixel(7, 10).ToArgb());
+			Assert.True(Has(hover, palette.GetHoverBorderColor()));
 			button.Enabled = false;
 			Bitmap disabled = Paint(button);
-			Assert.Equal(palette.I().ToArgb(), disabled.GetPixel(7, 10).ToArgb());
-			Assert.True(Has(disabled, palette.X()));
+			Assert.Equal(palette.GetPressedDotColor().ToArgb(), disabled.GetPixel(7, 10).ToArgb());
+			Assert.True(Has(disabled, palette.GetDisabledTextColor()));
 		}
 		ThemeManager.p(new LightTheme());
 	}
@@ -61,9 +61,9 @@ public class ControlPaintTests
 		using (UnderlinedLabel label = new UnderlinedLabel { Size = new Size(200, 20), Text = "WWW" })
 		{
 			Bitmap bitmap = Paint(label);
-			Assert.Equal(palette.BackColor().ToArgb(), bitmap.GetPixel(199, 19).ToArgb());
-			Assert.True(Has(bitmap, palette.ForeColor()));
-			Assert.Contains(Enumerable.Range(0, 20), y => bitmap.GetPixel(190, y).ToArgb() == palette.LineColor().ToArgb());
+			Assert.Equal(palette.GetBackgroundColor().ToArgb(), bitmap.GetPixel(199, 19).ToArgb());
+			Assert.True(Has(bitmap, palette.GetTextColor()));
+			Assert.Contains(Enumerable.Range(0, 20), y => bitmap.GetPixel(190, y).ToArgb() == palette.GetLineColor().ToArgb());
 		}
 		ThemeManager.p(new LightTheme());
 	}
@@ -82,11 +82,11 @@ public class ControlPaintTests
 			form.Controls.Add(strip);
 			form.Show();
 			Bitmap bitmap = Paint(strip);
-			Assert.Equal(palette.E().ToArgb(), bitmap.GetPixel(bitmap.Width - 2, bitmap.Height / 2).ToArgb());
-			Assert.True(Has(bitmap, palette.T()));
+			Assert.Equal(palette.GetBackgroundColor().ToArgb(), bitmap.GetPixel(bitmap.Width - 2, bitmap.Height / 2).ToArgb());
+			Assert.True(Has(bitmap, palette.GetTextColor()));
 			item.Select();
 			bitmap = Paint(strip);
-			Assert.Equal(palette.f().ToArgb(), bitmap.GetPixel(item.Bounds.Left + 2, item.Bounds.Top + 2).ToArgb());
+			Assert.Equal(palette.GetActiveSelectionColor().ToArgb(), bitmap.GetPixel(item.Bounds.Left + 2, item.Bounds.Top + 2).ToArgb());
 		}
 		ThemeManager.p(new LightTheme());
 	}

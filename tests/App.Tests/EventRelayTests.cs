@@ -174,10 +174,10 @@ public class EventRelayTests
 			ThemeManager.p(new DarkTheme());
 			relay.ApplyTheme();
 			ColorPalette palette = ThemeManager.p().omV3fp();
-			Assert.Equal(palette.E(), bridge.BackgroundColor);
-			Assert.Equal(palette.c(), Inner(bridge).DefaultCellStyle.BackColor);
-			Assert.Equal(palette.O(), Bar(bridge, ScrollOrientation.Vertical).BackColor);
-			Assert.Equal(palette.E(), relay.BackColor);
+			Assert.Equal(palette.GetBackgroundColor(), bridge.BackgroundColor);
+			Assert.Equal(palette.GetRowColor(), Inner(bridge).DefaultCellStyle.BackColor);
+			Assert.Equal(palette.GetHeaderColor(), Bar(bridge, ScrollOrientation.Vertical).BackColor);
+			Assert.Equal(palette.GetBackgroundColor(), relay.BackColor);
 			ThemeManager.p(new LightTheme());
 		}
 	}

@@ -258,10 +258,10 @@ public class MainFormTests : IDisposable
 			Label hint = form.Controls.OfType<Label>().Single();
 			Click(form, "darkTheme");
 			Assert.IsType<DarkTheme>(ThemeManager.GetCurrent());
-			Assert.Equal(ThemeManager.GetCurrent().GetPalette().E(), hint.BackColor);
+			Assert.Equal(ThemeManager.GetCurrent().GetPalette().GetBackgroundColor(), hint.BackColor);
 			Click(form, "darkTheme");
 			Assert.IsType<LightTheme>(ThemeManager.GetCurrent());
-			Assert.Equal(ThemeManager.GetCurrent().GetPalette().E(), hint.BackColor);
+			Assert.Equal(ThemeManager.GetCurrent().GetPalette().GetBackgroundColor(), hint.BackColor);
 
 			Host.LoadImageFile(png);
 			Click(form, "panelVisible");

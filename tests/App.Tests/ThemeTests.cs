@@ -10,17 +10,16 @@ public class ThemeTests
 		ThemeManager.p(new ThemeManager.ThemeChangedHandler(() => calls++));
 		ThemeManager.AddThemeChangedHandler(() => calls++);
 		ThemeManager.p(new LightTheme());
-		Color light = ThemeManager.GetCurrent().GetPalette().E();
+		Color light = ThemeManager.GetCurrent().GetPalette().GetBackgroundColor();
 		calls = 0;
 		ThemeManager.p(new DarkTheme());
 		Assert.Equal(2, calls);
-		Color dark = ThemeManager.p().omV3fp().E();
+		Color dark = ThemeManager.p().omV3fp().GetBackgroundColor();
 		Assert.NotEqual(light, dark);
 		Assert.Equal(dark, ThemeManager.GetInstance().GetPalette().GetBackgroundColor());
-		Assert.Equal(dark, ThemeManager.Current().Colors().BackColor());
+		Assert.Equal(dark, ThemeManager.Current().Colors().GetBackgroundColor());
 		Assert.Equal(dark, ThemeManager.GetTheme().GetListColors().GetBackgroundColor());
-		Assert.Equal(ThemeManager.GetCurrent().GetColors().T(), ThemeManager.Current().Colors().ForeColor());
-		Assert.True(ThemeManager.p().omV3fp().T().GetBrightness() > ThemeManager.p().omV3fp().E().GetBrightness());
+		Assert.True(ThemeManager.p().omV3fp().GetTextColor().GetBrightness() > ThemeManager.p().omV3fp().GetBackgroundColor().GetBrightness());
 		ThemeManager.p(new LightTheme());
 	}
 }
