@@ -14,8 +14,7 @@ internal sealed class GuidKeyedItem : KeyedItem
 
     public ItemOwner Owner()
     {
-        ItemOwner result = this.owner;
-        return result;
+        return this.owner;
     }
 
     private void SetOwner(ItemOwner owner)

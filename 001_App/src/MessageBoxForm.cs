@@ -29,8 +29,7 @@ public sealed partial class MessageBoxForm : DialogFormBase
     {
         get
         {
-            int result = this.maxWidth;
-            return result;
+            return this.maxWidth;
         }
         set
         {
