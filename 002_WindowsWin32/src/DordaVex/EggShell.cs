@@ -63,14 +63,14 @@ public partial class EggShell : IDisposable {
         // dispatch object.
         object location = 0u;
         object locationRoot = null;
-        var hrFind = shellWindows.FindWindowSW(
+        var desktop = shellWindows.FindWindowSW(
             location,
             locationRoot,
             ShellWindowTypeConstants.SWC_DESKTOP,
             out var handle,
             ShellWindowFindWindowOptions.SWFO_NEEDDISPATCH);
 
-        return (hrFind, handle);
+        return (desktop, handle);
     }
 
     /// <summary>
@@ -83,42 +83,42 @@ public partial class EggShell : IDisposable {
             return;
         }
 
-        object deskTop = null;
+        object desktop = null;
         if (includeDesktop) {
-            deskTop = GetDesktopShell().Item1;
+            desktop = GetDesktopShell().Item1;
         }
 
-        // Index -1 stands for the desktop; when includeDesktop is false, deskTop is null, the cast
+        // Index -1 stands for the desktop; when includeDesktop is false, desktop is null, the cast
         // yields null and the iteration is skipped.
         for (var i = -1; i < shellWindows.Count; i++) {
-            var iSp = (i == -1
-                ? deskTop
+            var serviceProvider = (i == -1
+                ? desktop
                 : shellWindows.Item(i)) as IServiceProvider;
-            var ieA = iSp as IWebBrowserApp;
+            var webBrowserApp = serviceProvider as IWebBrowserApp;
 
-            if (ieA == null) {
+            if (webBrowserApp == null) {
                 continue;
             }
 
-            iSp.QueryService(PInvoke.SID_STopLevelBrowser, typeof(IShellBrowser).GUID, out var value);
+            serviceProvider.QueryService(PInvoke.SID_STopLevelBrowser, typeof(IShellBrowser).GUID, out var value);
 
             // A non-browser result is released along with the window, which is then skipped.
             if (value is not IShellBrowser browser) {
-                Marshal.ReleaseComObject(ieA);
+                Marshal.ReleaseComObject(webBrowserApp);
                 Marshal.ReleaseComObject(value);
                 continue;
             }
 
             // The view is disposed at the end of each iteration, so fn may use it only during the
             // call and must not keep it.
-            using var ev = new ExplorerView(browser, ieA);
-            if (fn(ev)) {
+            using var view = new ExplorerView(browser, webBrowserApp);
+            if (fn(view)) {
                 break;
             }
         }
 
-        if (deskTop != null) {
-            Marshal.ReleaseComObject(deskTop);
+        if (desktop != null) {
+            Marshal.ReleaseComObject(desktop);
         }
 
         Marshal.ReleaseComObject(shellWindows);
@@ -146,63 +146,63 @@ public partial class EggShell : IDisposable {
     /// </summary>
     public ExplorerView GetForegroundWindowView() {
         // Stays null when no window matches.
-        ExplorerView rv = null;
+        ExplorerView foregroundView = null;
 
         if (_shell.Windows() is not IShellWindows shellWindows) {
-            return rv;
+            return foregroundView;
         }
 
         var fgWindow = GetForegroundWindowInfo();
 
-        var deskTop = GetDesktopShell().Item1;
+        var desktop = GetDesktopShell().Item1;
         for (var i = -1; i < shellWindows.Count; i++) {
-            var iSp = (i == -1
-                ? deskTop
+            var serviceProvider = (i == -1
+                ? desktop
                 : shellWindows.Item(i)) as IServiceProvider;
-            var ieA = iSp as IWebBrowserApp;
+            var webBrowserApp = serviceProvider as IWebBrowserApp;
 
-            if (ieA == null) {
+            if (webBrowserApp == null) {
                 continue;
             }
 
-            // From here the desktop object is released through ieA, or by the view that takes it.
+            // From here the desktop object is released through webBrowserApp, or by the view that
+            // takes it.
             if (i == -1) {
-                deskTop = null;
+                desktop = null;
             }
 
-            var iidSTopLevelBrowser = PInvoke.SID_STopLevelBrowser;
-            iSp.QueryService(iidSTopLevelBrowser, typeof(IShellBrowser).GUID, out var obj);
+            serviceProvider.QueryService(PInvoke.SID_STopLevelBrowser, typeof(IShellBrowser).GUID, out var obj);
             
             if (obj is not IShellBrowser browser) {
-                Marshal.ReleaseComObject(ieA);
+                Marshal.ReleaseComObject(webBrowserApp);
                 Marshal.ReleaseComObject(obj);
                 continue;
             }
             // Not disposed here; a matched view passes to the caller, who must dispose it, and
             // others are disposed below.
-            var ev = new ExplorerView(browser, ieA);
+            var view = new ExplorerView(browser, webBrowserApp);
 
             // This checks only the foreground handle, so when it holds, the first window that
             // yields a browser is returned whatever its handles.
             if (IsWindowOpenedFromDesktop(fgWindow.WindowHandle)) {
-                rv = ev;
+                foregroundView = view;
                 break;
             }
 
-            if (ev.GetWindowHandle() == fgWindow.WindowHandle && ev.GetTabViewHandle() == fgWindow.ActiveTabHandle) {
-                rv = ev;
+            if (view.GetWindowHandle() == fgWindow.WindowHandle && view.GetTabViewHandle() == fgWindow.ActiveTabHandle) {
+                foregroundView = view;
                 break;
             }
 
-            ev.Dispose();
+            view.Dispose();
         }
 
-        if (deskTop != null) {
-            Marshal.ReleaseComObject(deskTop);
+        if (desktop != null) {
+            Marshal.ReleaseComObject(desktop);
         }
 
         Marshal.ReleaseComObject(shellWindows);
-        return rv;
+        return foregroundView;
     }
 }
 
