@@ -216,17 +216,17 @@ public class ForegroundWindowInfo {
 /// Provides methods specific to Windows Explorer's IFolderView2 interface.
 /// </summary>
 public class ExplorerFolderView : IDisposable {
-    private readonly IFolderView2 _fv2;
+    private readonly IFolderView2 _folderView;
 
     public bool IsDisposed;
 
     public ExplorerFolderView(object iFolderView2) {
-        _fv2 = (IFolderView2)iFolderView2;
+        _folderView = (IFolderView2)iFolderView2;
     }
 
     protected virtual void Dispose(bool disposing) {
         if (!IsDisposed) {
-            Marshal.ReleaseComObject(_fv2);
+            Marshal.ReleaseComObject(_folderView);
             IsDisposed = true;
         }
     }
@@ -242,7 +242,7 @@ public class ExplorerFolderView : IDisposable {
         GC.SuppressFinalize(this);
     }
 
-    public object FolderView { get => _fv2; }
+    public object FolderView { get => _folderView; }
 
     /// <summary>
     /// How many items in the folder
@@ -250,7 +250,7 @@ public class ExplorerFolderView : IDisposable {
     public int Count() {
         try {
             // SVGIO_ALLVIEW counts every item in the view; a COM failure also returns 0.
-            _fv2.ItemCount(_SVGIO.SVGIO_ALLVIEW, out var n);
+            _folderView.ItemCount(_SVGIO.SVGIO_ALLVIEW, out var n);
             return n;
         }
         catch (COMException) {
@@ -264,14 +264,12 @@ public class ExplorerFolderView : IDisposable {
     /// </summary>
     public ExplorerItemList GetItems(FolderItemViewOptions itemOption = FolderItemViewOptions.SVGIO_FLAG_VIEWORDER) {
         try {
-            var iidIsia = new Guid("b63ea76d-1f85-456f-a19c-48159efa858b");
-
             // The cast requires FolderItemViewOptions values to match _SVGIO.
-            _fv2.Items((_SVGIO)itemOption, iidIsia, out var value);
+            _folderView.Items((_SVGIO)itemOption, typeof(IShellItemArray).GUID, out var value);
 
             // Any other returned interface falls through to an empty list.
-            if (value is IShellItemArray isia) {
-                return new ExplorerItemList(isia);
+            if (value is IShellItemArray itemArray) {
+                return new ExplorerItemList(itemArray);
             }
         }
         catch (COMException) {
@@ -287,10 +285,10 @@ public class ExplorerFolderView : IDisposable {
     public IEnumerable<FolderSortColumn> GetSortColumns() {
         try {
             // The count sizes the array that GetSortColumns fills; zero gives an empty sequence.
-            _fv2.GetSortColumnCount(out var n);
+            _folderView.GetSortColumnCount(out var n);
             var sortCols = new SORTCOLUMN[n];
 
-            _fv2.GetSortColumns(sortCols);
+            _folderView.GetSortColumns(sortCols);
 
             // Select is lazy, so PSGetNameFromPropertyKey runs when the caller enumerates, outside
             // this try, and its COMException reaches the caller.
