@@ -16,7 +16,7 @@ public partial class ExplorerView
     {
         try
         {
-            _sb.QueryActiveShellView(out var view);
+            _shellBrowser.QueryActiveShellView(out var view);
             if (view is not IFolderView2 folderView)
             {
                 return string.Empty;

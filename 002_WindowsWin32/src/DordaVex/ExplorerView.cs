@@ -22,7 +22,7 @@ public partial class ExplorerView : IDisposable
     /// Both COM references belong to this instance and are released together in Dispose.
     /// </summary>
     private readonly IWebBrowserApp _browser;
-    private readonly IShellBrowser _sb;
+    private readonly IShellBrowser _shellBrowser;
 
     /// <summary>
     /// Initializes a new instance of the `ExplorerView` class with the 
@@ -33,7 +33,7 @@ public partial class ExplorerView : IDisposable
         // The casts throw InvalidCastException here if an argument lacks the interface, so
         // failures surface at construction.
         _browser = (IWebBrowserApp)iWebBrowserApp;
-        _sb = (IShellBrowser)iShellBrowser;
+        _shellBrowser = (IShellBrowser)iShellBrowser;
     }
 
     /// <summary>
@@ -47,7 +47,7 @@ public partial class ExplorerView : IDisposable
         if (!IsDisposed)
         {
             Marshal.ReleaseComObject(this._browser);
-            Marshal.ReleaseComObject(this._sb);
+            Marshal.ReleaseComObject(this._shellBrowser);
             IsDisposed = true;
         }
     }
@@ -79,7 +79,7 @@ public partial class ExplorerView : IDisposable
     /// <summary>
     /// Gets the `IShellBrowser` COM object.
     /// </summary>
-    public object ShellBrowser => _sb;
+    public object ShellBrowser => _shellBrowser;
 
     /// <summary>
     /// Gets the handle of the Explorer window
@@ -116,7 +116,7 @@ public partial class ExplorerView : IDisposable
         {
             // If the shell view cannot give a window, the COMException is swallowed and
             // IntPtr.Zero is returned.
-            _sb.GetWindow(out var hwnd);
+            _shellBrowser.GetWindow(out var hwnd);
             return (IntPtr)hwnd.Value;
         } 
         catch (COMException) { }
@@ -164,7 +164,7 @@ public partial class ExplorerView : IDisposable
         try
         {
             // A COM failure or a view without IFolderView2 both yield null.
-            _sb.QueryActiveShellView(out var view);
+            _shellBrowser.QueryActiveShellView(out var view);
             if (view is not IFolderView2 folderView)
             {
                 return null;
