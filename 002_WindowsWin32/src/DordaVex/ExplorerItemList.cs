@@ -108,12 +108,12 @@ public class ExplorerItemList
                 yield break;
             }
             shellItem[0].GetDisplayName(SIGDN.SIGDN_DESKTOPABSOLUTEPARSING, out var displayName);
-            var msg = displayName.ToString();
+            var path = displayName.ToString();
             unsafe
             {
                 Marshal.FreeCoTaskMem((nint)displayName.Value);
             }
-            yield return msg;
+            yield return path;
         }
     }
 }
