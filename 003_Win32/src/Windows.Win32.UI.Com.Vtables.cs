@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 /// <summary>FolderItem: 7 + 17 slots.</summary>
 [InlineArray(24)]
-internal struct ExtraComInterfaceVtable
+internal struct FolderItemVtable
 {
     private nint _slot;
 }

@@ -14,7 +14,7 @@ internal unsafe interface IFolderItemAutomation : global::Windows.Win32.UI.Shell
     /// stale.
     /// </summary>
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
-    public static readonly ExtraComInterfaceVtable Vtable;
+    public static readonly FolderItemVtable Vtable;
 
     /// <summary>
     /// The placeholder slots are implemented only to satisfy the interface; a managed call to any
@@ -92,7 +92,7 @@ internal unsafe interface IFolderItemAutomation : global::Windows.Win32.UI.Shell
 /// Supplies the IID and vtable that the COM wrappers expose when native code asks for this
 /// interface through QueryInterface.
 /// </summary>
-internal unsafe class FolderItemInterfaceType : global::System.Runtime.InteropServices.Marshalling.IIUnknownInterfaceType
+internal unsafe class FolderItemsInterfaceType : global::System.Runtime.InteropServices.Marshalling.IIUnknownInterfaceType
 {
     /// <summary>
     /// Taking the address with Unsafe.AsPointer is sound only because the field it points at is
@@ -126,7 +126,7 @@ internal unsafe interface IFolderItemsAutomation : global::Windows.Win32.UI.Shel
 /// Pairs an IID with the vtable pointer that native callers receive for it; both must describe the
 /// same interface layout.
 /// </summary>
-internal unsafe class FolderItemsInterfaceType : global::System.Runtime.InteropServices.Marshalling.IIUnknownInterfaceType
+internal unsafe class FolderInterfaceType : global::System.Runtime.InteropServices.Marshalling.IIUnknownInterfaceType
 {
     public static void** ManagedVirtualMethodTable => (void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(in IFolderAutomation.Vtable);
     public static global::System.Guid Iid { get; } = new global::System.Guid(new byte[] { 96, 222, 203, 187, 255, 195, 206, 17, 131, 80, 68, 69, 83, 84, 0, 0 });
@@ -476,7 +476,7 @@ internal unsafe interface IShellAutomation : global::Windows.Win32.UI.Shell.IShe
 /// As with the other interface types, the IID and the vtable it points at must describe the same
 /// interface, or native calls land in the wrong slots.
 /// </summary>
-internal unsafe class ShellWindowsInterfaceType : global::System.Runtime.InteropServices.Marshalling.IIUnknownInterfaceType
+internal unsafe class ShellDispatch2InterfaceType : global::System.Runtime.InteropServices.Marshalling.IIUnknownInterfaceType
 {
     public static void** ManagedVirtualMethodTable => (void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer(in IShellDispatch2Abi.Vtable);
     public static global::System.Guid Iid { get; } = new global::System.Guid(new byte[] { 44, 137, 198, 164, 169, 59, 210, 17, 157, 234, 0, 192, 79, 177, 97, 98 });
