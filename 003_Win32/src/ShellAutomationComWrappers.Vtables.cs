@@ -1,6 +1,6 @@
-// The vtable layouts that Windows.Win32.UI.Com.cs names, written by hand: one pointer-sized slot for
-// each method of the interface, IUnknown's three and IDispatch's four first. As in that file,
-// nothing fills them in or registers them.
+// The vtable layouts that ShellAutomationComWrappers.cs names, written by hand: one pointer-sized
+// slot for each method of the interface, IUnknown's three and IDispatch's four first. As in that
+// file, nothing fills them in or registers them.
 using System.Runtime.CompilerServices;
 
 /// <summary>FolderItem: 7 + 17 slots.</summary>
