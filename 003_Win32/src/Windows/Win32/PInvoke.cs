@@ -171,14 +171,10 @@ namespace Windows.Win32 {
 		internal static Windows.Win32.Foundation.HRESULT CoCreateInstance<T>(in global::System.Guid rclsid, object? pUnkOuter, Windows.Win32.System.Com.CLSCTX dwClsContext, out T ppv)
 			where T : class
 		{
-			ref readonly global::System.Guid __query = ref rclsid;
-			object? __punkOuter = pUnkOuter;
-			Windows.Win32.System.Com.CLSCTX __dwClsContext = dwClsContext;
-			object? __ppv;
 			// The interface ID comes from typeof(T).GUID, so T must be a COM interface type
 			// carrying the matching Guid attribute; a class or an interface without one asks COM
 			// for the wrong IID.
-			var __retVal = PInvoke.CoCreateInstance(in __query, __punkOuter, __dwClsContext, typeof(T).GUID, out __ppv);
+			var __retVal = PInvoke.CoCreateInstance(in rclsid, pUnkOuter, dwClsContext, typeof(T).GUID, out var __ppv);
 			// The cast is unchecked against null: on a failing HRESULT ppv may be null, so callers
 			// must test the returned HRESULT before using the object.
 			ppv = (T?)__ppv!;
