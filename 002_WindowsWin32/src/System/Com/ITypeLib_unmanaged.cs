@@ -13,7 +13,7 @@ namespace Windows.Win32.System.Com;
 [GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IComIID
 {
-  internal static readonly Guid IID_Guid = new Guid(132098, (short) 0, (short) 0, (byte) 192, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 70);
+  internal static readonly Guid IID_Guid = new Guid(132098, 0, 0, 192, 0, 0, 0, 0, 0, 0, 70);
   private unsafe void** lpVtbl;
 
   [OverloadResolutionPriority(1)]
@@ -75,7 +75,7 @@ internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IC
       {
         PWSTR szNameBuf1 = new PWSTR(reference);
         this.IsName(szNameBuf1, lHashVal, pfNameBuf);
-        szNameBuf = szNameBuf.Slice(0, (int) szNameBuf1.Length);
+        szNameBuf = szNameBuf.Slice(0, szNameBuf1.Length);
       }
     }
   }
@@ -94,7 +94,7 @@ internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IC
     {
       PWSTR szNameBuf1 = new PWSTR(reference);
       this.FindName(szNameBuf1, lHashVal, out ppTInfo, out rgMemId, ref pcFound);
-      szNameBuf = szNameBuf.Slice(0, (int) szNameBuf1.Length);
+      szNameBuf = szNameBuf.Slice(0, szNameBuf1.Length);
     }
   }
 
@@ -112,7 +112,7 @@ internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IC
     Guid guid = typeof (T).GUID;
     void* obj;
     Windows.Win32.Foundation.HRESULT result = this.QueryInterface(&guid, &obj);
-    ppv = result.Succeeded ? (T*) obj : (T*) null;
+    ppv = result.Succeeded ? (T*) obj : null;
     return result;
   }
 }

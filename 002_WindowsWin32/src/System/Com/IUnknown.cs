@@ -13,7 +13,7 @@ namespace Windows.Win32.System.Com;
 [GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal partial struct IUnknown : global::Windows.Win32.System.Com.IComIID
 {
-  internal static readonly Guid IID_Guid = new Guid(0, 0, 0, (byte) 192, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 70);
+  internal static readonly Guid IID_Guid = new Guid(0, 0, 0, 192, 0, 0, 0, 0, 0, 0, 70);
   private unsafe void** lpVtbl;
 
   [OverloadResolutionPriority(1)]
@@ -31,7 +31,7 @@ internal partial struct IUnknown : global::Windows.Win32.System.Com.IComIID
     Guid guid = typeof (T).GUID;
     void* obj;
     HRESULT result = this.QueryInterface(&guid, &obj);
-    ppv = result.Succeeded ? (T*) obj : (T*) null;
+    ppv = result.Succeeded ? (T*) obj : null;
     return result;
   }
 

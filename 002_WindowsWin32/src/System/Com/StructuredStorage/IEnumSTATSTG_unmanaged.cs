@@ -15,7 +15,7 @@ namespace Windows.Win32.System.Com.StructuredStorage;
 [SupportedOSPlatform("windows5.0")]
 internal partial struct IEnumSTATSTG_unmanaged : global::Windows.Win32.System.Com.IComIID
 {
-  internal static readonly Guid IID_Guid = new Guid(13, (short) 0, (short) 0, (byte) 192, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 70);
+  internal static readonly Guid IID_Guid = new Guid(13, 0, 0, 192, 0, 0, 0, 0, 0, 0, 70);
   private unsafe void** lpVtbl;
 
   [OverloadResolutionPriority(1)]
@@ -39,7 +39,7 @@ internal partial struct IEnumSTATSTG_unmanaged : global::Windows.Win32.System.Co
     Guid guid = typeof (T).GUID;
     void* obj;
     HRESULT result = this.QueryInterface(&guid, &obj);
-    ppv = result.Succeeded ? (T*) obj : (T*) null;
+    ppv = result.Succeeded ? (T*) obj : null;
     return result;
   }
 }

@@ -16,7 +16,7 @@ namespace Windows.Win32.System.Com.StructuredStorage;
 [SupportedOSPlatform("windows5.0")]
 internal partial struct IStorage_unmanaged : global::Windows.Win32.System.Com.IComIID
 {
-  internal static readonly Guid IID_Guid = new Guid(11, (short) 0, (short) 0, (byte) 192, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 70);
+  internal static readonly Guid IID_Guid = new Guid(11, 0, 0, 192, 0, 0, 0, 0, 0, 0, 70);
   private unsafe void** lpVtbl;
 
   [OverloadResolutionPriority(1)]
@@ -38,7 +38,7 @@ internal partial struct IStorage_unmanaged : global::Windows.Win32.System.Com.IC
     out IStream_unmanaged* ppstm)
   {
     fixed (char* pcwszName = pwcsName)
-      this.CreateStream((PCWSTR) pcwszName, grfMode, reserved1, reserved2, out ppstm);
+      this.CreateStream(pcwszName, grfMode, reserved1, reserved2, out ppstm);
   }
 
   internal unsafe void OpenStream(
@@ -48,7 +48,7 @@ internal partial struct IStorage_unmanaged : global::Windows.Win32.System.Com.IC
     out IStream_unmanaged* ppstm)
   {
     fixed (char* pcwszName = pwcsName)
-      this.OpenStream((PCWSTR) pcwszName, (void*) null, grfMode, reserved2, out ppstm);
+      this.OpenStream(pcwszName, null, grfMode, reserved2, out ppstm);
   }
 
   [OverloadResolutionPriority(1)]
@@ -60,7 +60,7 @@ internal partial struct IStorage_unmanaged : global::Windows.Win32.System.Com.IC
     out IStorage_unmanaged* ppstg)
   {
     fixed (char* pcwszName = pwcsName)
-      this.CreateStorage((PCWSTR) pcwszName, grfMode, reserved1, reserved2, out ppstg);
+      this.CreateStorage(pcwszName, grfMode, reserved1, reserved2, out ppstg);
   }
 
   [OverloadResolutionPriority(1)]
@@ -75,7 +75,7 @@ internal partial struct IStorage_unmanaged : global::Windows.Win32.System.Com.IC
     fixed (ushort** snbExclude1 = &snbExclude)
     {
       fixed (char* pcwszName = pwcsName)
-        this.OpenStorage((PCWSTR) pcwszName, pstgPriority, grfMode, snbExclude1, reserved, out ppstg);
+        this.OpenStorage(pcwszName, pstgPriority, grfMode, snbExclude1, reserved, out ppstg);
     }
   }
 
@@ -98,20 +98,20 @@ internal partial struct IStorage_unmanaged : global::Windows.Win32.System.Com.IC
     fixed (char* pcwszNewNameBuf = pwcsNewName)
     {
       fixed (char* pcwszName = pwcsName)
-        this.MoveElementTo((PCWSTR) pcwszName, pstgDest, (PCWSTR) pcwszNewNameBuf, grfFlags);
+        this.MoveElementTo(pcwszName, pstgDest, pcwszNewNameBuf, grfFlags);
     }
   }
 
   internal unsafe void EnumElements(out IEnumSTATSTG_unmanaged* ppenum)
   {
-    this.EnumElements(0U, (void*) null, 0U, out ppenum);
+    this.EnumElements(0U, null, 0U, out ppenum);
   }
 
   [OverloadResolutionPriority(1)]
   internal unsafe void DestroyElement(string pwcsName)
   {
     fixed (char* pcwszName = pwcsName)
-      this.DestroyElement((PCWSTR) pcwszName);
+      this.DestroyElement(pcwszName);
   }
 
   [OverloadResolutionPriority(1)]
@@ -120,7 +120,7 @@ internal partial struct IStorage_unmanaged : global::Windows.Win32.System.Com.IC
     fixed (char* pcwszNewNameBuf = pwcsNewName)
     {
       fixed (char* pcwszOldName = pwcsOldName)
-        this.RenameElement((PCWSTR) pcwszOldName, (PCWSTR) pcwszNewNameBuf);
+        this.RenameElement(pcwszOldName, pcwszNewNameBuf);
     }
   }
 
@@ -138,7 +138,7 @@ internal partial struct IStorage_unmanaged : global::Windows.Win32.System.Com.IC
         fixed (FILETIME* pctime1 = &pctime)
         {
           fixed (char* pcwszName = pwcsName)
-            this.SetElementTimes((PCWSTR) pcwszName, pctime1, patime1, pmtime1);
+            this.SetElementTimes(pcwszName, pctime1, patime1, pmtime1);
         }
       }
     }
@@ -163,7 +163,7 @@ internal partial struct IStorage_unmanaged : global::Windows.Win32.System.Com.IC
     Guid guid = typeof (T).GUID;
     void* obj;
     HRESULT result = this.QueryInterface(&guid, &obj);
-    ppv = result.Succeeded ? (T*) obj : (T*) null;
+    ppv = result.Succeeded ? (T*) obj : null;
     return result;
   }
 }
