@@ -29,8 +29,8 @@ internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IC
   [OverloadResolutionPriority(1)]
   internal unsafe void GetTypeInfoType(uint index, out TYPEKIND pTKind)
   {
-    fixed (TYPEKIND* pTkind = &pTKind)
-      this.GetTypeInfoType(index, pTkind);
+    fixed (TYPEKIND* pTKind_local = &pTKind)
+      this.GetTypeInfoType(index, pTKind_local);
   }
 
   [OverloadResolutionPriority(1)]
@@ -43,8 +43,8 @@ internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IC
   [OverloadResolutionPriority(1)]
   internal unsafe void GetLibAttr(out TLIBATTR* ppTLibAttr)
   {
-    fixed (TLIBATTR** ppTlibAttr = &ppTLibAttr)
-      this.GetLibAttr(ppTlibAttr);
+    fixed (TLIBATTR** ppTLibAttr_local = &ppTLibAttr)
+      this.GetLibAttr(ppTLibAttr_local);
   }
 
   [OverloadResolutionPriority(1)]
@@ -55,13 +55,13 @@ internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IC
     out uint pdwHelpContext,
     out SysFreeStringSafeHandle pBstrHelpFile)
   {
-    BSTR output_BSTR;
-    BSTR output_BSTR1;
-    BSTR output_BSTR2;
-    this.GetDocumentation(index, &output_BSTR, &output_BSTR1, out pdwHelpContext, &output_BSTR2);
-    pBstrName = new SysFreeStringSafeHandle((IntPtr) output_BSTR, true);
-    pBstrDocString = new SysFreeStringSafeHandle((IntPtr) output_BSTR1, true);
-    pBstrHelpFile = new SysFreeStringSafeHandle((IntPtr) output_BSTR2, true);
+    BSTR bstrName;
+    BSTR bstrDocString;
+    BSTR bstrHelpFile;
+    this.GetDocumentation(index, &bstrName, &bstrDocString, out pdwHelpContext, &bstrHelpFile);
+    pBstrName = new SysFreeStringSafeHandle((IntPtr) bstrName, true);
+    pBstrDocString = new SysFreeStringSafeHandle((IntPtr) bstrDocString, true);
+    pBstrHelpFile = new SysFreeStringSafeHandle((IntPtr) bstrHelpFile, true);
   }
 
   [OverloadResolutionPriority(1)]
@@ -101,8 +101,8 @@ internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IC
   [OverloadResolutionPriority(1)]
   internal unsafe void ReleaseTLibAttr(in TLIBATTR pTLibAttr)
   {
-    fixed (TLIBATTR* pTlibAttr = &pTLibAttr)
-      this.ReleaseTLibAttr(pTlibAttr);
+    fixed (TLIBATTR* pTLibAttr_local = &pTLibAttr)
+      this.ReleaseTLibAttr(pTLibAttr_local);
   }
 
   internal unsafe Windows.Win32.Foundation.HRESULT QueryInterface<T>(
