@@ -61,7 +61,7 @@ public partial class EggShell : IDisposable {
 
         // Location 0 with SWC_DESKTOP asks for the desktop window; SWFO_NEEDDISPATCH returns its
         // dispatch object.
-        object location = 0u;
+        object location = PInvoke.CSIDL_DESKTOP;
         object locationRoot = null;
         var desktop = shellWindows.FindWindowSW(
             location,
@@ -126,7 +126,7 @@ public partial class EggShell : IDisposable {
 
     public static ForegroundWindowInfo GetForegroundWindowInfo() {
         var hwnd = PInvoke.GetForegroundWindow();
-        var title = GetWindowTitle((nint)hwnd, 256);
+        var title = GetWindowTitle(hwnd, 256);
         // If no ShellTabWindowClass child exists, TabWindowClass is tried; if neither exists,
         // ActiveTabHandle is a null handle.
         var hwndTab = PInvoke.FindWindowEx(hwnd, HWND.Null, "ShellTabWindowClass", null);
