@@ -107,8 +107,6 @@ internal interface IShellDispatch5 : IShellDispatch, IShellDispatch2, IShellDisp
     [return: MarshalAs(UnmanagedType.Struct)]
     new object GetSystemInformation(BSTR name);
 
-    /* Methods and properties inherited from IShellDispatch3 */
-
     [return: MarshalAs(UnmanagedType.Struct)]
     new object ServiceStart(BSTR ServiceName, [MarshalAs(UnmanagedType.Struct)] object Persistent);
 
@@ -124,9 +122,11 @@ internal interface IShellDispatch5 : IShellDispatch, IShellDispatch2, IShellDisp
     [return: MarshalAs(UnmanagedType.Struct)]
     new object ShowBrowserBar(BSTR bstrClsid, [MarshalAs(UnmanagedType.Struct)] object bShow);
 
-    /* Methods and properties inherited from IShellDispatch4 */
+    /* Methods and properties inherited from IShellDispatch3 */
 
     new void AddToRecent([MarshalAs(UnmanagedType.Struct)] object varFile, BSTR bstrCategory);
+
+    /* Methods and properties inherited from IShellDispatch4 */
 
     new void WindowsSecurity();
 
@@ -140,6 +140,8 @@ internal interface IShellDispatch5 : IShellDispatch, IShellDispatch2, IShellDisp
     /// test for nonzero.
     /// </summary>
     new VARIANT_BOOL GetSetting(int lSetting);
+
+    /* Methods and properties of IShellDispatch5 */
 
     new void WindowSwitcher();
 }

@@ -100,8 +100,6 @@ internal interface IShellDispatch6 : IShellDispatch, IShellDispatch2, IShellDisp
     [return: MarshalAs(UnmanagedType.Struct)]
     new object GetSystemInformation(BSTR name);
 
-    /* Methods and properties inherited from IShellDispatch3 */
-
     [return: MarshalAs(UnmanagedType.Struct)]
     new object ServiceStart(BSTR ServiceName, [MarshalAs(UnmanagedType.Struct)] object Persistent);
 
@@ -117,9 +115,11 @@ internal interface IShellDispatch6 : IShellDispatch, IShellDispatch2, IShellDisp
     [return: MarshalAs(UnmanagedType.Struct)]
     new object ShowBrowserBar(BSTR bstrClsid, [MarshalAs(UnmanagedType.Struct)] object bShow);
 
-    /* Methods and properties inherited from IShellDispatch4 */
+    /* Methods and properties inherited from IShellDispatch3 */
 
     new void AddToRecent([MarshalAs(UnmanagedType.Struct)] object varFile, BSTR bstrCategory);
+
+    /* Methods and properties inherited from IShellDispatch4 */
 
     new void WindowsSecurity();
 
@@ -132,6 +132,8 @@ internal interface IShellDispatch6 : IShellDispatch, IShellDispatch2, IShellDisp
     /// VARIANT_BOOL true is -1, so test for nonzero rather than equality with 1.
     /// </summary>
     new VARIANT_BOOL GetSetting(int lSetting);
+
+    /* Methods and properties inherited from IShellDispatch5 */
 
     new void WindowSwitcher();
 
