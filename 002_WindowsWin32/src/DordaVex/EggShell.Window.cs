@@ -19,7 +19,7 @@ public partial class EggShell {
     /// Whether the window is the desktop: Explorer's Progman window, or the WorkerW window that holds
     /// the desktop icons once the wallpaper has been changed
     /// </summary>
-    private static bool IsWindowOpenedFromDesktop(nint hWnd) {
+    private static bool IsDesktopWindow(nint hWnd) {
         Span<char> buffer = stackalloc char[256];
         ReadOnlySpan<char> className = buffer[..PInvoke.GetClassName((HWND)hWnd, buffer)];
         return className is "Progman" or "WorkerW";

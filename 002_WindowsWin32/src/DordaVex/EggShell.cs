@@ -184,7 +184,7 @@ public partial class EggShell : IDisposable {
 
             // This checks only the foreground handle, so when it holds, the first window that
             // yields a browser is returned whatever its handles.
-            if (IsWindowOpenedFromDesktop(fgWindow.WindowHandle)) {
+            if (IsDesktopWindow(fgWindow.WindowHandle)) {
                 foregroundView = view;
                 break;
             }
