@@ -17,11 +17,11 @@ internal struct SAFEARRAY
 
   internal static unsafe int SizeOf(int count)
   {
-    int num = sizeof (SAFEARRAY);
+    int size = sizeof (SAFEARRAY);
     if (count > 1)
-      num += checked ((count - 1) * sizeof (SAFEARRAYBOUND));
+      size += checked ((count - 1) * sizeof (SAFEARRAYBOUND));
     else if (count < 0)
       throw new ArgumentOutOfRangeException();
-    return num;
+    return size;
   }
 }
