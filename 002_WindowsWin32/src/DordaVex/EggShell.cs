@@ -61,16 +61,16 @@ public partial class EggShell : IDisposable {
 
         // Location 0 with SWC_DESKTOP asks for the desktop window; SWFO_NEEDDISPATCH returns its
         // dispatch object.
-        object location = 0u;
+        object location = PInvoke.CSIDL_DESKTOP;
         object locationRoot = null;
-        var hrFind = shellWindows.FindWindowSW(
+        var desktop = shellWindows.FindWindowSW(
             location,
             locationRoot,
             ShellWindowTypeConstants.SWC_DESKTOP,
             out var handle,
             ShellWindowFindWindowOptions.SWFO_NEEDDISPATCH);
 
-        return (hrFind, handle);
+        return (desktop, handle);
     }
 
     /// <summary>
@@ -83,42 +83,42 @@ public partial class EggShell : IDisposable {
             return;
         }
 
-        object deskTop = null;
+        object desktop = null;
         if (includeDesktop) {
-            deskTop = GetDesktopShell().Item1;
+            desktop = GetDesktopShell().Item1;
         }
 
-        // Index -1 stands for the desktop; when includeDesktop is false, deskTop is null, the cast
+        // Index -1 stands for the desktop; when includeDesktop is false, desktop is null, the cast
         // yields null and the iteration is skipped.
         for (var i = -1; i < shellWindows.Count; i++) {
-            var iSp = (i == -1
-                ? deskTop
+            var serviceProvider = (i == -1
+                ? desktop
                 : shellWindows.Item(i)) as IServiceProvider;
-            var ieA = iSp as IWebBrowserApp;
+            var webBrowserApp = serviceProvider as IWebBrowserApp;
 
-            if (ieA == null) {
+            if (webBrowserApp == null) {
                 continue;
             }
 
-            iSp.QueryService(PInvoke.SID_STopLevelBrowser, typeof(IShellBrowser).GUID, out var value);
+            serviceProvider.QueryService(PInvoke.SID_STopLevelBrowser, typeof(IShellBrowser).GUID, out var value);
 
             // A non-browser result is released along with the window, which is then skipped.
             if (value is not IShellBrowser browser) {
-                Marshal.ReleaseComObject(ieA);
+                Marshal.ReleaseComObject(webBrowserApp);
                 Marshal.ReleaseComObject(value);
                 continue;
             }
 
             // The view is disposed at the end of each iteration, so fn may use it only during the
             // call and must not keep it.
-            using var ev = new ExplorerView(browser, ieA);
-            if (fn(ev)) {
+            using var view = new ExplorerView(browser, webBrowserApp);
+            if (fn(view)) {
                 break;
             }
         }
 
-        if (deskTop != null) {
-            Marshal.ReleaseComObject(deskTop);
+        if (desktop != null) {
+            Marshal.ReleaseComObject(desktop);
         }
 
         Marshal.ReleaseComObject(shellWindows);
@@ -126,7 +126,7 @@ public partial class EggShell : IDisposable {
 
     public static ForegroundWindowInfo GetForegroundWindowInfo() {
         var hwnd = PInvoke.GetForegroundWindow();
-        var title = GetWindowTitle((nint)hwnd, 256);
+        var title = GetWindowTitle(hwnd, 256);
         // If no ShellTabWindowClass child exists, TabWindowClass is tried; if neither exists,
         // ActiveTabHandle is a null handle.
         var hwndTab = PInvoke.FindWindowEx(hwnd, HWND.Null, "ShellTabWindowClass", null);
@@ -146,63 +146,63 @@ public partial class EggShell : IDisposable {
     /// </summary>
     public ExplorerView GetForegroundWindowView() {
         // Stays null when no window matches.
-        ExplorerView rv = null;
+        ExplorerView foregroundView = null;
 
         if (_shell.Windows() is not IShellWindows shellWindows) {
-            return rv;
+            return foregroundView;
         }
 
         var fgWindow = GetForegroundWindowInfo();
 
-        var deskTop = GetDesktopShell().Item1;
+        var desktop = GetDesktopShell().Item1;
         for (var i = -1; i < shellWindows.Count; i++) {
-            var iSp = (i == -1
-                ? deskTop
+            var serviceProvider = (i == -1
+                ? desktop
                 : shellWindows.Item(i)) as IServiceProvider;
-            var ieA = iSp as IWebBrowserApp;
+            var webBrowserApp = serviceProvider as IWebBrowserApp;
 
-            if (ieA == null) {
+            if (webBrowserApp == null) {
                 continue;
             }
 
-            // From here the desktop object is released through ieA, or by the view that takes it.
+            // From here the desktop object is released through webBrowserApp, or by the view that
+            // takes it.
             if (i == -1) {
-                deskTop = null;
+                desktop = null;
             }
 
-            var iidSTopLevelBrowser = PInvoke.SID_STopLevelBrowser;
-            iSp.QueryService(iidSTopLevelBrowser, typeof(IShellBrowser).GUID, out var obj);
+            serviceProvider.QueryService(PInvoke.SID_STopLevelBrowser, typeof(IShellBrowser).GUID, out var obj);
             
             if (obj is not IShellBrowser browser) {
-                Marshal.ReleaseComObject(ieA);
+                Marshal.ReleaseComObject(webBrowserApp);
                 Marshal.ReleaseComObject(obj);
                 continue;
             }
             // Not disposed here; a matched view passes to the caller, who must dispose it, and
             // others are disposed below.
-            var ev = new ExplorerView(browser, ieA);
+            var view = new ExplorerView(browser, webBrowserApp);
 
             // This checks only the foreground handle, so when it holds, the first window that
             // yields a browser is returned whatever its handles.
-            if (IsWindowOpenedFromDesktop(fgWindow.WindowHandle)) {
-                rv = ev;
+            if (IsDesktopWindow(fgWindow.WindowHandle)) {
+                foregroundView = view;
                 break;
             }
 
-            if (ev.GetWindowHandle() == fgWindow.WindowHandle && ev.GetTabViewHandle() == fgWindow.ActiveTabHandle) {
-                rv = ev;
+            if (view.GetWindowHandle() == fgWindow.WindowHandle && view.GetTabViewHandle() == fgWindow.ActiveTabHandle) {
+                foregroundView = view;
                 break;
             }
 
-            ev.Dispose();
+            view.Dispose();
         }
 
-        if (deskTop != null) {
-            Marshal.ReleaseComObject(deskTop);
+        if (desktop != null) {
+            Marshal.ReleaseComObject(desktop);
         }
 
         Marshal.ReleaseComObject(shellWindows);
-        return rv;
+        return foregroundView;
     }
 }
 
@@ -216,17 +216,17 @@ public class ForegroundWindowInfo {
 /// Provides methods specific to Windows Explorer's IFolderView2 interface.
 /// </summary>
 public class ExplorerFolderView : IDisposable {
-    private readonly IFolderView2 _fv2;
+    private readonly IFolderView2 _folderView;
 
     public bool IsDisposed;
 
     public ExplorerFolderView(object iFolderView2) {
-        _fv2 = (IFolderView2)iFolderView2;
+        _folderView = (IFolderView2)iFolderView2;
     }
 
     protected virtual void Dispose(bool disposing) {
         if (!IsDisposed) {
-            Marshal.ReleaseComObject(_fv2);
+            Marshal.ReleaseComObject(_folderView);
             IsDisposed = true;
         }
     }
@@ -242,7 +242,7 @@ public class ExplorerFolderView : IDisposable {
         GC.SuppressFinalize(this);
     }
 
-    public object FolderView { get => _fv2; }
+    public object FolderView { get => _folderView; }
 
     /// <summary>
     /// How many items in the folder
@@ -250,7 +250,7 @@ public class ExplorerFolderView : IDisposable {
     public int Count() {
         try {
             // SVGIO_ALLVIEW counts every item in the view; a COM failure also returns 0.
-            _fv2.ItemCount(_SVGIO.SVGIO_ALLVIEW, out var n);
+            _folderView.ItemCount(_SVGIO.SVGIO_ALLVIEW, out var n);
             return n;
         }
         catch (COMException) {
@@ -264,14 +264,12 @@ public class ExplorerFolderView : IDisposable {
     /// </summary>
     public ExplorerItemList GetItems(FolderItemViewOptions itemOption = FolderItemViewOptions.SVGIO_FLAG_VIEWORDER) {
         try {
-            var iidIsia = new Guid("b63ea76d-1f85-456f-a19c-48159efa858b");
-
             // The cast requires FolderItemViewOptions values to match _SVGIO.
-            _fv2.Items((_SVGIO)itemOption, iidIsia, out var value);
+            _folderView.Items((_SVGIO)itemOption, typeof(IShellItemArray).GUID, out var value);
 
             // Any other returned interface falls through to an empty list.
-            if (value is IShellItemArray isia) {
-                return new ExplorerItemList(isia);
+            if (value is IShellItemArray itemArray) {
+                return new ExplorerItemList(itemArray);
             }
         }
         catch (COMException) {
@@ -287,10 +285,10 @@ public class ExplorerFolderView : IDisposable {
     public IEnumerable<FolderSortColumn> GetSortColumns() {
         try {
             // The count sizes the array that GetSortColumns fills; zero gives an empty sequence.
-            _fv2.GetSortColumnCount(out var n);
+            _folderView.GetSortColumnCount(out var n);
             var sortCols = new SORTCOLUMN[n];
 
-            _fv2.GetSortColumns(sortCols);
+            _folderView.GetSortColumns(sortCols);
 
             // Select is lazy, so PSGetNameFromPropertyKey runs when the caller enumerates, outside
             // this try, and its COMException reaches the caller.

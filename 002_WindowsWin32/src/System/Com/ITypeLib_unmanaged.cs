@@ -13,7 +13,7 @@ namespace Windows.Win32.System.Com;
 [GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
 internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IComIID
 {
-  internal static readonly Guid IID_Guid = new Guid(132098, (short) 0, (short) 0, (byte) 192, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 0, (byte) 70);
+  internal static readonly Guid IID_Guid = new Guid(132098, 0, 0, 192, 0, 0, 0, 0, 0, 0, 70);
   private unsafe void** lpVtbl;
 
   [OverloadResolutionPriority(1)]
@@ -29,8 +29,8 @@ internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IC
   [OverloadResolutionPriority(1)]
   internal unsafe void GetTypeInfoType(uint index, out TYPEKIND pTKind)
   {
-    fixed (TYPEKIND* pTkind = &pTKind)
-      this.GetTypeInfoType(index, pTkind);
+    fixed (TYPEKIND* pTKind_local = &pTKind)
+      this.GetTypeInfoType(index, pTKind_local);
   }
 
   [OverloadResolutionPriority(1)]
@@ -43,8 +43,8 @@ internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IC
   [OverloadResolutionPriority(1)]
   internal unsafe void GetLibAttr(out TLIBATTR* ppTLibAttr)
   {
-    fixed (TLIBATTR** ppTlibAttr = &ppTLibAttr)
-      this.GetLibAttr(ppTlibAttr);
+    fixed (TLIBATTR** ppTLibAttr_local = &ppTLibAttr)
+      this.GetLibAttr(ppTLibAttr_local);
   }
 
   [OverloadResolutionPriority(1)]
@@ -55,13 +55,13 @@ internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IC
     out uint pdwHelpContext,
     out SysFreeStringSafeHandle pBstrHelpFile)
   {
-    BSTR output_BSTR;
-    BSTR output_BSTR1;
-    BSTR output_BSTR2;
-    this.GetDocumentation(index, &output_BSTR, &output_BSTR1, out pdwHelpContext, &output_BSTR2);
-    pBstrName = new SysFreeStringSafeHandle((IntPtr) output_BSTR, true);
-    pBstrDocString = new SysFreeStringSafeHandle((IntPtr) output_BSTR1, true);
-    pBstrHelpFile = new SysFreeStringSafeHandle((IntPtr) output_BSTR2, true);
+    BSTR bstrName;
+    BSTR bstrDocString;
+    BSTR bstrHelpFile;
+    this.GetDocumentation(index, &bstrName, &bstrDocString, out pdwHelpContext, &bstrHelpFile);
+    pBstrName = new SysFreeStringSafeHandle((IntPtr) bstrName, true);
+    pBstrDocString = new SysFreeStringSafeHandle((IntPtr) bstrDocString, true);
+    pBstrHelpFile = new SysFreeStringSafeHandle((IntPtr) bstrHelpFile, true);
   }
 
   [OverloadResolutionPriority(1)]
@@ -75,7 +75,7 @@ internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IC
       {
         PWSTR szNameBuf1 = new PWSTR(reference);
         this.IsName(szNameBuf1, lHashVal, pfNameBuf);
-        szNameBuf = szNameBuf.Slice(0, (int) szNameBuf1.Length);
+        szNameBuf = szNameBuf.Slice(0, szNameBuf1.Length);
       }
     }
   }
@@ -94,15 +94,15 @@ internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IC
     {
       PWSTR szNameBuf1 = new PWSTR(reference);
       this.FindName(szNameBuf1, lHashVal, out ppTInfo, out rgMemId, ref pcFound);
-      szNameBuf = szNameBuf.Slice(0, (int) szNameBuf1.Length);
+      szNameBuf = szNameBuf.Slice(0, szNameBuf1.Length);
     }
   }
 
   [OverloadResolutionPriority(1)]
   internal unsafe void ReleaseTLibAttr(in TLIBATTR pTLibAttr)
   {
-    fixed (TLIBATTR* pTlibAttr = &pTLibAttr)
-      this.ReleaseTLibAttr(pTlibAttr);
+    fixed (TLIBATTR* pTLibAttr_local = &pTLibAttr)
+      this.ReleaseTLibAttr(pTLibAttr_local);
   }
 
   internal unsafe Windows.Win32.Foundation.HRESULT QueryInterface<T>(
@@ -112,7 +112,7 @@ internal partial struct ITypeLib_unmanaged : global::Windows.Win32.System.Com.IC
     Guid guid = typeof (T).GUID;
     void* obj;
     Windows.Win32.Foundation.HRESULT result = this.QueryInterface(&guid, &obj);
-    ppv = result.Succeeded ? (T*) obj : (T*) null;
+    ppv = result.Succeeded ? (T*) obj : null;
     return result;
   }
 }
