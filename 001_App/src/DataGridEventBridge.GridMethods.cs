@@ -361,10 +361,15 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
     }
 
     /// <summary>
-    /// Column visibility, addition, removal and display changes all re-run the same layout step as
-    /// row changes.
+    /// Column state, width, addition and removal changes all re-run the same layout step as row
+    /// changes.
     /// </summary>
     private void HandleColumnStateChanged(object sender, DataGridViewColumnStateChangedEventArgs e)
+    {
+        LayoutControls();
+    }
+
+    private void HandleColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
     {
         LayoutControls();
     }
@@ -375,11 +380,6 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
     }
 
     private void HandleColumnRemoved(object sender, DataGridViewColumnEventArgs e)
-    {
-        LayoutControls();
-    }
-
-    private void HandleColumnDisplayChanged(object sender, DataGridViewColumnEventArgs e)
     {
         LayoutControls();
     }

@@ -71,15 +71,15 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		this.grid.DragLeave += new EventHandler(this.ClearDropIndicator);
 		this.grid.DragDrop += new DragEventHandler(this.DropRows);
 		this.grid.Paint += new PaintEventHandler(this.PaintDropIndicator);
-		this.grid.GotFocus += new EventHandler(this.ApplyAlternateCellStyles);
-		this.grid.LostFocus += new EventHandler(this.ApplyNormalCellStyles);
+		this.grid.GotFocus += new EventHandler(this.ApplyFocusedCellStyles);
+		this.grid.LostFocus += new EventHandler(this.ApplyUnfocusedCellStyles);
 		this.grid.MouseDown += new MouseEventHandler(this.ShowContextMenu);
 		this.grid.RowsAdded += new DataGridViewRowsAddedEventHandler(this.HandleRowsAdded);
 		this.grid.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.HandleRowsRemoved);
 		this.grid.ColumnStateChanged += new DataGridViewColumnStateChangedEventHandler(this.HandleColumnStateChanged);
-		this.grid.ColumnWidthChanged += new DataGridViewColumnEventHandler(this.HandleColumnAdded);
-		this.grid.ColumnAdded += new DataGridViewColumnEventHandler(this.HandleColumnRemoved);
-		this.grid.ColumnRemoved += new DataGridViewColumnEventHandler(this.HandleColumnDisplayChanged);
+		this.grid.ColumnWidthChanged += new DataGridViewColumnEventHandler(this.HandleColumnWidthChanged);
+		this.grid.ColumnAdded += new DataGridViewColumnEventHandler(this.HandleColumnAdded);
+		this.grid.ColumnRemoved += new DataGridViewColumnEventHandler(this.HandleColumnRemoved);
 		this.grid.Click += new EventHandler(this.HandleGridClick);
 		this.grid.DoubleClick += new EventHandler(this.HandleGridDoubleClick);
 		this.grid.Scroll += new ScrollEventHandler(this.SyncScrollOffsets);
@@ -505,7 +505,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// Builds fresh styles on each focus change so the current theme colors are read. This one uses
 	/// the inactive selection color while the grid has no focus.
 	/// </summary>
-	private void ApplyNormalCellStyles(object p, EventArgs m)
+	private void ApplyUnfocusedCellStyles(object p, EventArgs m)
 	{
 		this.grid.DefaultCellStyle = DataGridEventBridge.CreateCellStyle(false, false, false);
 		this.grid.AlternatingRowsDefaultCellStyle = DataGridEventBridge.CreateCellStyle(false, true, false);
@@ -514,7 +514,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// <summary>
 	/// Uses the active selection color while the grid has focus.
 	/// </summary>
-	private void ApplyAlternateCellStyles(object p, EventArgs m)
+	private void ApplyFocusedCellStyles(object p, EventArgs m)
 	{
 		this.grid.DefaultCellStyle = DataGridEventBridge.CreateCellStyle(true, false, false);
 		this.grid.AlternatingRowsDefaultCellStyle = DataGridEventBridge.CreateCellStyle(true, true, false);
