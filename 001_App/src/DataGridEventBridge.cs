@@ -448,7 +448,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// </summary>
 	private void DropRows(object p, DragEventArgs m)
 	{
-		RowScrollFilter filter = new RowScrollFilter();
+		DropRowFilter filter = new DropRowFilter();
 		filter.Owner = this;
 		if (!(m.Data.GetData(typeof(RowDragData)) is RowDragData) || this.GetDropRowIndex() < 0)
 		{
@@ -456,10 +456,10 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		}
 		filter.Rows = this.GetRowsList();
 		object[] array = (from x in this.GetRows().Cast<DataGridViewRow>()
-						  where filter.IsBeforeDisplayedRow(x)
+						  where filter.IsBeforeDropRow(x)
 						  select x).Except(this.GetSelectedRows().Cast<DataGridViewRow>()).Select((DataGridViewRow x) => filter.GetRowItem(x)).ToArray<object>();
 		object[] array2 = (from x in this.GetRows().Cast<DataGridViewRow>()
-						   where filter.IsAtOrAfterDisplayedRow(x)
+						   where filter.IsAtOrAfterDropRow(x)
 						   select x).Except(this.GetSelectedRows().Cast<DataGridViewRow>()).Select((DataGridViewRow x) => filter.GetRowItemValue(x)).ToArray<object>();
 		foreach (object item in array)
 		{

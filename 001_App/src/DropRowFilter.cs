@@ -9,18 +9,18 @@ using System.Windows.Forms;
 
 public sealed partial class DataGridEventBridge
 {
-	private sealed class RowScrollFilter
+	private sealed class DropRowFilter
 	{
 		public DataGridEventBridge Owner;
 
 		public IList Rows;
 
-		public bool IsBeforeDisplayedRow(DataGridViewRow row)
+		public bool IsBeforeDropRow(DataGridViewRow row)
 		{
 			return row.Index < Owner.GetDropRowIndex();
 		}
 
-		public bool IsAtOrAfterDisplayedRow(DataGridViewRow row)
+		public bool IsAtOrAfterDropRow(DataGridViewRow row)
 		{
 			return row.Index >= Owner.GetDropRowIndex();
 		}
