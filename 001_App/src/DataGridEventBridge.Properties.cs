@@ -3,7 +3,7 @@
  * and border-style queries are passed straight to that grid, so callers configure it through the
  * wrapper without touching it. A few members act on the wrapper instead: ControlBackColor uses the
  * base control's color, ScrollBarMode and EndInit call LayoutControls, and EditingEnabled and
- * AutoSizeEnabled use private fields. Cell formatting handlers live in the formattingHandler
+ * RowDragEnabled use private fields. Cell formatting handlers live in the formattingHandler
  * delegate field, which the add and remove methods update with a compare-and-swap loop so
  * concurrent callers never lose each other's changes. BeginInit and EndInit are meant to be called
  * as a pair around a batch of settings.
@@ -317,32 +317,32 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
         {
             // The value lives only in a private field of the wrapper; the inner grid is neither
             // read nor changed.
-            return allowDrop;
+            return editingEnabled;
         }
         set
         {
-            allowDrop = value;
+            editingEnabled = value;
         }
     }
 
     /// <summary>
-    /// Gets or sets a value indicating whether automatic sizing is enabled.
+    /// Gets or sets a value indicating whether selected rows can be dragged to a new place.
     /// </summary>
     /// <value>
-    /// <c>true</c> if automatic sizing is enabled; otherwise, <c>false</c>.
+    /// <c>true</c> if row dragging is enabled; otherwise, <c>false</c>.
     /// </value>
     [DefaultValue(true)]
-    public bool AutoSizeEnabled
+    public bool RowDragEnabled
     {
         get
         {
             // The value lives only in a private field of the wrapper; the inner grid is neither
             // read nor changed.
-            return allowSelection;
+            return rowDragEnabled;
         }
         set
         {
-            allowSelection = value;
+            rowDragEnabled = value;
         }
     }
 

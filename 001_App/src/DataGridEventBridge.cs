@@ -34,8 +34,8 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		this.scrollBarMode = ScrollBars.Both;
 		// -1 means no drop indicator is drawn.
 		this.dropRowIndex = -1;
-		this.allowDrop = true;
-		this.allowSelection = true;
+		this.editingEnabled = true;
+		this.rowDragEnabled = true;
 		base.Name = "DataGridView";
 		this.ControlBackColor = ThemeManager.GetTheme().GetListColors().GetControlBackColor();
 		this.grid.Name = "DataGridView";
@@ -379,9 +379,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	private void BeginRowDrag(object p, MouseEventArgs m)
 	{
 		// A drag starts only with the left button, no modifier keys, no cell in edit mode and
-		// AutoSizeEnabled true, and only over a cell or row header that is already selected.
+		// RowDragEnabled true, and only over a cell or row header that is already selected.
 		// Clicking an unselected row therefore selects it before any drag can begin.
-		bool flag = this.AutoSizeEnabled && !this.IsCurrentCellEditing() && m.Button == MouseButtons.Left && ModifierKeys == Keys.None;
+		bool flag = this.RowDragEnabled && !this.IsCurrentCellEditing() && m.Button == MouseButtons.Left && ModifierKeys == Keys.None;
 		if (flag)
 		{
 			DataGridView.HitTestInfo hitTestInfo = this.HitTest(m.Location);
@@ -788,7 +788,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// </summary>
 	private CellFormatHandler formattingHandler;
 
-	private bool allowDrop;
+	private bool editingEnabled;
 
-	private bool allowSelection;
+	private bool rowDragEnabled;
 }
