@@ -107,17 +107,17 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	}
 
 	/// <summary>
-	/// bm picks the active or inactive selection color, bn picks the background color over the row
-	/// color, and bo swaps both for the header color. For example, (true, true, true) gives
-	/// header-colored cells with the active selection color.
+	/// active picks the active or inactive selection color, alternating picks the background color
+	/// over the row color, and header takes the header color over both. For example, (true, true,
+	/// true) gives header-colored cells with the active selection color.
 	/// </summary>
-	private static DataGridViewCellStyle CreateCellStyle(bool bm, bool bn, bool bo)
+	private static DataGridViewCellStyle CreateCellStyle(bool active, bool alternating, bool header)
 	{
 		return new DataGridViewCellStyle
 		{
-			BackColor = (bo ? ThemeManager.GetTheme().GetListColors().GetHeaderColor() : (bn ? ThemeManager.GetTheme().GetListColors().GetBackgroundColor() : ThemeManager.GetTheme().GetListColors().GetRowColor())),
+			BackColor = (header ? ThemeManager.GetTheme().GetListColors().GetHeaderColor() : (alternating ? ThemeManager.GetTheme().GetListColors().GetBackgroundColor() : ThemeManager.GetTheme().GetListColors().GetRowColor())),
 			ForeColor = ThemeManager.GetTheme().GetListColors().GetTextColor(),
-			SelectionBackColor = (bm ? ThemeManager.GetTheme().GetListColors().GetActiveSelectionColor() : ThemeManager.GetTheme().GetListColors().GetInactiveSelectionColor()),
+			SelectionBackColor = (active ? ThemeManager.GetTheme().GetListColors().GetActiveSelectionColor() : ThemeManager.GetTheme().GetListColors().GetInactiveSelectionColor()),
 			SelectionForeColor = ThemeManager.GetTheme().GetListColors().GetTextColor(),
 			// Mono's grid does not fill a style's missing font from its own, as .NET's does.
 			Font = Control.DefaultFont
@@ -133,9 +133,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// Sets the selection text color from the selection back color on every format pass, so the
 	/// text stays readable whatever back color is in use.
 	/// </summary>
-	private void ApplySelectionForeColor(object bm, DataGridViewCellFormattingEventArgs bn)
+	private void ApplySelectionForeColor(object sender, DataGridViewCellFormattingEventArgs e)
 	{
-		bn.CellStyle.SelectionForeColor = ContrastColors.GetContrastColor(bn.CellStyle.SelectionBackColor);
+		e.CellStyle.SelectionForeColor = ContrastColors.GetContrastColor(e.CellStyle.SelectionBackColor);
 	}
 
 	/// <summary>
@@ -145,31 +145,31 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// column also gets an arrow drawn at its right edge, chosen by SortOrder. Handled = true stops
 	/// the grid from painting the header over this.
 	/// </summary>
-	private void PaintColumnHeader(object bm, DataGridViewCellPaintingEventArgs bn)
+	private void PaintColumnHeader(object sender, DataGridViewCellPaintingEventArgs e)
 	{
-		DataGridView dataGridView = (DataGridView)bm;
-		bool flag = bn.RowIndex != -1;
+		DataGridView dataGridView = (DataGridView)sender;
+		bool flag = e.RowIndex != -1;
 		if (!flag)
 		{
-			bool flag2 = bn.ColumnIndex > -1;
+			bool flag2 = e.ColumnIndex > -1;
 			if (flag2)
 			{
 				SolidBrush solidBrush = new SolidBrush(this.GridBackColor);
 				try
 				{
-					bn.PaintBackground(bn.CellBounds, false);
-					Color color = (bn.ColumnIndex == ((dataGridView.CurrentCell != null) ? dataGridView.CurrentCell.ColumnIndex : 0)) ? ContrastColors.GetContrastColor(bn.CellStyle.SelectionBackColor) : bn.CellStyle.ForeColor;
-					TextRenderer.DrawText(bn.Graphics, string.Format("{0}", bn.FormattedValue), bn.CellStyle.Font, bn.CellBounds, color, TextFormatFlags.VerticalCenter);
+					e.PaintBackground(e.CellBounds, false);
+					Color color = (e.ColumnIndex == ((dataGridView.CurrentCell != null) ? dataGridView.CurrentCell.ColumnIndex : 0)) ? ContrastColors.GetContrastColor(e.CellStyle.SelectionBackColor) : e.CellStyle.ForeColor;
+					TextRenderer.DrawText(e.Graphics, string.Format("{0}", e.FormattedValue), e.CellStyle.Font, e.CellBounds, color, TextFormatFlags.VerticalCenter);
 					DataGridViewColumn sortedColumn = dataGridView.SortedColumn;
 					int? num = (sortedColumn != null) ? new int?(sortedColumn.Index) : null;
-					int num2 = bn.ColumnIndex;
+					int num2 = e.ColumnIndex;
 					bool flag3 = num.GetValueOrDefault() == num2 & num != null;
 					if (flag3)
 					{
 						string text = (dataGridView.SortOrder == SortOrder.Ascending) ? "▼" : "▲";
-						TextRenderer.DrawText(bn.Graphics, text, bn.CellStyle.Font, bn.CellBounds, color, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+						TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, e.CellBounds, color, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
 					}
-					bn.Handled = true;
+					e.Handled = true;
 				}
 				finally
 				{
@@ -180,14 +180,14 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	}
 
 	/// <summary>
-	/// bm arrives in screen coordinates and is converted to this control's client coordinates
+	/// point arrives in screen coordinates and is converted to this control's client coordinates
 	/// before the hit test. On a row hit, the selection is reduced to that row, its hit cell
 	/// becomes current, and the grid takes focus; otherwise nothing changes and false is returned.
 	/// </summary>
-	public bool SelectRowAtPoint(Point bm)
+	public bool SelectRowAtPoint(Point point)
 	{
-		bm = base.PointToClient(bm);
-		DataGridView.HitTestInfo hitTestInfo = this.HitTest(bm.X, bm.Y);
+		point = base.PointToClient(point);
+		DataGridView.HitTestInfo hitTestInfo = this.HitTest(point.X, point.Y);
 		bool flag = hitTestInfo != null;
 		if (flag)
 		{
@@ -204,9 +204,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		return false;
 	}
 
-	protected override void Dispose(bool bm)
+	protected override void Dispose(bool disposing)
 	{
-		bool flag = bm;
+		bool flag = disposing;
 		if (flag)
 		{
 			ThemeManager.RemoveThemeChangedHandler(new ThemeManager.ThemeChangedHandler(this.ApplyTheme));
@@ -226,7 +226,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 				verticalScroll.Dispose();
 			}
 		}
-		base.Dispose(bm);
+		base.Dispose(disposing);
 	}
 
 	/// <summary>
@@ -234,26 +234,26 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// such as BindingList&lt;T&gt; raise an item-changed notification, so bound views see the cell
 	/// edit. Items that implement INotifyPropertyChanged are left alone. Rows below 0 are ignored.
 	/// </summary>
-	private void CommitBoundItem(object bm, DataGridViewCellEventArgs bn)
+	private void CommitBoundItem(object sender, DataGridViewCellEventArgs e)
 	{
 		IBindingList bindingList = this.DataSource as IBindingList;
-		bool flag = bindingList != null && bn.RowIndex >= 0;
+		bool flag = bindingList != null && e.RowIndex >= 0;
 		if (flag)
 		{
-			object obj = bindingList[bn.RowIndex];
+			object obj = bindingList[e.RowIndex];
 			bool flag2 = !(obj is INotifyPropertyChanged);
 			if (flag2)
 			{
-				bindingList[bn.RowIndex] = obj;
+				bindingList[e.RowIndex] = obj;
 			}
 		}
 	}
 
-	private void ScrollVerticalByWheel(object bm, MouseEventArgs bn)
+	private void ScrollVerticalByWheel(object sender, MouseEventArgs e)
 	{
 		// Only the sign of Delta counts: passes -1 when Delta is 0 or more and 1 otherwise,
 		// whatever the wheel distance.
-		this.verticalScroll.ScrollBy((bn.Delta >= 0) ? (-1) : 1);
+		this.verticalScroll.ScrollBy((e.Delta >= 0) ? (-1) : 1);
 	}
 
 	/// <summary>
@@ -262,9 +262,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// example, with start row 3 and column position 1, "a\tb\nc" writes a and b into row 3 and c
 	/// into row 4, all starting at position 1.
 	/// </summary>
-	private void PasteClipboardText(object p, KeyEventArgs ep)
+	private void PasteClipboardText(object sender, KeyEventArgs e)
 	{
-		bool flag = ep.KeyCode == Keys.V && ep.Modifiers == Keys.Control && this.EditingEnabled;
+		bool flag = e.KeyCode == Keys.V && e.Modifiers == Keys.Control && this.EditingEnabled;
 		if (flag)
 		{
 			// Mono's grid has already put the current cell in edit mode for this key and pasted
@@ -345,25 +345,25 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// Repaints only when the index really changes, so repeated DragOver events over the same row
 	/// do not invalidate the grid each time.
 	/// </summary>
-	private void SetDropRowIndex(int bm)
+	private void SetDropRowIndex(int index)
 	{
-		bool flag = bm == this.GetDropRowIndex();
+		bool flag = index == this.GetDropRowIndex();
 		if (!flag)
 		{
-			this.dropRowIndex = bm;
+			this.dropRowIndex = index;
 			this.grid.Invalidate();
 		}
 	}
 
 	/// <summary>
-	/// Returns the y position of the line above row bm. An index at or past Rows.Count is clamped
-	/// to the last row, and that row's Bottom is used instead, so with 5 rows an index of 5 gives
-	/// the line under row 4.
+	/// Returns the y position of the line above row rowIndex. An index at or past Rows.Count is
+	/// clamped to the last row, and that row's Bottom is used instead, so with 5 rows an index of 5
+	/// gives the line under row 4.
 	/// </summary>
-	private int GetRowBoundary(int bm)
+	private int GetRowBoundary(int rowIndex)
 	{
-		Rectangle rectangle = this.GetCellDisplayRectangle(0, Math.Max(0, Math.Min(this.GetRows().Count - 1, bm)), false);
-		bool flag = bm >= this.GetRows().Count;
+		Rectangle rectangle = this.GetCellDisplayRectangle(0, Math.Max(0, Math.Min(this.GetRows().Count - 1, rowIndex)), false);
+		bool flag = rowIndex >= this.GetRows().Count;
 		int result;
 		if (flag)
 		{
@@ -376,15 +376,15 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		return result;
 	}
 
-	private void BeginRowDrag(object p, MouseEventArgs m)
+	private void BeginRowDrag(object sender, MouseEventArgs e)
 	{
 		// A drag starts only with the left button, no modifier keys, no cell in edit mode and
 		// RowDragEnabled true, and only over a cell or row header that is already selected.
 		// Clicking an unselected row therefore selects it before any drag can begin.
-		bool flag = this.RowDragEnabled && !this.IsCurrentCellEditing() && m.Button == MouseButtons.Left && ModifierKeys == Keys.None;
+		bool flag = this.RowDragEnabled && !this.IsCurrentCellEditing() && e.Button == MouseButtons.Left && ModifierKeys == Keys.None;
 		if (flag)
 		{
-			DataGridView.HitTestInfo hitTestInfo = this.HitTest(m.Location);
+			DataGridView.HitTestInfo hitTestInfo = this.HitTest(e.Location);
 			DataGridViewHitTestType type = hitTestInfo.Type;
 			if (type == DataGridViewHitTestType.Cell || type == DataGridViewHitTestType.RowHeader)
 			{
@@ -397,27 +397,27 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		}
 	}
 
-	private void AllowDragEffect(object p, DragEventArgs m)
+	private void AllowDragEffect(object sender, DragEventArgs e)
 	{
 		// Any data is accepted on enter; UpdateDropIndicator and DropRows decide whether it is a
 		// row drag.
-		m.Effect = DragDropEffects.All;
+		e.Effect = DragDropEffects.All;
 	}
 
 	/// <summary>
 	/// Maps the pointer to a drop index: the hovered row, Rows.Count over empty space below the
 	/// rows, or -1 for headers and for data that isn't RowDragData.
 	/// </summary>
-	private void UpdateDropIndicator(object p, DragEventArgs m)
+	private void UpdateDropIndicator(object sender, DragEventArgs e)
 	{
-		bool flag = m.Data.GetData(typeof(RowDragData)) == null;
+		bool flag = e.Data.GetData(typeof(RowDragData)) == null;
 		if (flag)
 		{
 			this.SetDropRowIndex(-1);
 		}
 		else
 		{
-			Point point = base.PointToClient(new Point(m.X, m.Y));
+			Point point = base.PointToClient(new Point(e.X, e.Y));
 			DataGridView.HitTestInfo hitTestInfo = this.HitTest(point);
 			DataGridViewHitTestType type = hitTestInfo.Type;
 			if (type == DataGridViewHitTestType.Cell || type == DataGridViewHitTestType.RowHeader)
@@ -435,7 +435,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		}
 	}
 
-	private void ClearDropIndicator(object p, EventArgs m)
+	private void ClearDropIndicator(object sender, EventArgs e)
 	{
 		this.SetDropRowIndex(-1);
 	}
@@ -446,11 +446,11 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// the list. The first group is then put back at the front in its old order, and the second is
 	/// appended at the end.
 	/// </summary>
-	private void DropRows(object p, DragEventArgs m)
+	private void DropRows(object sender, DragEventArgs e)
 	{
 		DropRowFilter filter = new DropRowFilter();
 		filter.Owner = this;
-		if (!(m.Data.GetData(typeof(RowDragData)) is RowDragData) || this.GetDropRowIndex() < 0)
+		if (!(e.Data.GetData(typeof(RowDragData)) is RowDragData) || this.GetDropRowIndex() < 0)
 		{
 			return;
 		}
@@ -480,9 +480,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		this.SetDropRowIndex(-1);
 	}
 
-	private void PaintDropIndicator(object p, PaintEventArgs m)
+	private void PaintDropIndicator(object sender, PaintEventArgs e)
 	{
-		this.OnPaint(m);
+		this.OnPaint(e);
 		// Valid indices run from 0 to Rows.Count inclusive, where Rows.Count means below the last
 		// row.
 		bool flag = this.GetDropRowIndex() < 0 || this.GetDropRowIndex() > this.GetRows().Count;
@@ -491,7 +491,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 			int num = this.GetRowBoundary(this.GetDropRowIndex());
 			// Draws a 2-pixel hatched band centred on the row boundary, 3 pixels in from each side
 			// of the control.
-			m.Graphics.FillRectangle(DataGridEventBridge.dropIndicatorBrush, 3, num - 1, base.Width - 6, 2);
+			e.Graphics.FillRectangle(DataGridEventBridge.dropIndicatorBrush, 3, num - 1, base.Width - 6, 2);
 		}
 	}
 
@@ -505,7 +505,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// Builds fresh styles on each focus change so the current theme colors are read. This one uses
 	/// the inactive selection color while the grid has no focus.
 	/// </summary>
-	private void ApplyUnfocusedCellStyles(object p, EventArgs m)
+	private void ApplyUnfocusedCellStyles(object sender, EventArgs e)
 	{
 		this.grid.DefaultCellStyle = DataGridEventBridge.CreateCellStyle(false, false, false);
 		this.grid.AlternatingRowsDefaultCellStyle = DataGridEventBridge.CreateCellStyle(false, true, false);
@@ -514,15 +514,15 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// <summary>
 	/// Uses the active selection color while the grid has focus.
 	/// </summary>
-	private void ApplyFocusedCellStyles(object p, EventArgs m)
+	private void ApplyFocusedCellStyles(object sender, EventArgs e)
 	{
 		this.grid.DefaultCellStyle = DataGridEventBridge.CreateCellStyle(true, false, false);
 		this.grid.AlternatingRowsDefaultCellStyle = DataGridEventBridge.CreateCellStyle(true, true, false);
 	}
 
-	private void ShowContextMenu(object p, MouseEventArgs m)
+	private void ShowContextMenu(object sender, MouseEventArgs e)
 	{
-		bool flag = this.GetCurrentRow() != null && this.ContextMenuStrip != null && m.Button == MouseButtons.Right;
+		bool flag = this.GetCurrentRow() != null && this.ContextMenuStrip != null && e.Button == MouseButtons.Right;
 		if (flag)
 		{
 			// The menu opens at the cursor's screen position, and only for a right click when
@@ -531,21 +531,21 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		}
 	}
 
-	private void HorizontalScrollChanged(object p, ScrollPositionEventArgs m)
+	private void HorizontalScrollChanged(object sender, ScrollPositionEventArgs e)
 	{
 		// Clamps the bar position to the range 0 to total column width minus one. For example,
 		// with width 800 and position 900, the offset becomes 799.
-		this.grid.HorizontalScrollingOffset = Math.Max(0, Math.Min(Math.Max(this.GetTotalColumnWidth() - 1, 0), m.GetPosition()));
+		this.grid.HorizontalScrollingOffset = Math.Max(0, Math.Min(Math.Max(this.GetTotalColumnWidth() - 1, 0), e.GetPosition()));
 		this.ScrollMonoGrid(false);
 	}
 
-	private void VerticalScrollChanged(object p, ScrollPositionEventArgs m)
+	private void VerticalScrollChanged(object sender, ScrollPositionEventArgs e)
 	{
 		// With no rows there is no valid first-row index to assign, so the call returns early.
 		bool flag = this.grid.Rows.Count == 0;
 		if (!flag)
 		{
-			this.grid.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(Math.Max(this.grid.Rows.Count - 1, 0), m.GetPosition()));
+			this.grid.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(Math.Max(this.grid.Rows.Count - 1, 0), e.GetPosition()));
 			this.ScrollMonoGrid(true);
 		}
 	}
@@ -554,7 +554,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// Copies the grid's own scrolling, such as from keyboard navigation, back into the bars,
 	/// writing only a value that differs.
 	/// </summary>
-	private void SyncScrollOffsets(object p, ScrollEventArgs m)
+	private void SyncScrollOffsets(object sender, ScrollEventArgs e)
 	{
 		bool flag = this.horizontalScroll.Value != this.grid.HorizontalScrollingOffset;
 		if (flag)
@@ -569,14 +569,14 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	}
 
 	/// <summary>
-	/// p is the first scrolling row and m is the height available. Counts only rows that fit
-	/// completely after the header height is taken off. Visible frozen rows are counted first, then
-	/// visible rows from index p on. For example, with m = 100, a 20-pixel header and 22-pixel
-	/// rows, the remaining space goes 80, 58, 36, 14, then -8, so the result is 3.
+	/// firstRow is the first scrolling row and height is the height available. Counts only rows that
+	/// fit completely after the header height is taken off. Visible frozen rows are counted first,
+	/// then visible rows from index firstRow on. For example, with height = 100, a 20-pixel header
+	/// and 22-pixel rows, the remaining space goes 80, 58, 36, 14, then -8, so the result is 3.
 	/// </summary>
-	public int GetVisibleRowCount(int p, int m)
+	public int GetVisibleRowCount(int firstRow, int height)
 	{
-		int num = m - this.grid.ColumnHeadersHeight;
+		int num = height - this.grid.ColumnHeadersHeight;
 		bool flag = num <= 0;
 		int result;
 		if (flag)
@@ -606,7 +606,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 					num2++;
 				}
 			}
-			foreach (DataGridViewRow dataGridViewRow2 in this.grid.Rows.Cast<DataGridViewRow>().Skip(p))
+			foreach (DataGridViewRow dataGridViewRow2 in this.grid.Rows.Cast<DataGridViewRow>().Skip(firstRow))
 			{
 				bool flag5 = (dataGridViewRow2.State & DataGridViewElementStates.Visible) == DataGridViewElementStates.Visible;
 				if (flag5)
@@ -698,16 +698,16 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		}
 	}
 
-	private void FormatCellValue(object p, DataGridViewCellFormattingEventArgs m)
+	private void FormatCellValue(object sender, DataGridViewCellFormattingEventArgs e)
 	{
 		// With no host hook set, the grid's default formatting is left unchanged.
 		bool flag = this.formattingHandler == null;
 		if (!flag)
 		{
-			bool flag2 = m.RowIndex < 0 || m.RowIndex >= this.GetRows().Count;
+			bool flag2 = e.RowIndex < 0 || e.RowIndex >= this.GetRows().Count;
 			if (!flag2)
 			{
-				bool flag3 = m.ColumnIndex < 0 || m.ColumnIndex >= this.Columns.Count;
+				bool flag3 = e.ColumnIndex < 0 || e.ColumnIndex >= this.Columns.Count;
 				if (!flag3)
 				{
 					DataGridViewRow row;
@@ -716,25 +716,25 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 					// for that cell rather than passing the error up.
 					try
 					{
-						row = this.GetRows()[m.RowIndex];
-						column = this.Columns[m.ColumnIndex];
+						row = this.GetRows()[e.RowIndex];
+						column = this.Columns[e.ColumnIndex];
 						object dataBoundItem = row.DataBoundItem;
 					}
 					catch
 					{
 						return;
 					}
-					CustomCellFormatEventArgs rn = new CustomCellFormatEventArgs(m.ColumnIndex, m.RowIndex, m.Value, m.DesiredType, m.CellStyle, column, row);
+					CustomCellFormatEventArgs hookArgs = new CustomCellFormatEventArgs(e.ColumnIndex, e.RowIndex, e.Value, e.DesiredType, e.CellStyle, column, row);
 					CellFormatHandler eventHandler = this.formattingHandler;
 					if (eventHandler != null)
 					{
-						eventHandler(p, rn);
+						eventHandler(sender, hookArgs);
 					}
 					// The hook's results replace the grid's formatting values, and
 					// FormattingApplied tells the grid whether to skip its own conversion.
-					m.CellStyle = rn.CellStyle;
-					m.Value = rn.Value;
-					m.FormattingApplied = rn.FormattingApplied;
+					e.CellStyle = hookArgs.CellStyle;
+					e.Value = hookArgs.Value;
+					e.FormattingApplied = hookArgs.FormattingApplied;
 				}
 			}
 		}
