@@ -148,11 +148,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	private void PaintColumnHeader(object sender, DataGridViewCellPaintingEventArgs e)
 	{
 		DataGridView dataGridView = (DataGridView)sender;
-		bool flag = e.RowIndex != -1;
-		if (!flag)
+		if (e.RowIndex == -1)
 		{
-			bool flag2 = e.ColumnIndex > -1;
-			if (flag2)
+			if (e.ColumnIndex > -1)
 			{
 				SolidBrush solidBrush = new SolidBrush(this.GridBackColor);
 				try
@@ -160,11 +158,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 					e.PaintBackground(e.CellBounds, false);
 					Color color = (e.ColumnIndex == ((dataGridView.CurrentCell != null) ? dataGridView.CurrentCell.ColumnIndex : 0)) ? ContrastColors.GetContrastColor(e.CellStyle.SelectionBackColor) : e.CellStyle.ForeColor;
 					TextRenderer.DrawText(e.Graphics, string.Format("{0}", e.FormattedValue), e.CellStyle.Font, e.CellBounds, color, TextFormatFlags.VerticalCenter);
-					DataGridViewColumn sortedColumn = dataGridView.SortedColumn;
-					int? num = (sortedColumn != null) ? new int?(sortedColumn.Index) : null;
-					int num2 = e.ColumnIndex;
-					bool flag3 = num.GetValueOrDefault() == num2 & num != null;
-					if (flag3)
+					if (dataGridView.SortedColumn?.Index == e.ColumnIndex)
 					{
 						string text = (dataGridView.SortOrder == SortOrder.Ascending) ? "▼" : "▲";
 						TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, e.CellBounds, color, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
@@ -188,11 +182,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	{
 		point = base.PointToClient(point);
 		DataGridView.HitTestInfo hitTestInfo = this.HitTest(point.X, point.Y);
-		bool flag = hitTestInfo != null;
-		if (flag)
+		if (hitTestInfo != null)
 		{
-			bool flag2 = hitTestInfo.RowIndex != -1;
-			if (flag2)
+			if (hitTestInfo.RowIndex != -1)
 			{
 				this.grid.ClearSelection();
 				this.grid.Rows[hitTestInfo.RowIndex].Selected = true;
@@ -206,8 +198,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 
 	protected override void Dispose(bool disposing)
 	{
-		bool flag = disposing;
-		if (flag)
+		if (disposing)
 		{
 			ThemeManager.RemoveThemeChangedHandler(new ThemeManager.ThemeChangedHandler(this.ApplyTheme));
 			IDisposable grid = this.grid;
@@ -237,12 +228,10 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	private void CommitBoundItem(object sender, DataGridViewCellEventArgs e)
 	{
 		IBindingList bindingList = this.DataSource as IBindingList;
-		bool flag = bindingList != null && e.RowIndex >= 0;
-		if (flag)
+		if (bindingList != null && e.RowIndex >= 0)
 		{
 			object obj = bindingList[e.RowIndex];
-			bool flag2 = !(obj is INotifyPropertyChanged);
-			if (flag2)
+			if (!(obj is INotifyPropertyChanged))
 			{
 				bindingList[e.RowIndex] = obj;
 			}
@@ -264,30 +253,27 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// </summary>
 	private void PasteClipboardText(object sender, KeyEventArgs e)
 	{
-		bool flag = e.KeyCode == Keys.V && e.Modifiers == Keys.Control && this.EditingEnabled;
-		if (flag)
+		if (e.KeyCode == Keys.V && e.Modifiers == Keys.Control && this.EditingEnabled)
 		{
 			// Mono's grid has already put the current cell in edit mode for this key and pasted
 			// into its editor, which would later overwrite the cell; that edit is dropped.
 			this.grid.CancelEdit();
 			string text = Clipboard.GetDataObject()?.GetData(DataFormats.UnicodeText) as string;
-			bool flag2 = text == null;
-			if (!flag2)
+			if (text != null)
 			{
 				List<DataGridViewColumn> list = (from x in this.Columns.Cast<DataGridViewColumn>()
 												where x.Visible
 												select x).OrderBy((DataGridViewColumn x) => x.DisplayIndex).ToList<DataGridViewColumn>();
 				// Both values stay at int.MaxValue when nothing is selected, and that case skips
 				// the paste.
-				int num = int.MaxValue;
-				int num2 = int.MaxValue;
+				int firstColumn = int.MaxValue;
+				int firstRow = int.MaxValue;
 				foreach (DataGridViewCell dataGridViewCell in this.GetSelectedCells())
 				{
-					num = Math.Min(num, list.IndexOf(dataGridViewCell.OwningColumn));
-					num2 = Math.Min(num2, dataGridViewCell.RowIndex);
+					firstColumn = Math.Min(firstColumn, list.IndexOf(dataGridViewCell.OwningColumn));
+					firstRow = Math.Min(firstRow, dataGridViewCell.RowIndex);
 				}
-				bool flag3 = num == 2147483647 || num2 == 2147483647;
-				if (!flag3)
+				if (firstColumn != int.MaxValue && firstRow != int.MaxValue)
 				{
 					string[] array = new string[]
 					{
@@ -305,26 +291,23 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 					{
 						// Lines past the last row and fields past the last visible column are
 						// discarded, not added.
-						bool flag4 = num2 + i >= this.GetRows().Count;
-						if (flag4)
+						if (firstRow + i >= this.GetRows().Count)
 						{
 							break;
 						}
-						DataGridViewRow dataGridViewRow = this.GetRows()[num2 + i];
+						DataGridViewRow dataGridViewRow = this.GetRows()[firstRow + i];
 						string[] array3 = array2[i].Split(separators, StringSplitOptions.None);
 						for (int j = 0; j < array3.GetLength(0); j++)
 						{
-							bool flag5 = num + j >= list.Count;
-							if (flag5)
+							if (firstColumn + j >= list.Count)
 							{
 								break;
 							}
-							DataGridViewCell dataGridViewCell2 = dataGridViewRow.Cells[list[num + j].Name];
+							DataGridViewCell dataGridViewCell2 = dataGridViewRow.Cells[list[firstColumn + j].Name];
 							// Read-only cells and button-column cells are skipped, but they still
 							// use up a field, so the following values keep their columns. Written
 							// cells are added to the selection.
-							bool flag6 = dataGridViewCell2.ReadOnly || dataGridViewCell2.OwningColumn is DataGridViewButtonColumn;
-							if (!flag6)
+							if (!(dataGridViewCell2.ReadOnly || dataGridViewCell2.OwningColumn is DataGridViewButtonColumn))
 							{
 								dataGridViewCell2.Value = array3[j];
 								dataGridViewCell2.Selected = true;
@@ -347,8 +330,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// </summary>
 	private void SetDropRowIndex(int index)
 	{
-		bool flag = index == this.GetDropRowIndex();
-		if (!flag)
+		if (index != this.GetDropRowIndex())
 		{
 			this.dropRowIndex = index;
 			this.grid.Invalidate();
@@ -363,9 +345,8 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	private int GetRowBoundary(int rowIndex)
 	{
 		Rectangle rectangle = this.GetCellDisplayRectangle(0, Math.Max(0, Math.Min(this.GetRows().Count - 1, rowIndex)), false);
-		bool flag = rowIndex >= this.GetRows().Count;
 		int result;
-		if (flag)
+		if (rowIndex >= this.GetRows().Count)
 		{
 			result = rectangle.Bottom;
 		}
@@ -381,15 +362,13 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		// A drag starts only with the left button, no modifier keys, no cell in edit mode and
 		// RowDragEnabled true, and only over a cell or row header that is already selected.
 		// Clicking an unselected row therefore selects it before any drag can begin.
-		bool flag = this.RowDragEnabled && !this.IsCurrentCellEditing() && e.Button == MouseButtons.Left && ModifierKeys == Keys.None;
-		if (flag)
+		if (this.RowDragEnabled && !this.IsCurrentCellEditing() && e.Button == MouseButtons.Left && ModifierKeys == Keys.None)
 		{
 			DataGridView.HitTestInfo hitTestInfo = this.HitTest(e.Location);
 			DataGridViewHitTestType type = hitTestInfo.Type;
 			if (type == DataGridViewHitTestType.Cell || type == DataGridViewHitTestType.RowHeader)
 			{
-				bool selected = this.GetRows()[hitTestInfo.RowIndex].Cells[hitTestInfo.ColumnIndex].Selected;
-				if (selected)
+				if (this.GetRows()[hitTestInfo.RowIndex].Cells[hitTestInfo.ColumnIndex].Selected)
 				{
 					base.DoDragDrop(new RowDragData(), DragDropEffects.Move);
 				}
@@ -410,8 +389,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// </summary>
 	private void UpdateDropIndicator(object sender, DragEventArgs e)
 	{
-		bool flag = e.Data.GetData(typeof(RowDragData)) == null;
-		if (flag)
+		if (e.Data.GetData(typeof(RowDragData)) == null)
 		{
 			this.SetDropRowIndex(-1);
 		}
@@ -485,13 +463,12 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		this.OnPaint(e);
 		// Valid indices run from 0 to Rows.Count inclusive, where Rows.Count means below the last
 		// row.
-		bool flag = this.GetDropRowIndex() < 0 || this.GetDropRowIndex() > this.GetRows().Count;
-		if (!flag)
+		if (this.GetDropRowIndex() >= 0 && this.GetDropRowIndex() <= this.GetRows().Count)
 		{
-			int num = this.GetRowBoundary(this.GetDropRowIndex());
+			int boundary = this.GetRowBoundary(this.GetDropRowIndex());
 			// Draws a 2-pixel hatched band centred on the row boundary, 3 pixels in from each side
 			// of the control.
-			e.Graphics.FillRectangle(DataGridEventBridge.dropIndicatorBrush, 3, num - 1, base.Width - 6, 2);
+			e.Graphics.FillRectangle(DataGridEventBridge.dropIndicatorBrush, 3, boundary - 1, base.Width - 6, 2);
 		}
 	}
 
@@ -522,8 +499,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 
 	private void ShowContextMenu(object sender, MouseEventArgs e)
 	{
-		bool flag = this.GetCurrentRow() != null && this.ContextMenuStrip != null && e.Button == MouseButtons.Right;
-		if (flag)
+		if (this.GetCurrentRow() != null && this.ContextMenuStrip != null && e.Button == MouseButtons.Right)
 		{
 			// The menu opens at the cursor's screen position, and only for a right click when
 			// there is a current row.
@@ -542,8 +518,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	private void VerticalScrollChanged(object sender, ScrollPositionEventArgs e)
 	{
 		// With no rows there is no valid first-row index to assign, so the call returns early.
-		bool flag = this.grid.Rows.Count == 0;
-		if (!flag)
+		if (this.grid.Rows.Count != 0)
 		{
 			this.grid.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(Math.Max(this.grid.Rows.Count - 1, 0), e.GetPosition()));
 			this.ScrollMonoGrid(true);
@@ -556,13 +531,11 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// </summary>
 	private void SyncScrollOffsets(object sender, ScrollEventArgs e)
 	{
-		bool flag = this.horizontalScroll.Value != this.grid.HorizontalScrollingOffset;
-		if (flag)
+		if (this.horizontalScroll.Value != this.grid.HorizontalScrollingOffset)
 		{
 			this.horizontalScroll.Value = this.grid.HorizontalScrollingOffset;
 		}
-		bool flag2 = this.verticalScroll.Value != this.grid.FirstDisplayedScrollingRowIndex;
-		if (flag2)
+		if (this.verticalScroll.Value != this.grid.FirstDisplayedScrollingRowIndex)
 		{
 			this.verticalScroll.Value = this.grid.FirstDisplayedScrollingRowIndex;
 		}
@@ -577,9 +550,8 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	public int GetVisibleRowCount(int firstRow, int height)
 	{
 		int num = height - this.grid.ColumnHeadersHeight;
-		bool flag = num <= 0;
 		int result;
-		if (flag)
+		if (num <= 0)
 		{
 			result = 0;
 		}
@@ -589,17 +561,14 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 			foreach (object obj in this.grid.Rows)
 			{
 				DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;
-				bool flag2 = (dataGridViewRow.State & DataGridViewElementStates.Visible) == DataGridViewElementStates.Visible;
-				if (flag2)
+				if ((dataGridViewRow.State & DataGridViewElementStates.Visible) == DataGridViewElementStates.Visible)
 				{
-					bool flag3 = (dataGridViewRow.State & DataGridViewElementStates.Frozen) != DataGridViewElementStates.Frozen;
-					if (flag3)
+					if ((dataGridViewRow.State & DataGridViewElementStates.Frozen) != DataGridViewElementStates.Frozen)
 					{
 						break;
 					}
 					num -= dataGridViewRow.Height;
-					bool flag4 = num <= 0;
-					if (flag4)
+					if (num <= 0)
 					{
 						return num2;
 					}
@@ -608,12 +577,10 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 			}
 			foreach (DataGridViewRow dataGridViewRow2 in this.grid.Rows.Cast<DataGridViewRow>().Skip(firstRow))
 			{
-				bool flag5 = (dataGridViewRow2.State & DataGridViewElementStates.Visible) == DataGridViewElementStates.Visible;
-				if (flag5)
+				if ((dataGridViewRow2.State & DataGridViewElementStates.Visible) == DataGridViewElementStates.Visible)
 				{
 					num -= dataGridViewRow2.Height;
-					bool flag6 = num <= 0;
-					if (flag6)
+					if (num <= 0)
 					{
 						return num2;
 					}
@@ -629,11 +596,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	{
 		// While initializing, layout is skipped; layoutRunning stops re-entry from events that
 		// fire while bounds are being set.
-		bool es = this.initializing;
-		if (!es)
+		if (!this.initializing)
 		{
-			bool fh = this.layoutRunning;
-			if (!fh)
+			if (!this.layoutRunning)
 			{
 				try
 				{
@@ -654,40 +619,38 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 						// The vertical bar shows when fewer rows fit than Rows.Count + 1. For
 						// example, with 50 rows and 10 visible, LargeChange is 11 and Maximum is
 						// 51.
-						bool flag = (this.scrollBarMode & ScrollBars.Vertical) == ScrollBars.Vertical && num2 < num;
-						if (flag)
+						bool showVertical = (this.scrollBarMode & ScrollBars.Vertical) == ScrollBars.Vertical && num2 < num;
+						if (showVertical)
 						{
 							this.verticalScroll.LargeChange = num2 + 1;
 							this.verticalScroll.Maximum = Math.Max(num2 + 2, num);
 							rectangle.Width -= this.GetScrollBarWidth();
 							rectangle2.Width -= this.GetScrollBarWidth();
 						}
-						int fa = this.GetTotalColumnWidth();
+						int columnsWidth = this.GetTotalColumnWidth();
 						int num3 = size.Width - 2;
 						// The horizontal bar shows when the total column width is more than the
 						// inner width. For example, with an inner width of 400 and columns
 						// totalling 650, LargeChange is 400 and Maximum is 650.
-						bool flag2 = (this.scrollBarMode & ScrollBars.Horizontal) == ScrollBars.Horizontal && num3 < fa;
-						if (flag2)
+						bool showHorizontal = (this.scrollBarMode & ScrollBars.Horizontal) == ScrollBars.Horizontal && num3 < columnsWidth;
+						if (showHorizontal)
 						{
 							this.horizontalScroll.LargeChange = num3;
-							this.horizontalScroll.Maximum = Math.Max(num3 + 1, fa);
+							this.horizontalScroll.Maximum = Math.Max(num3 + 1, columnsWidth);
 							rectangle.Height -= this.GetScrollBarWidth();
 							rectangle3.Height -= this.GetScrollBarWidth();
 						}
 						this.grid.Bounds = rectangle;
-						bool visible = flag;
-						if (visible)
+						if (showVertical)
 						{
 							this.verticalScroll.Bounds = rectangle3;
 						}
-						this.verticalScroll.SetScrollVisible(flag);
-						bool visible2 = flag2;
-						if (visible2)
+						this.verticalScroll.SetScrollVisible(showVertical);
+						if (showHorizontal)
 						{
 							this.horizontalScroll.Bounds = rectangle2;
 						}
-						this.horizontalScroll.SetScrollVisible(flag2);
+						this.horizontalScroll.SetScrollVisible(showHorizontal);
 					}
 				}
 				finally
@@ -701,14 +664,11 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	private void FormatCellValue(object sender, DataGridViewCellFormattingEventArgs e)
 	{
 		// With no host hook set, the grid's default formatting is left unchanged.
-		bool flag = this.formattingHandler == null;
-		if (!flag)
+		if (this.formattingHandler != null)
 		{
-			bool flag2 = e.RowIndex < 0 || e.RowIndex >= this.GetRows().Count;
-			if (!flag2)
+			if (e.RowIndex >= 0 && e.RowIndex < this.GetRows().Count)
 			{
-				bool flag3 = e.ColumnIndex < 0 || e.ColumnIndex >= this.Columns.Count;
-				if (!flag3)
+				if (e.ColumnIndex >= 0 && e.ColumnIndex < this.Columns.Count)
 				{
 					DataGridViewRow row;
 					DataGridViewColumn column;
