@@ -30,14 +30,14 @@ public sealed partial class DataGridEventBridge
             // comes from StringResources.p. The grid then shares that control's site so the inner
             // editor can reach designer services.
             System.Windows.Forms.DataGridView grid = (System.Windows.Forms.DataGridView)context.Instance.GetType().GetField(StringResources.p(722668836), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(context.Instance);
-            ((System.ComponentModel.Component)grid).Site = ((System.ComponentModel.Component)(System.Windows.Forms.Control)context.Instance).Site;
-            System.ComponentModel.PropertyDescriptor columnsProperty = System.ComponentModel.TypeDescriptor.GetProperties((object)grid)[StringResources.p(722668888)];
+            grid.Site = ((System.Windows.Forms.Control)context.Instance).Site;
+            System.ComponentModel.PropertyDescriptor columnsProperty = System.ComponentModel.TypeDescriptor.GetProperties(grid)[StringResources.p(722668888)];
             // The inner editor sees the grid, not the hosting control, as the instance being
             // edited.
             ColumnCollectionEditor.EditorContext editorContext = new ColumnCollectionEditor.EditorContext(grid, columnsProperty);
             // The caller's provider and value pass through unchanged.
-            object result = ((System.Drawing.Design.UITypeEditor)columnsProperty.GetEditor(typeof(System.Drawing.Design.UITypeEditor))).EditValue((System.ComponentModel.ITypeDescriptorContext)editorContext, provider, value);
-            ((System.ComponentModel.Component)grid).Site = (System.ComponentModel.ISite)null;
+            object result = ((System.Drawing.Design.UITypeEditor)columnsProperty.GetEditor(typeof(System.Drawing.Design.UITypeEditor))).EditValue(editorContext, provider, value);
+            grid.Site = null;
             // The grid holds the borrowed site only while the inner editor runs.
             return result;
         }
@@ -64,7 +64,7 @@ public sealed partial class DataGridEventBridge
             {
                 get
                 {
-                    return ((System.ComponentModel.Component)this.ownerControl).Container;
+                    return this.ownerControl.Container;
                 }
             }
 
@@ -89,7 +89,7 @@ public sealed partial class DataGridEventBridge
             {
                 // This is the site that EditValue assigns to the grid before it calls the inner
                 // editor.
-                System.ComponentModel.ISite site = ((System.ComponentModel.Component)this.ownerControl).Site;
+                System.ComponentModel.ISite site = this.ownerControl.Site;
                 return site.GetService(serviceType);
             }
 

@@ -16,8 +16,7 @@ public sealed class IndexedItemEventArgs : global::System.EventArgs
 
     public int Index()
     {
-        int result = this.index;
-        return result;
+        return this.index;
     }
 
     public void Index(int index)
@@ -27,8 +26,7 @@ public sealed class IndexedItemEventArgs : global::System.EventArgs
 
     public ItemData Item()
     {
-        ItemData result = this.item;
-        return result;
+        return this.item;
     }
 
     public void Item(ItemData item)

@@ -47,8 +47,7 @@ public sealed class TemplateButtonColumn : global::System.Windows.Forms.DataGrid
     {
         get
         {
-            bool useColumnTextForButtonValue = base.UseColumnTextForButtonValue;
-            return useColumnTextForButtonValue;
+            return base.UseColumnTextForButtonValue;
         }
         set
         {
@@ -61,8 +60,7 @@ public sealed class TemplateButtonColumn : global::System.Windows.Forms.DataGrid
     {
         get
         {
-            bool result = this.columnTextEnabled;
-            return result;
+            return this.columnTextEnabled;
         }
         set
         {
