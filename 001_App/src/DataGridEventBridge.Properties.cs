@@ -92,16 +92,16 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
     public int GetTotalColumnWidth()
     {
         // Running total of column widths in pixels.
-        int num = 0;
+        int total = 0;
         // Every column counts whatever its Visible setting, so hidden columns still add their
         // Width. Example: widths 120, 80 and a hidden 40 give 240.
         foreach (DataGridViewColumn item in grid.Columns)
         {
-            num += item.Width;
+            total += item.Width;
         }
 
         // With no columns the loop never runs and 0 is returned.
-        return num;
+        return total;
     }
 
     /// <summary>

@@ -549,15 +549,15 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// </summary>
 	public int GetVisibleRowCount(int firstRow, int height)
 	{
-		int num = height - this.grid.ColumnHeadersHeight;
+		int space = height - this.grid.ColumnHeadersHeight;
 		int result;
-		if (num <= 0)
+		if (space <= 0)
 		{
 			result = 0;
 		}
 		else
 		{
-			int num2 = 0;
+			int count = 0;
 			foreach (object obj in this.grid.Rows)
 			{
 				DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;
@@ -567,27 +567,27 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 					{
 						break;
 					}
-					num -= dataGridViewRow.Height;
-					if (num <= 0)
+					space -= dataGridViewRow.Height;
+					if (space <= 0)
 					{
-						return num2;
+						return count;
 					}
-					num2++;
+					count++;
 				}
 			}
 			foreach (DataGridViewRow dataGridViewRow2 in this.grid.Rows.Cast<DataGridViewRow>().Skip(firstRow))
 			{
 				if ((dataGridViewRow2.State & DataGridViewElementStates.Visible) == DataGridViewElementStates.Visible)
 				{
-					num -= dataGridViewRow2.Height;
-					if (num <= 0)
+					space -= dataGridViewRow2.Height;
+					if (space <= 0)
 					{
-						return num2;
+						return count;
 					}
-					num2++;
+					count++;
 				}
 			}
-			result = num2;
+			result = count;
 		}
 		return result;
 	}
@@ -608,35 +608,35 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 					// first pass has set the grid's bounds.
 					for (int i = 0; i < 2; i++)
 					{
-						int num = this.grid.Rows.Count + 1;
+						int neededRows = this.grid.Rows.Count + 1;
 						Size size = base.ClientSize;
 						// The grid sits 1 pixel in from each edge; the bars take the bottom and
 						// right strips inside that border.
 						Rectangle rectangle = new Rectangle(1, 1, size.Width - 2, size.Height - 2);
 						Rectangle rectangle2 = new Rectangle(1, size.Height - this.GetScrollBarWidth() - 1, size.Width - 2, this.GetScrollBarWidth());
 						Rectangle rectangle3 = new Rectangle(size.Width - this.GetScrollBarWidth() - 1, 1, this.GetScrollBarWidth(), size.Height - 2);
-						int num2 = this.GetVisibleRowCount(this.grid.FirstDisplayedScrollingRowIndex, size.Height - this.GetScrollBarWidth());
+						int visibleRows = this.GetVisibleRowCount(this.grid.FirstDisplayedScrollingRowIndex, size.Height - this.GetScrollBarWidth());
 						// The vertical bar shows when fewer rows fit than Rows.Count + 1. For
 						// example, with 50 rows and 10 visible, LargeChange is 11 and Maximum is
 						// 51.
-						bool showVertical = (this.scrollBarMode & ScrollBars.Vertical) == ScrollBars.Vertical && num2 < num;
+						bool showVertical = (this.scrollBarMode & ScrollBars.Vertical) == ScrollBars.Vertical && visibleRows < neededRows;
 						if (showVertical)
 						{
-							this.verticalScroll.LargeChange = num2 + 1;
-							this.verticalScroll.Maximum = Math.Max(num2 + 2, num);
+							this.verticalScroll.LargeChange = visibleRows + 1;
+							this.verticalScroll.Maximum = Math.Max(visibleRows + 2, neededRows);
 							rectangle.Width -= this.GetScrollBarWidth();
 							rectangle2.Width -= this.GetScrollBarWidth();
 						}
 						int columnsWidth = this.GetTotalColumnWidth();
-						int num3 = size.Width - 2;
+						int innerWidth = size.Width - 2;
 						// The horizontal bar shows when the total column width is more than the
 						// inner width. For example, with an inner width of 400 and columns
 						// totalling 650, LargeChange is 400 and Maximum is 650.
-						bool showHorizontal = (this.scrollBarMode & ScrollBars.Horizontal) == ScrollBars.Horizontal && num3 < columnsWidth;
+						bool showHorizontal = (this.scrollBarMode & ScrollBars.Horizontal) == ScrollBars.Horizontal && innerWidth < columnsWidth;
 						if (showHorizontal)
 						{
-							this.horizontalScroll.LargeChange = num3;
-							this.horizontalScroll.Maximum = Math.Max(num3 + 1, columnsWidth);
+							this.horizontalScroll.LargeChange = innerWidth;
+							this.horizontalScroll.Maximum = Math.Max(innerWidth + 1, columnsWidth);
 							rectangle.Height -= this.GetScrollBarWidth();
 							rectangle3.Height -= this.GetScrollBarWidth();
 						}
