@@ -52,7 +52,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
     /// Subscribes to AllowUserToAddRowsChanged, which fires when the add-row setting is toggled,
     /// not when rows are added or removed.
     /// </summary>
-    public void AddRowsChangedHandler(EventHandler value)
+    public void AddAllowUserToAddRowsChanged(EventHandler value)
     {
         grid.AllowUserToAddRowsChanged += value;
     }
@@ -60,7 +60,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
     /// <summary>
     /// Removing a handler that was never added has no effect, as with any .NET event.
     /// </summary>
-    public void RemoveRowsChangedHandler(EventHandler value)
+    public void RemoveAllowUserToAddRowsChanged(EventHandler value)
     {
         grid.AllowUserToAddRowsChanged -= value;
     }

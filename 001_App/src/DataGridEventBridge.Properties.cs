@@ -26,7 +26,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 {
     /// <summary>Adds a cell formatting handler.</summary>
     /// <param name="handler">The handler to add.</param>
-    public void AddGridHandler(CellFormatHandler handler)
+    public void AddCellFormatHandler(CellFormatHandler handler)
     {
         // Takes a snapshot of the current invocation list. Delegates are immutable, so combining
         // builds a new list and never alters this snapshot.
@@ -53,10 +53,10 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 
     /// <summary>Removes a cell formatting handler.</summary>
     /// <param name="handler">The handler to remove.</param>
-    public void RemoveGridHandler(CellFormatHandler handler)
+    public void RemoveCellFormatHandler(CellFormatHandler handler)
     {
-        // Uses the same lock-free retry pattern as AddGridHandler, with Delegate.Remove in place
-        // of Combine.
+        // Uses the same lock-free retry pattern as AddCellFormatHandler, with Delegate.Remove in
+        // place of Combine.
         CellFormatHandler current = formattingHandler;
         CellFormatHandler previous;
         do
