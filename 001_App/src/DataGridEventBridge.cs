@@ -201,21 +201,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		if (disposing)
 		{
 			ThemeManager.RemoveThemeChangedHandler(new ThemeManager.ThemeChangedHandler(this.ApplyTheme));
-			IDisposable grid = this.grid;
-			if (grid != null)
-			{
-				grid.Dispose();
-			}
-			IDisposable horizontalScroll = this.horizontalScroll;
-			if (horizontalScroll != null)
-			{
-				horizontalScroll.Dispose();
-			}
-			IDisposable verticalScroll = this.verticalScroll;
-			if (verticalScroll != null)
-			{
-				verticalScroll.Dispose();
-			}
+			this.grid?.Dispose();
+			this.horizontalScroll?.Dispose();
+			this.verticalScroll?.Dispose();
 		}
 		base.Dispose(disposing);
 	}
@@ -685,11 +673,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 						return;
 					}
 					CustomCellFormatEventArgs hookArgs = new CustomCellFormatEventArgs(e.ColumnIndex, e.RowIndex, e.Value, e.DesiredType, e.CellStyle, column, row);
-					CellFormatHandler eventHandler = this.formattingHandler;
-					if (eventHandler != null)
-					{
-						eventHandler(sender, hookArgs);
-					}
+					this.formattingHandler?.Invoke(sender, hookArgs);
 					// The hook's results replace the grid's formatting values, and
 					// FormattingApplied tells the grid whether to skip its own conversion.
 					e.CellStyle = hookArgs.CellStyle;
