@@ -249,7 +249,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 			string text = Clipboard.GetDataObject()?.GetData(DataFormats.UnicodeText) as string;
 			if (text != null)
 			{
-				List<DataGridViewColumn> list = (from x in this.Columns.Cast<DataGridViewColumn>()
+				List<DataGridViewColumn> visibleColumns = (from x in this.Columns.Cast<DataGridViewColumn>()
 												where x.Visible
 												select x).OrderBy((DataGridViewColumn x) => x.DisplayIndex).ToList<DataGridViewColumn>();
 				// Both values stay at int.MaxValue when nothing is selected, and that case skips
@@ -258,12 +258,12 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 				int firstRow = int.MaxValue;
 				foreach (DataGridViewCell dataGridViewCell in this.GetSelectedCells())
 				{
-					firstColumn = Math.Min(firstColumn, list.IndexOf(dataGridViewCell.OwningColumn));
+					firstColumn = Math.Min(firstColumn, visibleColumns.IndexOf(dataGridViewCell.OwningColumn));
 					firstRow = Math.Min(firstRow, dataGridViewCell.RowIndex);
 				}
 				if (firstColumn != int.MaxValue && firstRow != int.MaxValue)
 				{
-					string[] array = new string[]
+					string[] lineBreaks = new string[]
 					{
 						"\r\n",
 						"\n"
@@ -274,8 +274,8 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 					};
 					// Empty lines are dropped, but empty tab fields are kept below so later values
 					// stay in their columns.
-					string[] array2 = text.Split(array, StringSplitOptions.RemoveEmptyEntries);
-					for (int i = 0; i < array2.GetLength(0); i++)
+					string[] lines = text.Split(lineBreaks, StringSplitOptions.RemoveEmptyEntries);
+					for (int i = 0; i < lines.GetLength(0); i++)
 					{
 						// Lines past the last row and fields past the last visible column are
 						// discarded, not added.
@@ -283,22 +283,22 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 						{
 							break;
 						}
-						DataGridViewRow dataGridViewRow = this.GetRows()[firstRow + i];
-						string[] array3 = array2[i].Split(separators, StringSplitOptions.None);
-						for (int j = 0; j < array3.GetLength(0); j++)
+						DataGridViewRow row = this.GetRows()[firstRow + i];
+						string[] fields = lines[i].Split(separators, StringSplitOptions.None);
+						for (int j = 0; j < fields.GetLength(0); j++)
 						{
-							if (firstColumn + j >= list.Count)
+							if (firstColumn + j >= visibleColumns.Count)
 							{
 								break;
 							}
-							DataGridViewCell dataGridViewCell2 = dataGridViewRow.Cells[list[firstColumn + j].Name];
+							DataGridViewCell cell = row.Cells[visibleColumns[firstColumn + j].Name];
 							// Read-only cells and button-column cells are skipped, but they still
 							// use up a field, so the following values keep their columns. Written
 							// cells are added to the selection.
-							if (!(dataGridViewCell2.ReadOnly || dataGridViewCell2.OwningColumn is DataGridViewButtonColumn))
+							if (!(cell.ReadOnly || cell.OwningColumn is DataGridViewButtonColumn))
 							{
-								dataGridViewCell2.Value = array3[j];
-								dataGridViewCell2.Selected = true;
+								cell.Value = fields[j];
+								cell.Selected = true;
 							}
 						}
 					}
@@ -421,27 +421,27 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 			return;
 		}
 		filter.Rows = this.GetRowsList();
-		object[] array = (from x in this.GetRows().Cast<DataGridViewRow>()
+		object[] before = (from x in this.GetRows().Cast<DataGridViewRow>()
 						  where filter.IsBeforeDropRow(x)
 						  select x).Except(this.GetSelectedRows().Cast<DataGridViewRow>()).Select((DataGridViewRow x) => filter.GetRowItem(x)).ToArray<object>();
-		object[] array2 = (from x in this.GetRows().Cast<DataGridViewRow>()
+		object[] after = (from x in this.GetRows().Cast<DataGridViewRow>()
 						   where filter.IsAtOrAfterDropRow(x)
 						   select x).Except(this.GetSelectedRows().Cast<DataGridViewRow>()).Select((DataGridViewRow x) => filter.GetRowItemValue(x)).ToArray<object>();
-		foreach (object item in array)
+		foreach (object item in before)
 		{
 			filter.Rows.Remove(item);
 		}
-		foreach (object item2 in array2)
+		foreach (object item2 in after)
 		{
 			filter.Rows.Remove(item2);
 		}
-		for (int j = 0; j < array.GetLength(0); j++)
+		for (int j = 0; j < before.GetLength(0); j++)
 		{
-			filter.Rows.Insert(j, array[j]);
+			filter.Rows.Insert(j, before[j]);
 		}
-		for (int k = 0; k < array2.GetLength(0); k++)
+		for (int k = 0; k < after.GetLength(0); k++)
 		{
-			filter.Rows.Add(array2[k]);
+			filter.Rows.Add(after[k]);
 		}
 		this.SetDropRowIndex(-1);
 	}
