@@ -600,9 +600,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 						Size size = base.ClientSize;
 						// The grid sits 1 pixel in from each edge; the bars take the bottom and
 						// right strips inside that border.
-						Rectangle rectangle = new Rectangle(1, 1, size.Width - 2, size.Height - 2);
-						Rectangle rectangle2 = new Rectangle(1, size.Height - this.GetScrollBarWidth() - 1, size.Width - 2, this.GetScrollBarWidth());
-						Rectangle rectangle3 = new Rectangle(size.Width - this.GetScrollBarWidth() - 1, 1, this.GetScrollBarWidth(), size.Height - 2);
+						Rectangle gridBounds = new Rectangle(1, 1, size.Width - 2, size.Height - 2);
+						Rectangle horizontalBounds = new Rectangle(1, size.Height - this.GetScrollBarWidth() - 1, size.Width - 2, this.GetScrollBarWidth());
+						Rectangle verticalBounds = new Rectangle(size.Width - this.GetScrollBarWidth() - 1, 1, this.GetScrollBarWidth(), size.Height - 2);
 						int visibleRows = this.GetVisibleRowCount(this.grid.FirstDisplayedScrollingRowIndex, size.Height - this.GetScrollBarWidth());
 						// The vertical bar shows when fewer rows fit than Rows.Count + 1. For
 						// example, with 50 rows and 10 visible, LargeChange is 11 and Maximum is
@@ -612,8 +612,8 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 						{
 							this.verticalScroll.LargeChange = visibleRows + 1;
 							this.verticalScroll.Maximum = Math.Max(visibleRows + 2, neededRows);
-							rectangle.Width -= this.GetScrollBarWidth();
-							rectangle2.Width -= this.GetScrollBarWidth();
+							gridBounds.Width -= this.GetScrollBarWidth();
+							horizontalBounds.Width -= this.GetScrollBarWidth();
 						}
 						int columnsWidth = this.GetTotalColumnWidth();
 						int innerWidth = size.Width - 2;
@@ -625,18 +625,18 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 						{
 							this.horizontalScroll.LargeChange = innerWidth;
 							this.horizontalScroll.Maximum = Math.Max(innerWidth + 1, columnsWidth);
-							rectangle.Height -= this.GetScrollBarWidth();
-							rectangle3.Height -= this.GetScrollBarWidth();
+							gridBounds.Height -= this.GetScrollBarWidth();
+							verticalBounds.Height -= this.GetScrollBarWidth();
 						}
-						this.grid.Bounds = rectangle;
+						this.grid.Bounds = gridBounds;
 						if (showVertical)
 						{
-							this.verticalScroll.Bounds = rectangle3;
+							this.verticalScroll.Bounds = verticalBounds;
 						}
 						this.verticalScroll.SetScrollVisible(showVertical);
 						if (showHorizontal)
 						{
-							this.horizontalScroll.Bounds = rectangle2;
+							this.horizontalScroll.Bounds = horizontalBounds;
 						}
 						this.horizontalScroll.SetScrollVisible(showHorizontal);
 					}
