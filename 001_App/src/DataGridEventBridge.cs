@@ -34,8 +34,8 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		this.scrollBarMode = ScrollBars.Both;
 		// -1 means no drop indicator is drawn.
 		this.dropRowIndex = -1;
-		this.allowDrop = true;
-		this.allowSelection = true;
+		this.editingEnabled = true;
+		this.rowDragEnabled = true;
 		base.Name = "DataGridView";
 		this.ControlBackColor = ThemeManager.GetTheme().GetListColors().GetControlBackColor();
 		this.grid.Name = "DataGridView";
@@ -71,15 +71,15 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		this.grid.DragLeave += new EventHandler(this.ClearDropIndicator);
 		this.grid.DragDrop += new DragEventHandler(this.DropRows);
 		this.grid.Paint += new PaintEventHandler(this.PaintDropIndicator);
-		this.grid.GotFocus += new EventHandler(this.ApplyAlternateCellStyles);
-		this.grid.LostFocus += new EventHandler(this.ApplyNormalCellStyles);
+		this.grid.GotFocus += new EventHandler(this.ApplyFocusedCellStyles);
+		this.grid.LostFocus += new EventHandler(this.ApplyUnfocusedCellStyles);
 		this.grid.MouseDown += new MouseEventHandler(this.ShowContextMenu);
 		this.grid.RowsAdded += new DataGridViewRowsAddedEventHandler(this.HandleRowsAdded);
 		this.grid.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.HandleRowsRemoved);
 		this.grid.ColumnStateChanged += new DataGridViewColumnStateChangedEventHandler(this.HandleColumnStateChanged);
-		this.grid.ColumnWidthChanged += new DataGridViewColumnEventHandler(this.HandleColumnAdded);
-		this.grid.ColumnAdded += new DataGridViewColumnEventHandler(this.HandleColumnRemoved);
-		this.grid.ColumnRemoved += new DataGridViewColumnEventHandler(this.HandleColumnDisplayChanged);
+		this.grid.ColumnWidthChanged += new DataGridViewColumnEventHandler(this.HandleColumnWidthChanged);
+		this.grid.ColumnAdded += new DataGridViewColumnEventHandler(this.HandleColumnAdded);
+		this.grid.ColumnRemoved += new DataGridViewColumnEventHandler(this.HandleColumnRemoved);
 		this.grid.Click += new EventHandler(this.HandleGridClick);
 		this.grid.DoubleClick += new EventHandler(this.HandleGridDoubleClick);
 		this.grid.Scroll += new ScrollEventHandler(this.SyncScrollOffsets);
@@ -107,17 +107,17 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	}
 
 	/// <summary>
-	/// bm picks the active or inactive selection color, bn picks the background color over the row
-	/// color, and bo swaps both for the header color. For example, (true, true, true) gives
-	/// header-colored cells with the active selection color.
+	/// active picks the active or inactive selection color, alternating picks the background color
+	/// over the row color, and header takes the header color over both. For example, (true, true,
+	/// true) gives header-colored cells with the active selection color.
 	/// </summary>
-	private static DataGridViewCellStyle CreateCellStyle(bool bm, bool bn, bool bo)
+	private static DataGridViewCellStyle CreateCellStyle(bool active, bool alternating, bool header)
 	{
 		return new DataGridViewCellStyle
 		{
-			BackColor = (bo ? ThemeManager.GetTheme().GetListColors().GetHeaderColor() : (bn ? ThemeManager.GetTheme().GetListColors().GetBackgroundColor() : ThemeManager.GetTheme().GetListColors().GetRowColor())),
+			BackColor = (header ? ThemeManager.GetTheme().GetListColors().GetHeaderColor() : (alternating ? ThemeManager.GetTheme().GetListColors().GetBackgroundColor() : ThemeManager.GetTheme().GetListColors().GetRowColor())),
 			ForeColor = ThemeManager.GetTheme().GetListColors().GetTextColor(),
-			SelectionBackColor = (bm ? ThemeManager.GetTheme().GetListColors().GetActiveSelectionColor() : ThemeManager.GetTheme().GetListColors().GetInactiveSelectionColor()),
+			SelectionBackColor = (active ? ThemeManager.GetTheme().GetListColors().GetActiveSelectionColor() : ThemeManager.GetTheme().GetListColors().GetInactiveSelectionColor()),
 			SelectionForeColor = ThemeManager.GetTheme().GetListColors().GetTextColor(),
 			// Mono's grid does not fill a style's missing font from its own, as .NET's does.
 			Font = Control.DefaultFont
@@ -133,9 +133,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// Sets the selection text color from the selection back color on every format pass, so the
 	/// text stays readable whatever back color is in use.
 	/// </summary>
-	private void ApplySelectionForeColor(object bm, DataGridViewCellFormattingEventArgs bn)
+	private void ApplySelectionForeColor(object sender, DataGridViewCellFormattingEventArgs e)
 	{
-		bn.CellStyle.SelectionForeColor = ContrastColors.GetContrastColor(bn.CellStyle.SelectionBackColor);
+		e.CellStyle.SelectionForeColor = ContrastColors.GetContrastColor(e.CellStyle.SelectionBackColor);
 	}
 
 	/// <summary>
@@ -145,31 +145,25 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// column also gets an arrow drawn at its right edge, chosen by SortOrder. Handled = true stops
 	/// the grid from painting the header over this.
 	/// </summary>
-	private void PaintColumnHeader(object bm, DataGridViewCellPaintingEventArgs bn)
+	private void PaintColumnHeader(object sender, DataGridViewCellPaintingEventArgs e)
 	{
-		DataGridView dataGridView = (DataGridView)bm;
-		bool flag = bn.RowIndex != -1;
-		if (!flag)
+		DataGridView dataGridView = (DataGridView)sender;
+		if (e.RowIndex == -1)
 		{
-			bool flag2 = bn.ColumnIndex > -1;
-			if (flag2)
+			if (e.ColumnIndex > -1)
 			{
 				SolidBrush solidBrush = new SolidBrush(this.GridBackColor);
 				try
 				{
-					bn.PaintBackground(bn.CellBounds, false);
-					Color color = (bn.ColumnIndex == ((dataGridView.CurrentCell != null) ? dataGridView.CurrentCell.ColumnIndex : 0)) ? ContrastColors.GetContrastColor(bn.CellStyle.SelectionBackColor) : bn.CellStyle.ForeColor;
-					TextRenderer.DrawText(bn.Graphics, string.Format("{0}", bn.FormattedValue), bn.CellStyle.Font, bn.CellBounds, color, TextFormatFlags.VerticalCenter);
-					DataGridViewColumn sortedColumn = dataGridView.SortedColumn;
-					int? num = (sortedColumn != null) ? new int?(sortedColumn.Index) : null;
-					int num2 = bn.ColumnIndex;
-					bool flag3 = num.GetValueOrDefault() == num2 & num != null;
-					if (flag3)
+					e.PaintBackground(e.CellBounds, false);
+					Color color = (e.ColumnIndex == ((dataGridView.CurrentCell != null) ? dataGridView.CurrentCell.ColumnIndex : 0)) ? ContrastColors.GetContrastColor(e.CellStyle.SelectionBackColor) : e.CellStyle.ForeColor;
+					TextRenderer.DrawText(e.Graphics, string.Format("{0}", e.FormattedValue), e.CellStyle.Font, e.CellBounds, color, TextFormatFlags.VerticalCenter);
+					if (dataGridView.SortedColumn?.Index == e.ColumnIndex)
 					{
 						string text = (dataGridView.SortOrder == SortOrder.Ascending) ? "▼" : "▲";
-						TextRenderer.DrawText(bn.Graphics, text, bn.CellStyle.Font, bn.CellBounds, color, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+						TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, e.CellBounds, color, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
 					}
-					bn.Handled = true;
+					e.Handled = true;
 				}
 				finally
 				{
@@ -180,19 +174,17 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	}
 
 	/// <summary>
-	/// bm arrives in screen coordinates and is converted to this control's client coordinates
+	/// point arrives in screen coordinates and is converted to this control's client coordinates
 	/// before the hit test. On a row hit, the selection is reduced to that row, its hit cell
 	/// becomes current, and the grid takes focus; otherwise nothing changes and false is returned.
 	/// </summary>
-	public bool SelectRowAtPoint(Point bm)
+	public bool SelectRowAtPoint(Point point)
 	{
-		bm = base.PointToClient(bm);
-		DataGridView.HitTestInfo hitTestInfo = this.HitTest(bm.X, bm.Y);
-		bool flag = hitTestInfo != null;
-		if (flag)
+		point = base.PointToClient(point);
+		DataGridView.HitTestInfo hitTestInfo = this.HitTest(point.X, point.Y);
+		if (hitTestInfo != null)
 		{
-			bool flag2 = hitTestInfo.RowIndex != -1;
-			if (flag2)
+			if (hitTestInfo.RowIndex != -1)
 			{
 				this.grid.ClearSelection();
 				this.grid.Rows[hitTestInfo.RowIndex].Selected = true;
@@ -204,29 +196,16 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		return false;
 	}
 
-	protected override void Dispose(bool bm)
+	protected override void Dispose(bool disposing)
 	{
-		bool flag = bm;
-		if (flag)
+		if (disposing)
 		{
 			ThemeManager.RemoveThemeChangedHandler(new ThemeManager.ThemeChangedHandler(this.ApplyTheme));
-			IDisposable grid = this.grid;
-			if (grid != null)
-			{
-				grid.Dispose();
-			}
-			IDisposable horizontalScroll = this.horizontalScroll;
-			if (horizontalScroll != null)
-			{
-				horizontalScroll.Dispose();
-			}
-			IDisposable verticalScroll = this.verticalScroll;
-			if (verticalScroll != null)
-			{
-				verticalScroll.Dispose();
-			}
+			this.grid?.Dispose();
+			this.horizontalScroll?.Dispose();
+			this.verticalScroll?.Dispose();
 		}
-		base.Dispose(bm);
+		base.Dispose(disposing);
 	}
 
 	/// <summary>
@@ -234,26 +213,24 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// such as BindingList&lt;T&gt; raise an item-changed notification, so bound views see the cell
 	/// edit. Items that implement INotifyPropertyChanged are left alone. Rows below 0 are ignored.
 	/// </summary>
-	private void CommitBoundItem(object bm, DataGridViewCellEventArgs bn)
+	private void CommitBoundItem(object sender, DataGridViewCellEventArgs e)
 	{
 		IBindingList bindingList = this.DataSource as IBindingList;
-		bool flag = bindingList != null && bn.RowIndex >= 0;
-		if (flag)
+		if (bindingList != null && e.RowIndex >= 0)
 		{
-			object obj = bindingList[bn.RowIndex];
-			bool flag2 = !(obj is INotifyPropertyChanged);
-			if (flag2)
+			object obj = bindingList[e.RowIndex];
+			if (!(obj is INotifyPropertyChanged))
 			{
-				bindingList[bn.RowIndex] = obj;
+				bindingList[e.RowIndex] = obj;
 			}
 		}
 	}
 
-	private void ScrollVerticalByWheel(object bm, MouseEventArgs bn)
+	private void ScrollVerticalByWheel(object sender, MouseEventArgs e)
 	{
 		// Only the sign of Delta counts: passes -1 when Delta is 0 or more and 1 otherwise,
 		// whatever the wheel distance.
-		this.verticalScroll.ScrollBy((bn.Delta >= 0) ? (-1) : 1);
+		this.verticalScroll.ScrollBy((e.Delta >= 0) ? (-1) : 1);
 	}
 
 	/// <summary>
@@ -262,34 +239,31 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// example, with start row 3 and column position 1, "a\tb\nc" writes a and b into row 3 and c
 	/// into row 4, all starting at position 1.
 	/// </summary>
-	private void PasteClipboardText(object p, KeyEventArgs ep)
+	private void PasteClipboardText(object sender, KeyEventArgs e)
 	{
-		bool flag = ep.KeyCode == Keys.V && ep.Modifiers == Keys.Control && this.EditingEnabled;
-		if (flag)
+		if (e.KeyCode == Keys.V && e.Modifiers == Keys.Control && this.EditingEnabled)
 		{
 			// Mono's grid has already put the current cell in edit mode for this key and pasted
 			// into its editor, which would later overwrite the cell; that edit is dropped.
 			this.grid.CancelEdit();
 			string text = Clipboard.GetDataObject()?.GetData(DataFormats.UnicodeText) as string;
-			bool flag2 = text == null;
-			if (!flag2)
+			if (text != null)
 			{
-				List<DataGridViewColumn> list = (from x in this.Columns.Cast<DataGridViewColumn>()
+				List<DataGridViewColumn> visibleColumns = (from x in this.Columns.Cast<DataGridViewColumn>()
 												where x.Visible
 												select x).OrderBy((DataGridViewColumn x) => x.DisplayIndex).ToList<DataGridViewColumn>();
 				// Both values stay at int.MaxValue when nothing is selected, and that case skips
 				// the paste.
-				int num = int.MaxValue;
-				int num2 = int.MaxValue;
+				int firstColumn = int.MaxValue;
+				int firstRow = int.MaxValue;
 				foreach (DataGridViewCell dataGridViewCell in this.GetSelectedCells())
 				{
-					num = Math.Min(num, list.IndexOf(dataGridViewCell.OwningColumn));
-					num2 = Math.Min(num2, dataGridViewCell.RowIndex);
+					firstColumn = Math.Min(firstColumn, visibleColumns.IndexOf(dataGridViewCell.OwningColumn));
+					firstRow = Math.Min(firstRow, dataGridViewCell.RowIndex);
 				}
-				bool flag3 = num == 2147483647 || num2 == 2147483647;
-				if (!flag3)
+				if (firstColumn != int.MaxValue && firstRow != int.MaxValue)
 				{
-					string[] array = new string[]
+					string[] lineBreaks = new string[]
 					{
 						"\r\n",
 						"\n"
@@ -300,34 +274,31 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 					};
 					// Empty lines are dropped, but empty tab fields are kept below so later values
 					// stay in their columns.
-					string[] array2 = text.Split(array, StringSplitOptions.RemoveEmptyEntries);
-					for (int i = 0; i < array2.GetLength(0); i++)
+					string[] lines = text.Split(lineBreaks, StringSplitOptions.RemoveEmptyEntries);
+					for (int i = 0; i < lines.GetLength(0); i++)
 					{
 						// Lines past the last row and fields past the last visible column are
 						// discarded, not added.
-						bool flag4 = num2 + i >= this.GetRows().Count;
-						if (flag4)
+						if (firstRow + i >= this.GetRows().Count)
 						{
 							break;
 						}
-						DataGridViewRow dataGridViewRow = this.GetRows()[num2 + i];
-						string[] array3 = array2[i].Split(separators, StringSplitOptions.None);
-						for (int j = 0; j < array3.GetLength(0); j++)
+						DataGridViewRow row = this.GetRows()[firstRow + i];
+						string[] fields = lines[i].Split(separators, StringSplitOptions.None);
+						for (int j = 0; j < fields.GetLength(0); j++)
 						{
-							bool flag5 = num + j >= list.Count;
-							if (flag5)
+							if (firstColumn + j >= visibleColumns.Count)
 							{
 								break;
 							}
-							DataGridViewCell dataGridViewCell2 = dataGridViewRow.Cells[list[num + j].Name];
+							DataGridViewCell cell = row.Cells[visibleColumns[firstColumn + j].Name];
 							// Read-only cells and button-column cells are skipped, but they still
 							// use up a field, so the following values keep their columns. Written
 							// cells are added to the selection.
-							bool flag6 = dataGridViewCell2.ReadOnly || dataGridViewCell2.OwningColumn is DataGridViewButtonColumn;
-							if (!flag6)
+							if (!(cell.ReadOnly || cell.OwningColumn is DataGridViewButtonColumn))
 							{
-								dataGridViewCell2.Value = array3[j];
-								dataGridViewCell2.Selected = true;
+								cell.Value = fields[j];
+								cell.Selected = true;
 							}
 						}
 					}
@@ -345,27 +316,25 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// Repaints only when the index really changes, so repeated DragOver events over the same row
 	/// do not invalidate the grid each time.
 	/// </summary>
-	private void SetDropRowIndex(int bm)
+	private void SetDropRowIndex(int index)
 	{
-		bool flag = bm == this.GetDropRowIndex();
-		if (!flag)
+		if (index != this.GetDropRowIndex())
 		{
-			this.dropRowIndex = bm;
+			this.dropRowIndex = index;
 			this.grid.Invalidate();
 		}
 	}
 
 	/// <summary>
-	/// Returns the y position of the line above row bm. An index at or past Rows.Count is clamped
-	/// to the last row, and that row's Bottom is used instead, so with 5 rows an index of 5 gives
-	/// the line under row 4.
+	/// Returns the y position of the line above row rowIndex. An index at or past Rows.Count is
+	/// clamped to the last row, and that row's Bottom is used instead, so with 5 rows an index of 5
+	/// gives the line under row 4.
 	/// </summary>
-	private int GetRowBoundary(int bm)
+	private int GetRowBoundary(int rowIndex)
 	{
-		Rectangle rectangle = this.GetCellDisplayRectangle(0, Math.Max(0, Math.Min(this.GetRows().Count - 1, bm)), false);
-		bool flag = bm >= this.GetRows().Count;
+		Rectangle rectangle = this.GetCellDisplayRectangle(0, Math.Max(0, Math.Min(this.GetRows().Count - 1, rowIndex)), false);
 		int result;
-		if (flag)
+		if (rowIndex >= this.GetRows().Count)
 		{
 			result = rectangle.Bottom;
 		}
@@ -376,20 +345,18 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		return result;
 	}
 
-	private void BeginRowDrag(object p, MouseEventArgs m)
+	private void BeginRowDrag(object sender, MouseEventArgs e)
 	{
 		// A drag starts only with the left button, no modifier keys, no cell in edit mode and
-		// AutoSizeEnabled true, and only over a cell or row header that is already selected.
+		// RowDragEnabled true, and only over a cell or row header that is already selected.
 		// Clicking an unselected row therefore selects it before any drag can begin.
-		bool flag = this.AutoSizeEnabled && !this.IsCurrentCellEditing() && m.Button == MouseButtons.Left && ModifierKeys == Keys.None;
-		if (flag)
+		if (this.RowDragEnabled && !this.IsCurrentCellEditing() && e.Button == MouseButtons.Left && ModifierKeys == Keys.None)
 		{
-			DataGridView.HitTestInfo hitTestInfo = this.HitTest(m.Location);
+			DataGridView.HitTestInfo hitTestInfo = this.HitTest(e.Location);
 			DataGridViewHitTestType type = hitTestInfo.Type;
 			if (type == DataGridViewHitTestType.Cell || type == DataGridViewHitTestType.RowHeader)
 			{
-				bool selected = this.GetRows()[hitTestInfo.RowIndex].Cells[hitTestInfo.ColumnIndex].Selected;
-				if (selected)
+				if (this.GetRows()[hitTestInfo.RowIndex].Cells[hitTestInfo.ColumnIndex].Selected)
 				{
 					base.DoDragDrop(new RowDragData(), DragDropEffects.Move);
 				}
@@ -397,27 +364,26 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		}
 	}
 
-	private void AllowDragEffect(object p, DragEventArgs m)
+	private void AllowDragEffect(object sender, DragEventArgs e)
 	{
 		// Any data is accepted on enter; UpdateDropIndicator and DropRows decide whether it is a
 		// row drag.
-		m.Effect = DragDropEffects.All;
+		e.Effect = DragDropEffects.All;
 	}
 
 	/// <summary>
 	/// Maps the pointer to a drop index: the hovered row, Rows.Count over empty space below the
 	/// rows, or -1 for headers and for data that isn't RowDragData.
 	/// </summary>
-	private void UpdateDropIndicator(object p, DragEventArgs m)
+	private void UpdateDropIndicator(object sender, DragEventArgs e)
 	{
-		bool flag = m.Data.GetData(typeof(RowDragData)) == null;
-		if (flag)
+		if (e.Data.GetData(typeof(RowDragData)) == null)
 		{
 			this.SetDropRowIndex(-1);
 		}
 		else
 		{
-			Point point = base.PointToClient(new Point(m.X, m.Y));
+			Point point = base.PointToClient(new Point(e.X, e.Y));
 			DataGridView.HitTestInfo hitTestInfo = this.HitTest(point);
 			DataGridViewHitTestType type = hitTestInfo.Type;
 			if (type == DataGridViewHitTestType.Cell || type == DataGridViewHitTestType.RowHeader)
@@ -435,7 +401,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		}
 	}
 
-	private void ClearDropIndicator(object p, EventArgs m)
+	private void ClearDropIndicator(object sender, EventArgs e)
 	{
 		this.SetDropRowIndex(-1);
 	}
@@ -446,52 +412,51 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// the list. The first group is then put back at the front in its old order, and the second is
 	/// appended at the end.
 	/// </summary>
-	private void DropRows(object p, DragEventArgs m)
+	private void DropRows(object sender, DragEventArgs e)
 	{
-		RowScrollFilter filter = new RowScrollFilter();
+		DropRowFilter filter = new DropRowFilter();
 		filter.Owner = this;
-		if (!(m.Data.GetData(typeof(RowDragData)) is RowDragData) || this.GetDropRowIndex() < 0)
+		if (!(e.Data.GetData(typeof(RowDragData)) is RowDragData) || this.GetDropRowIndex() < 0)
 		{
 			return;
 		}
 		filter.Rows = this.GetRowsList();
-		object[] array = (from x in this.GetRows().Cast<DataGridViewRow>()
-						  where filter.IsBeforeDisplayedRow(x)
+		object[] before = (from x in this.GetRows().Cast<DataGridViewRow>()
+						  where filter.IsBeforeDropRow(x)
 						  select x).Except(this.GetSelectedRows().Cast<DataGridViewRow>()).Select((DataGridViewRow x) => filter.GetRowItem(x)).ToArray<object>();
-		object[] array2 = (from x in this.GetRows().Cast<DataGridViewRow>()
-						   where filter.IsAtOrAfterDisplayedRow(x)
+		object[] after = (from x in this.GetRows().Cast<DataGridViewRow>()
+						   where filter.IsAtOrAfterDropRow(x)
 						   select x).Except(this.GetSelectedRows().Cast<DataGridViewRow>()).Select((DataGridViewRow x) => filter.GetRowItemValue(x)).ToArray<object>();
-		foreach (object item in array)
+		foreach (object item in before)
 		{
 			filter.Rows.Remove(item);
 		}
-		foreach (object item2 in array2)
+		foreach (object item2 in after)
 		{
 			filter.Rows.Remove(item2);
 		}
-		for (int j = 0; j < array.GetLength(0); j++)
+		for (int j = 0; j < before.GetLength(0); j++)
 		{
-			filter.Rows.Insert(j, array[j]);
+			filter.Rows.Insert(j, before[j]);
 		}
-		for (int k = 0; k < array2.GetLength(0); k++)
+		for (int k = 0; k < after.GetLength(0); k++)
 		{
-			filter.Rows.Add(array2[k]);
+			filter.Rows.Add(after[k]);
 		}
 		this.SetDropRowIndex(-1);
 	}
 
-	private void PaintDropIndicator(object p, PaintEventArgs m)
+	private void PaintDropIndicator(object sender, PaintEventArgs e)
 	{
-		this.OnPaint(m);
+		this.OnPaint(e);
 		// Valid indices run from 0 to Rows.Count inclusive, where Rows.Count means below the last
 		// row.
-		bool flag = this.GetDropRowIndex() < 0 || this.GetDropRowIndex() > this.GetRows().Count;
-		if (!flag)
+		if (this.GetDropRowIndex() >= 0 && this.GetDropRowIndex() <= this.GetRows().Count)
 		{
-			int num = this.GetRowBoundary(this.GetDropRowIndex());
+			int boundary = this.GetRowBoundary(this.GetDropRowIndex());
 			// Draws a 2-pixel hatched band centred on the row boundary, 3 pixels in from each side
 			// of the control.
-			m.Graphics.FillRectangle(DataGridEventBridge.dropIndicatorBrush, 3, num - 1, base.Width - 6, 2);
+			e.Graphics.FillRectangle(DataGridEventBridge.dropIndicatorBrush, 3, boundary - 1, base.Width - 6, 2);
 		}
 	}
 
@@ -505,7 +470,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// Builds fresh styles on each focus change so the current theme colors are read. This one uses
 	/// the inactive selection color while the grid has no focus.
 	/// </summary>
-	private void ApplyNormalCellStyles(object p, EventArgs m)
+	private void ApplyUnfocusedCellStyles(object sender, EventArgs e)
 	{
 		this.grid.DefaultCellStyle = DataGridEventBridge.CreateCellStyle(false, false, false);
 		this.grid.AlternatingRowsDefaultCellStyle = DataGridEventBridge.CreateCellStyle(false, true, false);
@@ -514,16 +479,15 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// <summary>
 	/// Uses the active selection color while the grid has focus.
 	/// </summary>
-	private void ApplyAlternateCellStyles(object p, EventArgs m)
+	private void ApplyFocusedCellStyles(object sender, EventArgs e)
 	{
 		this.grid.DefaultCellStyle = DataGridEventBridge.CreateCellStyle(true, false, false);
 		this.grid.AlternatingRowsDefaultCellStyle = DataGridEventBridge.CreateCellStyle(true, true, false);
 	}
 
-	private void ShowContextMenu(object p, MouseEventArgs m)
+	private void ShowContextMenu(object sender, MouseEventArgs e)
 	{
-		bool flag = this.GetCurrentRow() != null && this.ContextMenuStrip != null && m.Button == MouseButtons.Right;
-		if (flag)
+		if (this.GetCurrentRow() != null && this.ContextMenuStrip != null && e.Button == MouseButtons.Right)
 		{
 			// The menu opens at the cursor's screen position, and only for a right click when
 			// there is a current row.
@@ -531,21 +495,20 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		}
 	}
 
-	private void HorizontalScrollChanged(object p, ScrollPositionEventArgs m)
+	private void HorizontalScrollChanged(object sender, ScrollPositionEventArgs e)
 	{
 		// Clamps the bar position to the range 0 to total column width minus one. For example,
 		// with width 800 and position 900, the offset becomes 799.
-		this.grid.HorizontalScrollingOffset = Math.Max(0, Math.Min(Math.Max(this.GetTotalColumnWidth() - 1, 0), m.GetPosition()));
+		this.grid.HorizontalScrollingOffset = Math.Max(0, Math.Min(Math.Max(this.GetTotalColumnWidth() - 1, 0), e.GetPosition()));
 		this.ScrollMonoGrid(false);
 	}
 
-	private void VerticalScrollChanged(object p, ScrollPositionEventArgs m)
+	private void VerticalScrollChanged(object sender, ScrollPositionEventArgs e)
 	{
 		// With no rows there is no valid first-row index to assign, so the call returns early.
-		bool flag = this.grid.Rows.Count == 0;
-		if (!flag)
+		if (this.grid.Rows.Count != 0)
 		{
-			this.grid.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(Math.Max(this.grid.Rows.Count - 1, 0), m.GetPosition()));
+			this.grid.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(Math.Max(this.grid.Rows.Count - 1, 0), e.GetPosition()));
 			this.ScrollMonoGrid(true);
 		}
 	}
@@ -554,73 +517,65 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// Copies the grid's own scrolling, such as from keyboard navigation, back into the bars,
 	/// writing only a value that differs.
 	/// </summary>
-	private void SyncScrollOffsets(object p, ScrollEventArgs m)
+	private void SyncScrollOffsets(object sender, ScrollEventArgs e)
 	{
-		bool flag = this.horizontalScroll.Value != this.grid.HorizontalScrollingOffset;
-		if (flag)
+		if (this.horizontalScroll.Value != this.grid.HorizontalScrollingOffset)
 		{
 			this.horizontalScroll.Value = this.grid.HorizontalScrollingOffset;
 		}
-		bool flag2 = this.verticalScroll.Value != this.grid.FirstDisplayedScrollingRowIndex;
-		if (flag2)
+		if (this.verticalScroll.Value != this.grid.FirstDisplayedScrollingRowIndex)
 		{
 			this.verticalScroll.Value = this.grid.FirstDisplayedScrollingRowIndex;
 		}
 	}
 
 	/// <summary>
-	/// p is the first scrolling row and m is the height available. Counts only rows that fit
-	/// completely after the header height is taken off. Visible frozen rows are counted first, then
-	/// visible rows from index p on. For example, with m = 100, a 20-pixel header and 22-pixel
-	/// rows, the remaining space goes 80, 58, 36, 14, then -8, so the result is 3.
+	/// firstRow is the first scrolling row and height is the height available. Counts only rows that
+	/// fit completely after the header height is taken off. Visible frozen rows are counted first,
+	/// then visible rows from index firstRow on. For example, with height = 100, a 20-pixel header
+	/// and 22-pixel rows, the remaining space goes 80, 58, 36, 14, then -8, so the result is 3.
 	/// </summary>
-	public int GetVisibleRowCount(int p, int m)
+	public int GetVisibleRowCount(int firstRow, int height)
 	{
-		int num = m - this.grid.ColumnHeadersHeight;
-		bool flag = num <= 0;
+		int space = height - this.grid.ColumnHeadersHeight;
 		int result;
-		if (flag)
+		if (space <= 0)
 		{
 			result = 0;
 		}
 		else
 		{
-			int num2 = 0;
+			int count = 0;
 			foreach (object obj in this.grid.Rows)
 			{
 				DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;
-				bool flag2 = (dataGridViewRow.State & DataGridViewElementStates.Visible) == DataGridViewElementStates.Visible;
-				if (flag2)
+				if ((dataGridViewRow.State & DataGridViewElementStates.Visible) == DataGridViewElementStates.Visible)
 				{
-					bool flag3 = (dataGridViewRow.State & DataGridViewElementStates.Frozen) != DataGridViewElementStates.Frozen;
-					if (flag3)
+					if ((dataGridViewRow.State & DataGridViewElementStates.Frozen) != DataGridViewElementStates.Frozen)
 					{
 						break;
 					}
-					num -= dataGridViewRow.Height;
-					bool flag4 = num <= 0;
-					if (flag4)
+					space -= dataGridViewRow.Height;
+					if (space <= 0)
 					{
-						return num2;
+						return count;
 					}
-					num2++;
+					count++;
 				}
 			}
-			foreach (DataGridViewRow dataGridViewRow2 in this.grid.Rows.Cast<DataGridViewRow>().Skip(p))
+			foreach (DataGridViewRow dataGridViewRow2 in this.grid.Rows.Cast<DataGridViewRow>().Skip(firstRow))
 			{
-				bool flag5 = (dataGridViewRow2.State & DataGridViewElementStates.Visible) == DataGridViewElementStates.Visible;
-				if (flag5)
+				if ((dataGridViewRow2.State & DataGridViewElementStates.Visible) == DataGridViewElementStates.Visible)
 				{
-					num -= dataGridViewRow2.Height;
-					bool flag6 = num <= 0;
-					if (flag6)
+					space -= dataGridViewRow2.Height;
+					if (space <= 0)
 					{
-						return num2;
+						return count;
 					}
-					num2++;
+					count++;
 				}
 			}
-			result = num2;
+			result = count;
 		}
 		return result;
 	}
@@ -629,11 +584,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	{
 		// While initializing, layout is skipped; layoutRunning stops re-entry from events that
 		// fire while bounds are being set.
-		bool es = this.initializing;
-		if (!es)
+		if (!this.initializing)
 		{
-			bool fh = this.layoutRunning;
-			if (!fh)
+			if (!this.layoutRunning)
 			{
 				try
 				{
@@ -643,51 +596,49 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 					// first pass has set the grid's bounds.
 					for (int i = 0; i < 2; i++)
 					{
-						int num = this.grid.Rows.Count + 1;
+						int neededRows = this.grid.Rows.Count + 1;
 						Size size = base.ClientSize;
 						// The grid sits 1 pixel in from each edge; the bars take the bottom and
 						// right strips inside that border.
-						Rectangle rectangle = new Rectangle(1, 1, size.Width - 2, size.Height - 2);
-						Rectangle rectangle2 = new Rectangle(1, size.Height - this.GetScrollBarWidth() - 1, size.Width - 2, this.GetScrollBarWidth());
-						Rectangle rectangle3 = new Rectangle(size.Width - this.GetScrollBarWidth() - 1, 1, this.GetScrollBarWidth(), size.Height - 2);
-						int num2 = this.GetVisibleRowCount(this.grid.FirstDisplayedScrollingRowIndex, size.Height - this.GetScrollBarWidth());
+						Rectangle gridBounds = new Rectangle(1, 1, size.Width - 2, size.Height - 2);
+						Rectangle horizontalBounds = new Rectangle(1, size.Height - this.GetScrollBarWidth() - 1, size.Width - 2, this.GetScrollBarWidth());
+						Rectangle verticalBounds = new Rectangle(size.Width - this.GetScrollBarWidth() - 1, 1, this.GetScrollBarWidth(), size.Height - 2);
+						int visibleRows = this.GetVisibleRowCount(this.grid.FirstDisplayedScrollingRowIndex, size.Height - this.GetScrollBarWidth());
 						// The vertical bar shows when fewer rows fit than Rows.Count + 1. For
 						// example, with 50 rows and 10 visible, LargeChange is 11 and Maximum is
 						// 51.
-						bool flag = (this.scrollBarMode & ScrollBars.Vertical) == ScrollBars.Vertical && num2 < num;
-						if (flag)
+						bool showVertical = (this.scrollBarMode & ScrollBars.Vertical) == ScrollBars.Vertical && visibleRows < neededRows;
+						if (showVertical)
 						{
-							this.verticalScroll.LargeChange = num2 + 1;
-							this.verticalScroll.Maximum = Math.Max(num2 + 2, num);
-							rectangle.Width -= this.GetScrollBarWidth();
-							rectangle2.Width -= this.GetScrollBarWidth();
+							this.verticalScroll.LargeChange = visibleRows + 1;
+							this.verticalScroll.Maximum = Math.Max(visibleRows + 2, neededRows);
+							gridBounds.Width -= this.GetScrollBarWidth();
+							horizontalBounds.Width -= this.GetScrollBarWidth();
 						}
-						int fa = this.GetTotalColumnWidth();
-						int num3 = size.Width - 2;
+						int columnsWidth = this.GetTotalColumnWidth();
+						int innerWidth = size.Width - 2;
 						// The horizontal bar shows when the total column width is more than the
 						// inner width. For example, with an inner width of 400 and columns
 						// totalling 650, LargeChange is 400 and Maximum is 650.
-						bool flag2 = (this.scrollBarMode & ScrollBars.Horizontal) == ScrollBars.Horizontal && num3 < fa;
-						if (flag2)
+						bool showHorizontal = (this.scrollBarMode & ScrollBars.Horizontal) == ScrollBars.Horizontal && innerWidth < columnsWidth;
+						if (showHorizontal)
 						{
-							this.horizontalScroll.LargeChange = num3;
-							this.horizontalScroll.Maximum = Math.Max(num3 + 1, fa);
-							rectangle.Height -= this.GetScrollBarWidth();
-							rectangle3.Height -= this.GetScrollBarWidth();
+							this.horizontalScroll.LargeChange = innerWidth;
+							this.horizontalScroll.Maximum = Math.Max(innerWidth + 1, columnsWidth);
+							gridBounds.Height -= this.GetScrollBarWidth();
+							verticalBounds.Height -= this.GetScrollBarWidth();
 						}
-						this.grid.Bounds = rectangle;
-						bool visible = flag;
-						if (visible)
+						this.grid.Bounds = gridBounds;
+						if (showVertical)
 						{
-							this.verticalScroll.Bounds = rectangle3;
+							this.verticalScroll.Bounds = verticalBounds;
 						}
-						this.verticalScroll.SetScrollVisible(flag);
-						bool visible2 = flag2;
-						if (visible2)
+						this.verticalScroll.SetScrollVisible(showVertical);
+						if (showHorizontal)
 						{
-							this.horizontalScroll.Bounds = rectangle2;
+							this.horizontalScroll.Bounds = horizontalBounds;
 						}
-						this.horizontalScroll.SetScrollVisible(flag2);
+						this.horizontalScroll.SetScrollVisible(showHorizontal);
 					}
 				}
 				finally
@@ -698,17 +649,14 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		}
 	}
 
-	private void FormatCellValue(object p, DataGridViewCellFormattingEventArgs m)
+	private void FormatCellValue(object sender, DataGridViewCellFormattingEventArgs e)
 	{
 		// With no host hook set, the grid's default formatting is left unchanged.
-		bool flag = this.formattingHandler == null;
-		if (!flag)
+		if (this.formattingHandler != null)
 		{
-			bool flag2 = m.RowIndex < 0 || m.RowIndex >= this.GetRows().Count;
-			if (!flag2)
+			if (e.RowIndex >= 0 && e.RowIndex < this.GetRows().Count)
 			{
-				bool flag3 = m.ColumnIndex < 0 || m.ColumnIndex >= this.Columns.Count;
-				if (!flag3)
+				if (e.ColumnIndex >= 0 && e.ColumnIndex < this.Columns.Count)
 				{
 					DataGridViewRow row;
 					DataGridViewColumn column;
@@ -716,25 +664,21 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 					// for that cell rather than passing the error up.
 					try
 					{
-						row = this.GetRows()[m.RowIndex];
-						column = this.Columns[m.ColumnIndex];
+						row = this.GetRows()[e.RowIndex];
+						column = this.Columns[e.ColumnIndex];
 						object dataBoundItem = row.DataBoundItem;
 					}
 					catch
 					{
 						return;
 					}
-					CustomCellFormatEventArgs rn = new CustomCellFormatEventArgs(m.ColumnIndex, m.RowIndex, m.Value, m.DesiredType, m.CellStyle, column, row);
-					CellFormatHandler eventHandler = this.formattingHandler;
-					if (eventHandler != null)
-					{
-						eventHandler(p, rn);
-					}
+					CustomCellFormatEventArgs hookArgs = new CustomCellFormatEventArgs(e.ColumnIndex, e.RowIndex, e.Value, e.DesiredType, e.CellStyle, column, row);
+					this.formattingHandler?.Invoke(sender, hookArgs);
 					// The hook's results replace the grid's formatting values, and
 					// FormattingApplied tells the grid whether to skip its own conversion.
-					m.CellStyle = rn.CellStyle;
-					m.Value = rn.Value;
-					m.FormattingApplied = rn.FormattingApplied;
+					e.CellStyle = hookArgs.CellStyle;
+					e.Value = hookArgs.Value;
+					e.FormattingApplied = hookArgs.FormattingApplied;
 				}
 			}
 		}
@@ -788,7 +732,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	/// </summary>
 	private CellFormatHandler formattingHandler;
 
-	private bool allowDrop;
+	private bool editingEnabled;
 
-	private bool allowSelection;
+	private bool rowDragEnabled;
 }

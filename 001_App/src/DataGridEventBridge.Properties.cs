@@ -3,7 +3,7 @@
  * and border-style queries are passed straight to that grid, so callers configure it through the
  * wrapper without touching it. A few members act on the wrapper instead: ControlBackColor uses the
  * base control's color, ScrollBarMode and EndInit call LayoutControls, and EditingEnabled and
- * AutoSizeEnabled use private fields. Cell formatting handlers live in the formattingHandler
+ * RowDragEnabled use private fields. Cell formatting handlers live in the formattingHandler
  * delegate field, which the add and remove methods update with a compare-and-swap loop so
  * concurrent callers never lose each other's changes. BeginInit and EndInit are meant to be called
  * as a pair around a batch of settings.
@@ -26,7 +26,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 {
     /// <summary>Adds a cell formatting handler.</summary>
     /// <param name="handler">The handler to add.</param>
-    public void AddGridHandler(CellFormatHandler handler)
+    public void AddCellFormatHandler(CellFormatHandler handler)
     {
         // Takes a snapshot of the current invocation list. Delegates are immutable, so combining
         // builds a new list and never alters this snapshot.
@@ -53,10 +53,10 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 
     /// <summary>Removes a cell formatting handler.</summary>
     /// <param name="handler">The handler to remove.</param>
-    public void RemoveGridHandler(CellFormatHandler handler)
+    public void RemoveCellFormatHandler(CellFormatHandler handler)
     {
-        // Uses the same lock-free retry pattern as AddGridHandler, with Delegate.Remove in place
-        // of Combine.
+        // Uses the same lock-free retry pattern as AddCellFormatHandler, with Delegate.Remove in
+        // place of Combine.
         CellFormatHandler current = formattingHandler;
         CellFormatHandler previous;
         do
@@ -92,16 +92,16 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
     public int GetTotalColumnWidth()
     {
         // Running total of column widths in pixels.
-        int num = 0;
+        int total = 0;
         // Every column counts whatever its Visible setting, so hidden columns still add their
         // Width. Example: widths 120, 80 and a hidden 40 give 240.
         foreach (DataGridViewColumn item in grid.Columns)
         {
-            num += item.Width;
+            total += item.Width;
         }
 
         // With no columns the loop never runs and 0 is returned.
-        return num;
+        return total;
     }
 
     /// <summary>
@@ -317,32 +317,32 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
         {
             // The value lives only in a private field of the wrapper; the inner grid is neither
             // read nor changed.
-            return allowDrop;
+            return editingEnabled;
         }
         set
         {
-            allowDrop = value;
+            editingEnabled = value;
         }
     }
 
     /// <summary>
-    /// Gets or sets a value indicating whether automatic sizing is enabled.
+    /// Gets or sets a value indicating whether selected rows can be dragged to a new place.
     /// </summary>
     /// <value>
-    /// <c>true</c> if automatic sizing is enabled; otherwise, <c>false</c>.
+    /// <c>true</c> if row dragging is enabled; otherwise, <c>false</c>.
     /// </value>
     [DefaultValue(true)]
-    public bool AutoSizeEnabled
+    public bool RowDragEnabled
     {
         get
         {
             // The value lives only in a private field of the wrapper; the inner grid is neither
             // read nor changed.
-            return allowSelection;
+            return rowDragEnabled;
         }
         set
         {
-            allowSelection = value;
+            rowDragEnabled = value;
         }
     }
 
