@@ -37,7 +37,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		this.editingEnabled = true;
 		this.rowDragEnabled = true;
 		base.Name = "DataGridView";
-		this.ControlBackColor = ThemeManager.GetTheme().GetListColors().GetControlBackColor();
+		this.ControlBackColor = ThemeManager.GetCurrent().GetPalette().GetControlBackColor();
 		this.grid.Name = "DataGridView";
 		this.grid.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
 		this.grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -54,9 +54,9 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		// DoubleBuffered is not public on DataGridView, so it is switched on through reflection to
 		// cut flicker while cells and the drop line repaint.
 		DataGridEventBridge.doubleBufferProperty.SetValue(this.grid, true, null);
-		this.grid.BackgroundColor = ThemeManager.GetTheme().GetListColors().GetBackgroundColor();
+		this.grid.BackgroundColor = ThemeManager.GetCurrent().GetPalette().GetBackgroundColor();
 		this.grid.BackColor = this.grid.BackgroundColor;
-		this.grid.GridColor = ThemeManager.GetTheme().GetListColors().GetGridLineColor();
+		this.grid.GridColor = ThemeManager.GetCurrent().GetPalette().GetGridLineColor();
 		this.grid.DefaultCellStyle = DataGridEventBridge.defaultCellStyle;
 		this.grid.AlternatingRowsDefaultCellStyle = DataGridEventBridge.alternatingCellStyle;
 		this.grid.ColumnHeadersDefaultCellStyle = DataGridEventBridge.headerCellStyle;
@@ -83,13 +83,13 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 		this.grid.Click += new EventHandler(this.HandleGridClick);
 		this.grid.DoubleClick += new EventHandler(this.HandleGridDoubleClick);
 		this.grid.Scroll += new ScrollEventHandler(this.SyncScrollOffsets);
-		this.verticalScroll.BackColor = ThemeManager.GetTheme().GetListColors().GetHeaderColor();
+		this.verticalScroll.BackColor = ThemeManager.GetCurrent().GetPalette().GetHeaderColor();
 		this.verticalScroll.Minimum = 0;
 		// Both bars start with an empty range; LayoutControls sets Maximum and LargeChange once
 		// rows and columns exist.
 		this.verticalScroll.Maximum = 0;
 		this.verticalScroll.AddValueChanged(new EventHandler<ScrollPositionEventArgs>(this.VerticalScrollChanged));
-		this.horizontalScroll.BackColor = ThemeManager.GetTheme().GetListColors().GetHeaderColor();
+		this.horizontalScroll.BackColor = ThemeManager.GetCurrent().GetPalette().GetHeaderColor();
 		this.horizontalScroll.Minimum = 0;
 		this.horizontalScroll.Maximum = 0;
 		this.horizontalScroll.AddValueChanged(new EventHandler<ScrollPositionEventArgs>(this.HorizontalScrollChanged));
@@ -115,10 +115,10 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 	{
 		return new DataGridViewCellStyle
 		{
-			BackColor = (header ? ThemeManager.GetTheme().GetListColors().GetHeaderColor() : (alternating ? ThemeManager.GetTheme().GetListColors().GetBackgroundColor() : ThemeManager.GetTheme().GetListColors().GetRowColor())),
-			ForeColor = ThemeManager.GetTheme().GetListColors().GetTextColor(),
-			SelectionBackColor = (active ? ThemeManager.GetTheme().GetListColors().GetActiveSelectionColor() : ThemeManager.GetTheme().GetListColors().GetInactiveSelectionColor()),
-			SelectionForeColor = ThemeManager.GetTheme().GetListColors().GetTextColor(),
+			BackColor = (header ? ThemeManager.GetCurrent().GetPalette().GetHeaderColor() : (alternating ? ThemeManager.GetCurrent().GetPalette().GetBackgroundColor() : ThemeManager.GetCurrent().GetPalette().GetRowColor())),
+			ForeColor = ThemeManager.GetCurrent().GetPalette().GetTextColor(),
+			SelectionBackColor = (active ? ThemeManager.GetCurrent().GetPalette().GetActiveSelectionColor() : ThemeManager.GetCurrent().GetPalette().GetInactiveSelectionColor()),
+			SelectionForeColor = ThemeManager.GetCurrent().GetPalette().GetTextColor(),
 			// Mono's grid does not fill a style's missing font from its own, as .NET's does.
 			Font = Control.DefaultFont
 		};
@@ -126,7 +126,7 @@ public sealed partial class DataGridEventBridge : UserControl, ISupportInitializ
 
 	private int GetScrollBarWidth()
 	{
-		return ThemeManager.GetTheme().GetListColors().GetScrollBarSize();
+		return ThemeManager.GetCurrent().GetPalette().GetScrollBarSize();
 	}
 
 	/// <summary>

@@ -83,7 +83,7 @@ public class DialogFormBase : Form
 
 	public void ApplyTheme()
 	{
-		ColorPalette colors = ThemeManager.p().omV3fp();
+		ColorPalette colors = ThemeManager.GetCurrent().GetPalette();
 		this.BackColor = colors.GetBackgroundColor();
 		this.ForeColor = colors.GetTextColor();
 		foreach (Control control in this.Controls)

@@ -391,7 +391,7 @@ public sealed class DockContainer : Panel
 		}
 		// Colours are read from the theme's current palette on every paint, and the brush and pen
 		// are disposed in finally blocks even if drawing throws.
-		SolidBrush solidBrush = new SolidBrush(ThemeManager.GetInstance().GetPalette().GetBackgroundColor());
+		SolidBrush solidBrush = new SolidBrush(ThemeManager.GetCurrent().GetPalette().GetBackgroundColor());
 		try
 		{
 			graphics.FillRectangle(solidBrush, base.ClientRectangle);
@@ -400,7 +400,7 @@ public sealed class DockContainer : Panel
 		{
 			((IDisposable)solidBrush).Dispose();
 		}
-		System.Drawing.Pen pen = new System.Drawing.Pen(ThemeManager.GetInstance().GetPalette().GetBorderColor());
+		System.Drawing.Pen pen = new System.Drawing.Pen(ThemeManager.GetCurrent().GetPalette().GetBorderColor());
 		try
 		{
 			// Draws one border line on the padded edge: the top for the centre, the left for a

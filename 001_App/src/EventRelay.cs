@@ -54,7 +54,7 @@ public sealed class EventRelay : BaseForm
 
 	public void ApplyTheme()
 	{
-		BackColor = ThemeManager.p().omV3fp().GetBackgroundColor();
+		BackColor = ThemeManager.GetCurrent().GetPalette().GetBackgroundColor();
 		foreach (DataGridViewRow row in grid.GetRows())
 		{
 			ItemDescriptor item = (ItemDescriptor)row.Tag;

@@ -495,7 +495,7 @@ public class ExplorerTree : Control
 
 	protected override void OnPaint(PaintEventArgs e)
 	{
-		ColorPalette colors = ThemeManager.GetCurrent().GetColors();
+		ColorPalette colors = ThemeManager.GetCurrent().GetPalette();
 		Graphics g = e.Graphics;
 		g.Clear(colors.GetBackgroundColor());
 		int width = ClientSize.Width - (scrollBar.Visible ? scrollBar.Width : 0);

@@ -228,7 +228,7 @@ public sealed class FolderBrowserForm : BaseForm
                     {
                         if (theme)
                         {
-                            item.SetForeColor(ThemeManager.GetCurrent().GetColors().GetTextColor());
+                            item.SetForeColor(ThemeManager.GetCurrent().GetPalette().GetTextColor());
                         }
                         else
                         {

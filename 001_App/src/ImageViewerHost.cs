@@ -402,7 +402,7 @@ internal sealed class ImageViewerHost
         {
             var item = new ImageItem();
             item.Caption = StringResources.p(722672327);
-            item.BackColor = ThemeManager.p().omV3fp().GetBackgroundColor();
+            item.BackColor = ThemeManager.GetCurrent().GetPalette().GetBackgroundColor();
             dockLayout.Open(item);
         }
 

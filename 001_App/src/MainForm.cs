@@ -899,7 +899,7 @@ public sealed class MainForm : ThemedForm
         this.dockLayout.Open(this.eventRelay);
 
         //
-        ThemeManager.p(new ThemeManager.ThemeChangedHandler(this.OnThemeChanged));
+        ThemeManager.AddThemeChangedHandler(new ThemeManager.ThemeChangedHandler(this.OnThemeChanged));
         // All menu handlers, ProcessCmdKey and the dock handlers call GetInstance and rely on this
         // Initialize call having run with these exact objects.
         ImageViewerHost.GetInstance().Initialize(this, this.dockLayout, this.folderBrowser, this.photoBox, this.eventRelay);
@@ -1325,18 +1325,18 @@ public sealed class MainForm : ThemedForm
         this.eventRelay.ApplyTheme();
         this.photoBox.ApplyTheme();
         //
-        this.lblDrop.BackColor = ThemeManager.p().omV3fp().GetBackgroundColor();
-        this.lblDrop.ForeColor = ThemeManager.p().omV3fp().GetSecondaryTextColor();
+        this.lblDrop.BackColor = ThemeManager.GetCurrent().GetPalette().GetBackgroundColor();
+        this.lblDrop.ForeColor = ThemeManager.GetCurrent().GetPalette().GetSecondaryTextColor();
         foreach (DockContent c in dockLayout.GetAllContents())
         {
-            c.BackColor = ThemeManager.p().omV3fp().GetBackgroundColor();
+            c.BackColor = ThemeManager.GetCurrent().GetPalette().GetBackgroundColor();
         }
-        sslblStatus.BackColor = ThemeManager.p().omV3fp().GetBackgroundColor();
-        sslblInfo.BackColor = ThemeManager.p().omV3fp().GetBackgroundColor();
-        sslblStatus.ForeColor = ThemeManager.p().omV3fp().GetTextColor();
-        sslblInfo.ForeColor = ThemeManager.p().omV3fp().GetTextColor();
-        sprgProgress.BackColor = ThemeManager.p().omV3fp().GetBackgroundColor();
-        sprgProgress.ForeColor = ThemeManager.p().omV3fp().GetSecondaryTextColor();
+        sslblStatus.BackColor = ThemeManager.GetCurrent().GetPalette().GetBackgroundColor();
+        sslblInfo.BackColor = ThemeManager.GetCurrent().GetPalette().GetBackgroundColor();
+        sslblStatus.ForeColor = ThemeManager.GetCurrent().GetPalette().GetTextColor();
+        sslblInfo.ForeColor = ThemeManager.GetCurrent().GetPalette().GetTextColor();
+        sprgProgress.BackColor = ThemeManager.GetCurrent().GetPalette().GetBackgroundColor();
+        sprgProgress.ForeColor = ThemeManager.GetCurrent().GetPalette().GetSecondaryTextColor();
 
         this.Refresh();
     }
@@ -1416,9 +1416,9 @@ public sealed class MainForm : ThemedForm
         // With CheckOnClick set, Checked has already flipped by the time Click fires, so Checked
         // here is the new state.
         if (this.darkThemeToolStripMenuItem.Checked)
-            ThemeManager.p(new DarkTheme());
+            ThemeManager.SetTheme(new DarkTheme());
         else
-            ThemeManager.p(new LightTheme());
+            ThemeManager.SetTheme(new LightTheme());
 
         this.Refresh();
     }

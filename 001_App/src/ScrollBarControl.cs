@@ -131,7 +131,7 @@ public sealed class ScrollBarControl : Control
 	protected override void OnPaint(PaintEventArgs e)
 	{
 		e.Graphics.Clear(BackColor);
-		using (SolidBrush brush = new SolidBrush(ThemeManager.GetTheme().GetListColors().GetLineColor()))
+		using (SolidBrush brush = new SolidBrush(ThemeManager.GetCurrent().GetPalette().GetLineColor()))
 		{
 			e.Graphics.FillRectangle(brush, GetThumbBounds());
 		}

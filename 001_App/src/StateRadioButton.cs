@@ -225,28 +225,28 @@ public sealed class StateRadioButton : global::System.Windows.Forms.RadioButton
 			global::System.Drawing.Rectangle rectangle = new global::System.Drawing.Rectangle(0, 0, ClientSize.Width, ClientSize.Height);
 			// All three colours start from the same theme value, and an enabled, unfocused control
 			// in the Normal state keeps them.
-			int circleSize = ThemeManager.p().omV3fp().GetCircleSize();
-			global::System.Drawing.Color textColor = ThemeManager.p().omV3fp().GetTextColor();
-			global::System.Drawing.Color borderColor = ThemeManager.p().omV3fp().GetTextColor();
-			global::System.Drawing.Color dotColor = ThemeManager.p().omV3fp().GetTextColor();
+			int circleSize = ThemeManager.GetCurrent().GetPalette().GetCircleSize();
+			global::System.Drawing.Color textColor = ThemeManager.GetCurrent().GetPalette().GetTextColor();
+			global::System.Drawing.Color borderColor = ThemeManager.GetCurrent().GetPalette().GetTextColor();
+			global::System.Drawing.Color dotColor = ThemeManager.GetCurrent().GetPalette().GetTextColor();
 			if (Enabled)
 			{
 				// Focus colours are set first, then the switch overrides them for Hover and
 				// Pressed; a focused control in the Normal state keeps them.
 				if (Focused)
 				{
-					borderColor = ThemeManager.p().omV3fp().GetHoverBorderColor();
-					dotColor = ThemeManager.p().omV3fp().GetHoverDotColor();
+					borderColor = ThemeManager.GetCurrent().GetPalette().GetHoverBorderColor();
+					dotColor = ThemeManager.GetCurrent().GetPalette().GetHoverDotColor();
 				}
 				switch (state)
 				{
 				case ButtonState.Hover:
-					borderColor = ThemeManager.p().omV3fp().GetHoverBorderColor();
-					dotColor = ThemeManager.p().omV3fp().GetHoverDotColor();
+					borderColor = ThemeManager.GetCurrent().GetPalette().GetHoverBorderColor();
+					dotColor = ThemeManager.GetCurrent().GetPalette().GetHoverDotColor();
 					break;
 				case ButtonState.Pressed:
-					borderColor = ThemeManager.p().omV3fp().GetPressedBorderColor();
-					dotColor = ThemeManager.p().omV3fp().GetPressedDotColor();
+					borderColor = ThemeManager.GetCurrent().GetPalette().GetPressedBorderColor();
+					dotColor = ThemeManager.GetCurrent().GetPalette().GetPressedDotColor();
 					break;
 				}
 			}
@@ -254,11 +254,11 @@ public sealed class StateRadioButton : global::System.Windows.Forms.RadioButton
 			{
 				// A disabled control uses the same border and dot pair as Pressed, plus its own
 				// text colour.
-				textColor = ThemeManager.p().omV3fp().GetDisabledTextColor();
-				borderColor = ThemeManager.p().omV3fp().GetPressedBorderColor();
-				dotColor = ThemeManager.p().omV3fp().GetPressedDotColor();
+				textColor = ThemeManager.GetCurrent().GetPalette().GetDisabledTextColor();
+				borderColor = ThemeManager.GetCurrent().GetPalette().GetPressedBorderColor();
+				dotColor = ThemeManager.GetCurrent().GetPalette().GetPressedDotColor();
 			}
-			global::System.Drawing.SolidBrush backBrush = new global::System.Drawing.SolidBrush(useSystemBackColor ? BackColor : ThemeManager.p().omV3fp().GetControlBackColor());
+			global::System.Drawing.SolidBrush backBrush = new global::System.Drawing.SolidBrush(useSystemBackColor ? BackColor : ThemeManager.GetCurrent().GetPalette().GetControlBackColor());
 			try
 			{
 				// Filling the whole client area first clears everything the previous paint drew.

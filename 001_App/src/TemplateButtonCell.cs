@@ -21,7 +21,7 @@ public sealed class TemplateButtonCell : DataGridViewButtonCell
 		Color fore = selected ? cellStyle.SelectionForeColor : cellStyle.ForeColor;
 		if (column != null && !column.ColumnTextEnabled)
 		{
-			fore = ThemeManager.GetTheme().GetListColors().GetDisabledTextColor();
+			fore = ThemeManager.GetCurrent().GetPalette().GetDisabledTextColor();
 		}
 		Rectangle button = new Rectangle(cellBounds.X + 2, cellBounds.Y + 2, cellBounds.Width - 5, cellBounds.Height - 5);
 		using (Pen pen = new Pen(fore))

@@ -1,28 +1,8 @@
 /*
- * Base of every theme. Callers reach a theme's palette under several names; all of them return
- * the palette that ThemeDefinition fills.
+ * Base of every theme; ThemeDefinition fills its palette and metrics.
  */
 public abstract class Theme
 {
-	public ColorPalette GetColors()
-	{
-		return ((ThemeDefinition)this).GetPalette();
-	}
-
-	public ColorPalette omV3fp()
-	{
-		return GetColors();
-	}
-
-	public ColorPalette Colors()
-	{
-		return GetColors();
-	}
-
-	public ColorPalette GetListColors()
-	{
-		return GetColors();
-	}
 }
 
 public enum FillMode

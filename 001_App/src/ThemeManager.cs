@@ -21,30 +21,10 @@ public static class ThemeManager
 		return current;
 	}
 
-	public static ThemeDefinition p()
-	{
-		return GetCurrent();
-	}
-
-	public static ThemeDefinition GetInstance()
-	{
-		return GetCurrent();
-	}
-
-	public static ThemeDefinition Current()
-	{
-		return GetCurrent();
-	}
-
-	public static ThemeDefinition GetTheme()
-	{
-		return GetCurrent();
-	}
-
 	/// <summary>
 	/// Makes the theme current, then calls every registered handler in registration order.
 	/// </summary>
-	public static void p(Theme theme)
+	public static void SetTheme(Theme theme)
 	{
 		current = (ThemeDefinition)theme;
 		foreach (ThemeChangedHandler handler in handlers.ToArray())
@@ -61,10 +41,5 @@ public static class ThemeManager
 	public static void RemoveThemeChangedHandler(ThemeChangedHandler handler)
 	{
 		handlers.Remove(handler);
-	}
-
-	public static void p(ThemeChangedHandler handler)
-	{
-		AddThemeChangedHandler(handler);
 	}
 }

@@ -14,7 +14,7 @@ public sealed class UnderlinedLabel : global::System.Windows.Forms.Label
         global::System.Drawing.Rectangle rect = new global::System.Drawing.Rectangle(0, 0, size.Width, size.Height);
         // The whole client area is filled and base.OnPaint is never called, so none of the default
         // label painting shows.
-        global::System.Drawing.SolidBrush solidBrush = new global::System.Drawing.SolidBrush(ThemeManager.Current().Colors().GetBackgroundColor());
+        global::System.Drawing.SolidBrush solidBrush = new global::System.Drawing.SolidBrush(ThemeManager.GetCurrent().GetPalette().GetBackgroundColor());
         try
         {
             graphics.FillRectangle(solidBrush, rect);
@@ -24,7 +24,7 @@ public sealed class UnderlinedLabel : global::System.Windows.Forms.Label
             solidBrush.Dispose();
         }
         global::System.Drawing.SizeF sizeF = graphics.MeasureString(this.Text, this.Font);
-        global::System.Drawing.SolidBrush solidBrush2 = new global::System.Drawing.SolidBrush(ThemeManager.Current().Colors().GetTextColor());
+        global::System.Drawing.SolidBrush solidBrush2 = new global::System.Drawing.SolidBrush(ThemeManager.GetCurrent().GetPalette().GetTextColor());
         try
         {
             // The text starts 2 pixels left of the client edge.
@@ -35,7 +35,7 @@ public sealed class UnderlinedLabel : global::System.Windows.Forms.Label
         {
             solidBrush2.Dispose();
         }
-        global::System.Drawing.Pen pen = new global::System.Drawing.Pen(ThemeManager.Current().Colors().GetLineColor());
+        global::System.Drawing.Pen pen = new global::System.Drawing.Pen(ThemeManager.GetCurrent().GetPalette().GetLineColor());
         try
         {
             // The line starts 5 pixels after the measured text, so text 80 wide and 15 high gives

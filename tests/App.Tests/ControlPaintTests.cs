@@ -32,8 +32,8 @@ public class ControlPaintTests
 	[Fact]
 	public void StateRadioButtonPaintsTheColoursOfItsState()
 	{
-		ThemeManager.p(new DarkTheme());
-		ColorPalette palette = ThemeManager.p().omV3fp();
+		ThemeManager.SetTheme(new DarkTheme());
+		ColorPalette palette = ThemeManager.GetCurrent().GetPalette();
 		using (StateRadioButton button = new StateRadioButton { Size = new Size(120, 20), Text = "WWWW", Checked = true })
 		{
 			Bitmap normal = Paint(button);
@@ -50,14 +50,14 @@ public class ControlPaintTests
 			Assert.Equal(palette.GetPressedDotColor().ToArgb(), disabled.GetPixel(7, 10).ToArgb());
 			Assert.True(Has(disabled, palette.GetDisabledTextColor()));
 		}
-		ThemeManager.p(new LightTheme());
+		ThemeManager.SetTheme(new LightTheme());
 	}
 
 	[Fact]
 	public void UnderlinedLabelPaintsTextAndLineInTheThemeColours()
 	{
-		ThemeManager.p(new DarkTheme());
-		ColorPalette palette = ThemeManager.Current().Colors();
+		ThemeManager.SetTheme(new DarkTheme());
+		ColorPalette palette = ThemeManager.GetCurrent().GetPalette();
 		using (UnderlinedLabel label = new UnderlinedLabel { Size = new Size(200, 20), Text = "WWW" })
 		{
 			Bitmap bitmap = Paint(label);
@@ -65,14 +65,14 @@ public class ControlPaintTests
 			Assert.True(Has(bitmap, palette.GetTextColor()));
 			Assert.Contains(Enumerable.Range(0, 20), y => bitmap.GetPixel(190, y).ToArgb() == palette.GetLineColor().ToArgb());
 		}
-		ThemeManager.p(new LightTheme());
+		ThemeManager.SetTheme(new LightTheme());
 	}
 
 	[Fact]
 	public void MenuRendererPaintsAMenuInThePalette()
 	{
-		ThemeManager.p(new DarkTheme());
-		ColorPalette palette = ThemeManager.p().omV3fp();
+		ThemeManager.SetTheme(new DarkTheme());
+		ColorPalette palette = ThemeManager.GetCurrent().GetPalette();
 		using (Form form = new Form { Size = new Size(300, 200) })
 		{
 			CustomMenuStrip strip = new CustomMenuStrip();
@@ -88,6 +88,6 @@ public class ControlPaintTests
 			bitmap = Paint(strip);
 			Assert.Equal(palette.GetActiveSelectionColor().ToArgb(), bitmap.GetPixel(item.Bounds.Left + 2, item.Bounds.Top + 2).ToArgb());
 		}
-		ThemeManager.p(new LightTheme());
+		ThemeManager.SetTheme(new LightTheme());
 	}
 }

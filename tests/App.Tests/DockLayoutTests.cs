@@ -135,7 +135,7 @@ public class DockLayoutTests
 		Theme[] themes = { new DarkTheme(), new LightTheme() };
 		for (int i = 0; i < 2; i++)
 		{
-			ThemeManager.p(themes[i]);
+			ThemeManager.SetTheme(themes[i]);
 			using (Bitmap bitmap = new Bitmap(side.Slot.Width, side.Slot.Height))
 			{
 				side.Slot.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));

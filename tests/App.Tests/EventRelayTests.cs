@@ -171,14 +171,14 @@ public class EventRelayTests
 		{
 			DataGridEventBridge bridge = NewGrid(form, 50, 1);
 			EventRelay relay = new EventRelay();
-			ThemeManager.p(new DarkTheme());
+			ThemeManager.SetTheme(new DarkTheme());
 			relay.ApplyTheme();
-			ColorPalette palette = ThemeManager.p().omV3fp();
+			ColorPalette palette = ThemeManager.GetCurrent().GetPalette();
 			Assert.Equal(palette.GetBackgroundColor(), bridge.BackgroundColor);
 			Assert.Equal(palette.GetRowColor(), Inner(bridge).DefaultCellStyle.BackColor);
 			Assert.Equal(palette.GetHeaderColor(), Bar(bridge, ScrollOrientation.Vertical).BackColor);
 			Assert.Equal(palette.GetBackgroundColor(), relay.BackColor);
-			ThemeManager.p(new LightTheme());
+			ThemeManager.SetTheme(new LightTheme());
 		}
 	}
 

@@ -77,7 +77,7 @@ public class MessageBoxTests
 			Assert.Same(shown[0], form.AcceptButton);
 			Assert.False(form.Controls.OfType<PictureBox>().Single().Visible);
 			Assert.Equal(10, form.Controls.OfType<WrappingLabel>().Single().Left);
-			Assert.Equal(ThemeManager.p().omV3fp().GetTextColor(), form.Controls.OfType<WrappingLabel>().Single().ForeColor);
+			Assert.Equal(ThemeManager.GetCurrent().GetPalette().GetTextColor(), form.Controls.OfType<WrappingLabel>().Single().ForeColor);
 		}
 	}
 

@@ -4,22 +4,19 @@ using Xunit;
 public class ThemeTests
 {
 	[Fact]
-	public void SwitchingThemeCallsEveryHandlerAndRecoloursEveryPaletteName()
+	public void SwitchingThemeCallsEveryHandlerAndRecoloursThePalette()
 	{
 		int calls = 0;
-		ThemeManager.p(new ThemeManager.ThemeChangedHandler(() => calls++));
 		ThemeManager.AddThemeChangedHandler(() => calls++);
-		ThemeManager.p(new LightTheme());
+		ThemeManager.AddThemeChangedHandler(() => calls++);
+		ThemeManager.SetTheme(new LightTheme());
 		Color light = ThemeManager.GetCurrent().GetPalette().GetBackgroundColor();
 		calls = 0;
-		ThemeManager.p(new DarkTheme());
+		ThemeManager.SetTheme(new DarkTheme());
 		Assert.Equal(2, calls);
-		Color dark = ThemeManager.p().omV3fp().GetBackgroundColor();
+		Color dark = ThemeManager.GetCurrent().GetPalette().GetBackgroundColor();
 		Assert.NotEqual(light, dark);
-		Assert.Equal(dark, ThemeManager.GetInstance().GetPalette().GetBackgroundColor());
-		Assert.Equal(dark, ThemeManager.Current().Colors().GetBackgroundColor());
-		Assert.Equal(dark, ThemeManager.GetTheme().GetListColors().GetBackgroundColor());
-		Assert.True(ThemeManager.p().omV3fp().GetTextColor().GetBrightness() > ThemeManager.p().omV3fp().GetBackgroundColor().GetBrightness());
-		ThemeManager.p(new LightTheme());
+		Assert.True(ThemeManager.GetCurrent().GetPalette().GetTextColor().GetBrightness() > ThemeManager.GetCurrent().GetPalette().GetBackgroundColor().GetBrightness());
+		ThemeManager.SetTheme(new LightTheme());
 	}
 }
