@@ -510,16 +510,16 @@ public sealed class FolderBrowserForm : BaseForm
                 // visited.
                 for (int i = Gallery.Nodes.Count - 1; i >= 0; i--)
                 {
-                    var g = Gallery.Nodes[i];
+                    var node = Gallery.Nodes[i];
 
-                    NodeTag fileItem = g.GetTag() as NodeTag;
+                    NodeTag fileItem = node.GetTag() as NodeTag;
 
                     if (fileItem.ExplorerItemType == NodeKind.File)
                     {
                         // remove the removed/renamed files
                         if (!File.Exists(fileItem.ItemPath))
                         {
-                            Gallery.Nodes.Remove(g);
+                            Gallery.Nodes.Remove(node);
                         }
                     }
                     else if (fileItem.ExplorerItemType == NodeKind.Folder)
@@ -530,11 +530,11 @@ public sealed class FolderBrowserForm : BaseForm
                             $"{fileItem.ItemPath}{Path.DirectorySeparatorChar}" == currentDir.FullName)
                         {
                             // remove this item to force the tree to recreate the new one
-                            Gallery.Nodes.Remove(g);
+                            Gallery.Nodes.Remove(node);
                         }
                         else
                         {
-                            g.SetExpanded(false);
+                            node.SetExpanded(false);
                         }
                     }
                 }

@@ -73,14 +73,13 @@ internal sealed class ImageViewerHost
     /// <returns></returns>
     public string GetPanelTitle()
     {
-        ImageItem g;
-        g = GetImageItem();
+        ImageItem item = GetImageItem();
 
         // Returns null rather than an empty title when no image panel is active.
-        if (null == g)
+        if (null == item)
             return null;
         else
-            return g.FullPath();
+            return item.FullPath();
     }
 
     /// <summary>

@@ -927,9 +927,9 @@ public sealed class MainForm : ThemedForm
         // Base processing runs first so menu shortcuts still fire. The key is then forwarded to
         // the viewer host even when the base already handled it, and the base result is returned
         // unchanged.
-        Boolean t = base.ProcessCmdKey(ref msg, keyData);
+        Boolean handled = base.ProcessCmdKey(ref msg, keyData);
         ImageViewerHost.GetInstance().HandleKey(keyData);
-        return t;
+        return handled;
     }
 
     /// <summary>
