@@ -102,22 +102,22 @@ internal sealed class ImageViewerHost
     }
 
 
-    public bool IsLoaded()
+    public bool IsInterpolated()
     {
         return photoBox.Interpolated();
     }
 
-    public bool HasImage()
+    public bool IsCentred()
     {
         return photoBox.Centred();
     }
 
-    public bool IsPanning()
+    public bool IsImageOpen()
     {
         return photoBox.ImageOpen();
     }
 
-    public bool IsDragging()
+    public bool IsSmoothed()
     {
         return photoBox.Smoothed();
     }
@@ -212,7 +212,7 @@ internal sealed class ImageViewerHost
         return photoBox.DisplayScale();
     }
 
-    public bool IsFullScreen()
+    public bool IsAutoFit()
     {
         return photoBox.AutoFit();
     }
@@ -871,7 +871,7 @@ internal sealed class ImageViewerHost
         photoBox?.Interpolated(value);
     }
 
-    public void SetWrap(bool value)
+    public void SetImageOpen(bool value)
     {
         photoBox?.ImageOpen(value);
     }
@@ -886,7 +886,7 @@ internal sealed class ImageViewerHost
         mainForm.UpdateStatusText();
     }
 
-    public void SetAnimated(bool value)
+    public void SetScaled(bool value)
     {
         photoBox?.Scaled(value);
     }

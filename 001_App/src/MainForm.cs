@@ -953,12 +953,12 @@ public sealed class MainForm : ThemedForm
     {
         // Runs before the fade starts, so the hint is already centred on the first visible frame.
         this.CenterDropLabel();
-        ImageViewerHost.GetInstance().SetWrap(false);
+        ImageViewerHost.GetInstance().SetImageOpen(false);
         this.FadeIn();
 
         // The update item stays hidden until CheckForUpdateComplete shows it.
         this.updateToolStripMenuItem.Visible = false;
-        ImageViewerHost.GetInstance().SetAnimated(false);
+        ImageViewerHost.GetInstance().SetScaled(false);
 
         // BuildInfo.SetBuildDate runs on the thread pool. No continuation options are given, so
         // ContinueWith runs CheckForUpdateComplete after it whether it completed or faulted, on this UI thread.
@@ -1086,13 +1086,13 @@ public sealed class MainForm : ThemedForm
     /// </summary>
     private void dockLayout_ItemOpened(object sender, SelectionEventArgs e)
     {
-        // Only opening an ImageItem hides the hint and turns wrap on; other dock content leaves
-        // both unchanged.
+        // Only opening an ImageItem hides the hint and sets the image-open flag; other dock content
+        // leaves both unchanged.
         var myImage = e.Content() as ImageItem;
         if (myImage != null)
         {
             this.lblDrop.Visible = false;
-            ImageViewerHost.GetInstance().SetWrap(true);
+            ImageViewerHost.GetInstance().SetImageOpen(true);
         }
     }
 
@@ -1101,11 +1101,11 @@ public sealed class MainForm : ThemedForm
     /// </summary>
     private void dockLayout_ItemClosed(object sender, SelectionEventArgs e)
     {
-        // When dockLayout.ActiveContent is null, the hint reappears, wrap is turned off and the status
-        // text is refreshed. Otherwise the hint stays hidden.
+        // When dockLayout.ActiveContent is null, the hint reappears, the image-open flag is cleared
+        // and the status text is refreshed. Otherwise the hint stays hidden.
         if (this.dockLayout.ActiveContent is null)
         {
-            ImageViewerHost.GetInstance().SetWrap(false);
+            ImageViewerHost.GetInstance().SetImageOpen(false);
             this.lblDrop.Visible = true;
             this.UpdateStatusText();
         }
@@ -1760,11 +1760,11 @@ public sealed class MainForm : ThemedForm
     {
         // Runs on the UI thread as the continuation of the startup task and compares the year and
         // month of BuildInfo.ReleaseDate. Only when that test passes are the update item shown and
-        // SetAnimated(true) called.
+        // SetScaled(true) called.
         if (BuildInfo.ReleaseDate.Year > 2024 || BuildInfo.ReleaseDate.Year == 2024 && BuildInfo.ReleaseDate.Month > 8)
         {
             this.updateToolStripMenuItem.Visible = true;
-            ImageViewerHost.GetInstance().SetAnimated(true);
+            ImageViewerHost.GetInstance().SetScaled(true);
         }
     }
 
