@@ -876,9 +876,9 @@ internal sealed class ImageViewerHost
         photoBox?.ImageOpen(value);
     }
 
-    public void ShowPanelText(string text, bool value)
+    public void ShowPanelText(string text, bool visible)
     {
-        GetImageItem()?.ShowPanelText(text, value);
+        GetImageItem()?.ShowPanelText(text, visible);
     }
 
     public void ResetStatus()
