@@ -55,7 +55,7 @@ public sealed class StateRadioButton : global::System.Windows.Forms.RadioButton
 
 		[global::System.ComponentModel.Browsable(false)]
 		[global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
-		public global::System.Windows.Forms.FlatStyle Flattening => base.FlatStyle;
+		public global::System.Windows.Forms.FlatStyle ButtonFlatStyle => base.FlatStyle;
 
 		[global::System.ComponentModel.Browsable(false)]
 		[global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
@@ -75,7 +75,7 @@ public sealed class StateRadioButton : global::System.Windows.Forms.RadioButton
 
 		[global::System.ComponentModel.Browsable(false)]
 		[global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
-		public global::System.Windows.Forms.ImageList AppInitializer => base.ImageList;
+		public global::System.Windows.Forms.ImageList PictureList => base.ImageList;
 
 		[global::System.ComponentModel.Browsable(false)]
 		[global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
@@ -274,8 +274,8 @@ public sealed class StateRadioButton : global::System.Windows.Forms.RadioButton
 			{
 				// The circle is a square of side circleSize at the left edge, centred on the
 				// height. For height 20 and circleSize 14, y = 10 - 7 = 3, giving (0,3,14,14).
-				global::System.Drawing.Rectangle rect = new global::System.Drawing.Rectangle(0, rectangle.Height / 2 - circleSize / 2, circleSize, circleSize);
-				graphics.DrawEllipse(borderPen, rect);
+				global::System.Drawing.Rectangle circleRect = new global::System.Drawing.Rectangle(0, rectangle.Height / 2 - circleSize / 2, circleSize, circleSize);
+				graphics.DrawEllipse(borderPen, circleRect);
 			}
 			finally
 			{
@@ -289,8 +289,8 @@ public sealed class StateRadioButton : global::System.Windows.Forms.RadioButton
 					// The dot is inset 3 px with a side of circleSize - 6. For height 20 and
 					// circleSize 14, y = 10 - 3 - 1 = 6, giving (3,6,8,8), centred at (7,10) like
 					// the circle.
-					global::System.Drawing.Rectangle rect2 = new global::System.Drawing.Rectangle(3, rectangle.Height / 2 - (circleSize - 7) / 2 - 1, circleSize - 6, circleSize - 6);
-					graphics.FillEllipse(dotBrush, rect2);
+					global::System.Drawing.Rectangle dotRect = new global::System.Drawing.Rectangle(3, rectangle.Height / 2 - (circleSize - 7) / 2 - 1, circleSize - 6, circleSize - 6);
+					graphics.FillEllipse(dotBrush, dotRect);
 				}
 				finally
 				{
