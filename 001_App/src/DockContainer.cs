@@ -398,7 +398,7 @@ public sealed class DockContainer : Panel
 		}
 		finally
 		{
-			((IDisposable)solidBrush).Dispose();
+			solidBrush.Dispose();
 		}
 		System.Drawing.Pen pen = new System.Drawing.Pen(ThemeManager.GetCurrent().GetPalette().GetBorderColor());
 		try
@@ -421,7 +421,7 @@ public sealed class DockContainer : Panel
 		}
 		finally
 		{
-			((IDisposable)pen).Dispose();
+			pen.Dispose();
 		}
 	}
 }
