@@ -54,20 +54,17 @@ public sealed partial class MessageBoxForm : DialogFormBase
 
     public static global::System.Windows.Forms.DialogResult ShowInformation(string message, string title, MessageOptions options)
     {
-        global::System.Windows.Forms.DialogResult result = MessageBoxForm.ShowMessage(message, title, MessageIcon.Information, options);
-        return result;
+        return MessageBoxForm.ShowMessage(message, title, MessageIcon.Information, options);
     }
 
     public static global::System.Windows.Forms.DialogResult ShowError(string message, string title, MessageOptions options)
     {
-        global::System.Windows.Forms.DialogResult result = MessageBoxForm.ShowMessage(message, title, MessageIcon.Error, options);
-        return result;
+        return MessageBoxForm.ShowMessage(message, title, MessageIcon.Error, options);
     }
 
     public static global::System.Windows.Forms.DialogResult ShowWarning(string message, string title, MessageOptions options)
     {
-        global::System.Windows.Forms.DialogResult result = MessageBoxForm.ShowMessage(message, title, MessageIcon.Warning, options);
-        return result;
+        return MessageBoxForm.ShowMessage(message, title, MessageIcon.Warning, options);
     }
 
     private static global::System.Windows.Forms.DialogResult ShowMessage(string message, string title, MessageIcon icon, MessageOptions options)
