@@ -13,8 +13,7 @@ public sealed class MessageBoxHelper
     {
         // CurrentDispatcher belongs to the calling thread, so Invoke runs the delegate
         // synchronously on this same thread.
-        global::System.Windows.Threading.Dispatcher currentDispatcher = global::System.Windows.Threading.Dispatcher.CurrentDispatcher;
-        currentDispatcher.Invoke(() =>
+        global::System.Windows.Threading.Dispatcher.CurrentDispatcher.Invoke(() =>
         {
             // The dialog is shown and closed at once, without waiting for the user.
             MessageDialog dialog = new MessageDialog();
@@ -26,24 +25,21 @@ public sealed class MessageBoxHelper
     public static string ShowMessageBoxForHandle(global::System.IntPtr ownerHandle, string message, string title, global::System.Windows.MessageBoxImage icon, string details)
     {
         string result = string.Empty;
-        global::System.Windows.Threading.Dispatcher currentDispatcher = global::System.Windows.Threading.Dispatcher.CurrentDispatcher;
-        currentDispatcher.Invoke(() =>
+        global::System.Windows.Threading.Dispatcher.CurrentDispatcher.Invoke(() =>
         {
             MessageDialog dialog = new MessageDialog();
             // WindowInteropHelper lets a native window handle, such as a Windows Forms form's
             // Handle, own the WPF dialog.
-            WindowInteropHelper windowInteropHelper = new WindowInteropHelper(dialog);
-            windowInteropHelper.Owner = ownerHandle;
+            new WindowInteropHelper(dialog).Owner = ownerHandle;
             dialog.Mode = InputMode.TextInput;
             dialog.MessageBody = message;
             dialog.HeaderText = title;
             dialog.Buttons = global::System.Windows.MessageBoxButton.OKCancel;
             dialog.Icon = icon;
             dialog.InputText = details;
-            bool? dialogResult = dialog.ShowDialog();
             // ShowDialog yields true only when DialogResult was set to true, and false or null
             // drops the typed text.
-            if (dialogResult.HasValue && dialogResult.GetValueOrDefault())
+            if (dialog.ShowDialog() == true)
             {
                 result = (dialog.Result == global::System.Windows.MessageBoxResult.OK) ? dialog.InputBox.Text : string.Empty;
             }
@@ -70,8 +66,7 @@ public sealed class MessageBoxHelper
         dialog.Buttons = global::System.Windows.MessageBoxButton.OKCancel;
         dialog.Icon = icon;
         dialog.InputText = details;
-        bool? dialogResult = dialog.ShowDialog();
-        if (!dialogResult.HasValue || !dialogResult.GetValueOrDefault())
+        if (dialog.ShowDialog() != true)
         {
             return string.Empty;
         }
