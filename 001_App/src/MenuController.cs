@@ -176,8 +176,7 @@ internal sealed class MenuController
 		Rectangle bounds = itemsDropDown.Bounds;
 		// Shifts the menu left by its width less 25, so its right edge lands 25 pixels right of
 		// the requested point. A width of 200 at X 500 gives X 325 and a right edge at 525.
-		int x = location.X - bounds.Width + 25;
-		location.X = x;
+		location.X = location.X - bounds.Width + 25;
 		itemsDropDown.Show(control, location);
 	}
 
@@ -213,12 +212,11 @@ internal sealed class MenuController
 	public void RebuildItems()
 	{
 		itemsDropDown.Items.Clear();
-		int i = 0;
 		List<ToolStripMenuItem> list = new List<ToolStripMenuItem>();
 		// Places entries in order of SlotOrder from 0 up to Count - 1. An entry whose SlotOrder is
 		// outside that range is left out, and entries that share a SlotOrder keep their insertion
 		// order. For SlotOrder values 1, 0 and 2 the result is 0, 1, 2. Every Tag must be a DockContent, or the cast throws.
-		for (i = 0; i < menuItems.Count; i++)
+		for (int i = 0; i < menuItems.Count; i++)
 		{
 			foreach (ToolStripMenuItem item in menuItems)
 			{
