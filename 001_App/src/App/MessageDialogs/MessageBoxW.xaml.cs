@@ -199,25 +199,25 @@ namespace App.MessageDialogs
             this.Result = MessageBoxResult.Cancel;
             // Assigning DialogResult closes a window shown with ShowDialog, which returns true for
             // every button, so callers tell the buttons apart by Result.
-            this.DialogResult = new bool?(true);
+            this.DialogResult = true;
         }
 
         private void OnNoClick(object sender, RoutedEventArgs e)
         {
             this.Result = MessageBoxResult.No;
-            this.DialogResult = new bool?(true);
+            this.DialogResult = true;
         }
 
         private void OnYesClick(object sender, RoutedEventArgs e)
         {
             this.Result = MessageBoxResult.Yes;
-            this.DialogResult = new bool?(true);
+            this.DialogResult = true;
         }
 
         private void OnOkClick(object sender, RoutedEventArgs e)
         {
             this.Result = MessageBoxResult.OK;
-            this.DialogResult = new bool?(true);
+            this.DialogResult = true;
         }
 
         private void OnHeaderMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
