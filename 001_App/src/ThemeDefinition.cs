@@ -79,13 +79,13 @@ public abstract class ThemeDefinition : Theme
 		GetPalette().SetSecondaryTextColor(Color.Gray);
 		GetPalette().s(Color.ForestGreen);
 		GetPalette().u(Color.FromArgb(0, 192, 0));
-		// The first four metrics are fixed. The rest scale with the measured text height and are
-		// truncated to int. With a height of 20, the separator height and arrow offset become 12
-		// and the other three values become 24.
-		GetMetrics().SetMenuPadding(10);
-		GetMetrics().SetItemHeight(15);
-		GetMetrics().SetIconSize(15);
-		GetMetrics().SetTextOffset(11);
+		// The first four metrics take the DefaultLayoutMetrics values. The rest scale with the
+		// measured text height and are truncated to int. With a height of 20, the separator height
+		// and arrow offset become 12 and the other three values become 24.
+		GetMetrics().SetMenuPadding(DefaultLayoutMetrics.MenuPadding);
+		GetMetrics().SetItemHeight(DefaultLayoutMetrics.ItemHeight);
+		GetMetrics().SetIconSize(DefaultLayoutMetrics.IconSize);
+		GetMetrics().SetTextOffset(DefaultLayoutMetrics.TextOffset);
 		GetMetrics().SetSeparatorHeight((int)(sizeF.Height * 0.6));
 		GetMetrics().SetArrowOffset((int)(sizeF.Height * 0.6));
 		GetMetrics().SetMinWidth((int)(sizeF.Height + 4f));
