@@ -68,14 +68,14 @@ internal sealed class ImageViewerHost
     }
 
     /// <summary>
-    /// Get the title of the active image panel
+    /// Get the full path of the file shown in the active image panel
     /// </summary>
     /// <returns></returns>
-    public string GetPanelTitle()
+    public string GetImagePath()
     {
         ImageItem item = GetImageItem();
 
-        // Returns null rather than an empty title when no image panel is active.
+        // Returns null rather than an empty path when no image panel is active.
         if (null == item)
             return null;
         else

@@ -1575,9 +1575,8 @@ public sealed class MainForm : ThemedForm
         this.SetStatusText(StringResources.p(722676386));
         this.SetStatusInfoText(string.Empty);
 
-        // The panel title is used as the file path. A null title or a missing file ends the
-        // command without a message.
-        var filePath = ImageViewerHost.GetInstance().GetPanelTitle();
+        // A null path or a missing file ends the command without a message.
+        var filePath = ImageViewerHost.GetInstance().GetImagePath();
         if (filePath == null || !System.IO.File.Exists(filePath))
             return;
 
@@ -1634,9 +1633,9 @@ public sealed class MainForm : ThemedForm
         this.SetStatusText(StringResources.p(722677532));
         this.SetStatusInfoText(string.Empty);
 
-        var path = ImageViewerHost.GetInstance().GetPanelTitle();
+        var path = ImageViewerHost.GetInstance().GetImagePath();
 
-        // A null title or a missing file ends the command without a message.
+        // A null path or a missing file ends the command without a message.
         if (path is null || System.IO.File.Exists(path) is false)
             return;
 
@@ -1722,7 +1721,7 @@ public sealed class MainForm : ThemedForm
         this.SetStatusText(StringResources.p(722676829));
         this.SetStatusInfoText(string.Empty);
 
-        var path = ImageViewerHost.GetInstance().GetPanelTitle();
+        var path = ImageViewerHost.GetInstance().GetImagePath();
 
         if (path is null || System.IO.File.Exists(path) is false)
             return;

@@ -186,7 +186,7 @@ public class MainFormTests : IDisposable
 			PhotoBoxControl box = Docked<PhotoBoxControl>(form);
 			Assert.True(Host.LoadImageFile(png));
 			Assert.Equal("a.png", Layout(form).ActiveContent.Text);
-			Assert.Equal(png, Host.GetPanelTitle());
+			Assert.Equal(png, Host.GetImagePath());
 			Assert.Contains("Size: 200 x 100", box.Metadata.ToString());
 			Assert.StartsWith(StringResources.p(722670780), Status(form));
 			Assert.True(Host.LoadImageFile(jpeg));
@@ -204,7 +204,7 @@ public class MainFormTests : IDisposable
 			Func<string> warning = Answer<MessageBoxForm>(WarningText);
 			Assert.False(Host.LoadImageFile(text));
 			Assert.StartsWith(StringResources.p(722670641), warning());
-			Assert.Null(Host.GetPanelTitle());
+			Assert.Null(Host.GetImagePath());
 			Assert.Null(box.Metadata);
 		});
 	}
@@ -330,7 +330,7 @@ public class MainFormTests : IDisposable
 			Assert.False(hint.Visible);
 			Layout(form).Close(Layout(form).ActiveContent);
 			Assert.True(hint.Visible);
-			Assert.Null(Host.GetPanelTitle());
+			Assert.Null(Host.GetImagePath());
 			Assert.Equal(StringResources.p(Host.IsScaled() ? 722675857 : 722675788), Status(form));
 		});
 	}
@@ -388,7 +388,7 @@ public class MainFormTests : IDisposable
 			{
 				Assert.True(Host.LoadImageFile(small));
 				Assert.False(Host.LoadImageFile(path));
-				Assert.Null(Host.GetPanelTitle());
+				Assert.Null(Host.GetImagePath());
 				Assert.StartsWith(StringResources.p(722672423), Status(form));
 				Assert.Equal(size, Status(form, "sslblInfo"));
 			}
@@ -403,7 +403,7 @@ public class MainFormTests : IDisposable
 			Func<string> warning = Answer<MessageBoxForm>(WarningText);
 			Assert.False(Host.LoadImageFile(Path.Combine(dir, "gone.png")));
 			Assert.Equal(StringResources.p(722672376), warning());
-			Assert.Null(Host.GetPanelTitle());
+			Assert.Null(Host.GetImagePath());
 		});
 	}
 
@@ -426,7 +426,7 @@ public class MainFormTests : IDisposable
 			};
 			Assert.True(Host.LoadImageFile(first));
 			Assert.True(secondLoaded);
-			Assert.Equal(second, Host.GetPanelTitle());
+			Assert.Equal(second, Host.GetImagePath());
 			Assert.Equal("b.png", Layout(form).ActiveContent.Text);
 			Assert.StartsWith("b.png   60 x 40", Shown(form));
 		});
