@@ -167,7 +167,7 @@ internal sealed class ImageViewerHost
         return photoBox.PanY;
     }
 
-    public bool IsAtEdge()
+    public bool IsAtScaleLimit()
     {
         return photoBox.IsAtScaleLimit();
     }
