@@ -201,7 +201,7 @@ internal sealed class MenuController
 		ToolStripMenuItem result = null;
 		foreach (ToolStripMenuItem item in menuItems)
 		{
-			if (item.Tag is DockContent dockContent && (object)dockContent == content)
+			if (item.Tag is DockContent dockContent && dockContent == content)
 			{
 				result = item;
 			}
