@@ -210,12 +210,12 @@ public sealed class FolderBrowserForm : BaseForm
     }
 
     /// <summary>
-    /// If theme is true, themeColor is ignored and the current theme's text colour is applied
+    /// If useThemeColor is true, color is ignored and the current theme's text colour is applied
     /// instead. Invoke runs the update on the UI thread and waits for it to finish. The Created
     /// check skips the call when the form has no window yet. Any exception, including one thrown
     /// inside the lambda, is swallowed, leaving the colour unchanged.
     /// </summary>
-    public void ApplyNodeColor(ExplorerNode item, Color themeColor, bool theme)
+    public void ApplyNodeColor(ExplorerNode item, Color color, bool useThemeColor)
     {
         // must update the node in the UI thread
         if (this.Created)
@@ -226,13 +226,13 @@ public sealed class FolderBrowserForm : BaseForm
                 {
                     this.Invoke(new MethodInvoker(() =>
                     {
-                        if (theme)
+                        if (useThemeColor)
                         {
                             item.SetForeColor(ThemeManager.GetCurrent().GetPalette().GetTextColor());
                         }
                         else
                         {
-                            item.SetForeColor(themeColor);
+                            item.SetForeColor(color);
                         }
                         Gallery.Invalidate();
                     }));
